@@ -1,0 +1,729 @@
+using AlmeZa.Models;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace AlmeZa.Classes
+{
+    public class ClsExaminerPayment
+    {
+        public static List<tempFinPaymentTemplate> examinerPaymentTemplate = new List<tempFinPaymentTemplate>();
+
+        public static List<tempFinPaymentTemplate> examinerPaymentReporsitory = new List<tempFinPaymentTemplate>();
+
+        /// <summary>
+        /// Saves one examiner's script count into the history table for the current MVCODE, adding
+        /// a row or updating the existing one. It then rolls the total for that ExaminerID into
+        /// finPaymentTemplate and writes an audit entry. It returns true whenever it does not
+        /// throw.
+        /// </summary>
+        public static bool AddPayHistory(finPaymentTemplate paytemp, finPaymentTemplateHistory history, out string resultMsg)
+        {
+            resultMsg = "No operation carried out at the moment. Please try again later";
+            // flag is never set to false, so failures show up only as exceptions.
+            bool flag = true;
+            List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
+            long? num;
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                {
+                    finPaymentTemplateHistory paymentTemplateHistory = (from c in db.finPaymentTemplateHistories
+                                                                        where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
+                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
+
+                    num = (from c in db.finPaymentTemplateHistories
+                           where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
+                           select c.NoOfScripts).Sum();
+                    if (!num.HasValue) num = 0;
+
+                    long? nullable1 = (  from c in db.Teams
+                                         where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
+                                         select (long?)c.NoOfScripts).FirstOrDefault<long?>();
+                    if (paymentTemplateHistory != null)
+                    {
+                        resultMsg = string.Format("Records successfully updated with number of scripts from {0} to {1} for the Examiner Code: {2}", paymentTemplateHistory.NoOfScripts, history.NoOfScripts, history.ExaminerCode);
+                        paymentTemplateHistory.NoOfScripts = history.NoOfScripts;
+                        paymentTemplateHistory.Remarks = history.Remarks;
+                        paymentTemplateHistory.AccountNo = history.AccountNo;
+                    }
+                    else {
+                        db.finPaymentTemplateHistories.Add(history);
+                        resultMsg = string.Format("Records successfully submitted for the Examiner Code: {0}", (object)history.ExaminerCode);
+                    }
+                    // The history has to be saved before the total below is summed. Otherwise a
+                    // new or changed count would be left out of the template's NoOfScripts.
+                    db.SaveChanges();
+                    finPaymentTemplate obj = (from c in db.finPaymentTemplates
+                                              where c.ExaminerID == paytemp.ExaminerID
+                                              select c).FirstOrDefault<finPaymentTemplate>();
+                     // This total covers every history row for the ExaminerID, whatever its
+                     // MVCode. The earlier sum was limited to MVCODE.
+                     num = (from r in db.finPaymentTemplateHistories
+                              where r.ExaminerID == paytemp.ExaminerID
+                              select r.NoOfScripts).Sum();
+                    if (obj == null)
+                    {
+                        paytemp.NoOfScripts = num;
+                        paytemp.Remarks = paytemp.Remarks;
+                        db.finPaymentTemplates.Add(paytemp);
+                    }
+                    else
+                    {
+                        obj.AccountNo = paytemp.AccountNo;
+                        obj.PaperCode = paytemp.PaperCode;
+                        obj.AccountName = paytemp.AccountName;
+                        obj.BankID = paytemp.BankID;
+                        obj.BankBranchID = paytemp.BankBranchID;
+                        obj.Vetted = paytemp.Vetted;
+                        obj.Reported = paytemp.Reported;
+                        obj.MVCode = paytemp.MVCode;
+                        obj.MarkingStatusID = paytemp.MarkingStatusID;
+                        obj.NoOfScripts = num;
+                        obj.MarkingStatusID = paytemp.MarkingStatusID;
+                        // New remarks are added after the existing ones as "old, new". When there
+                        // are no existing remarks, the result starts with ", ". Empty incoming
+                        // remarks keep the stored text.
+                        obj.Remarks = string.IsNullOrEmpty(paytemp.Remarks) ? (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks) : string.Format("{0}, {1}", (object)(string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks), (object)paytemp.Remarks);
+                    }
+                    db.SaveChanges();
+                    // isReallocated.Value throws if the caller passes a history with no
+                    // reallocation flag set.
+                    if (history.isReallocated.Value)
+                    {
+                        // Marks every history row for this examiner code in the current MVCODE as
+                        // reallocated, including rows for other ExaminerIDs.
+                        foreach (finPaymentTemplateHistory item in (from c in db.finPaymentTemplateHistories
+                                                                    where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
+                                                                    select c).ToList<finPaymentTemplateHistory>())
+                        {
+                            item.isReallocated = true;
+                            db.SaveChanges();
+                        }
+                    }
+                    // num here is the all-MVCode total from the template step, not the per-MVCODE
+                    // sum taken at the start.
+                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", (object)history.ExaminerCode, num, (object)paytemp.AccountNo, (object)paytemp.AccountName);
+                    ContextDataProvider.AddAuditTrail("Finance", "Update", comments);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Rethrows only the message, so the original exception type and stack trace are
+                // lost to callers.
+                throw new Exception(ex.Message);
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Replaces the cache with the given list, keeping only the first entry for each
+        /// ExaminerCode. Later duplicates are dropped, and the input order is kept.
+        /// </summary>
+        public static void AddRange(List<tempFinPaymentTemplate> objPayments)
+        {
+            examinerPaymentTemplate = new List<tempFinPaymentTemplate>();
+            foreach (tempFinPaymentTemplate item in objPayments)
+            {
+                // Scans the whole cache for every item, so the cost grows with the square of the
+                // list size.
+                if (!(examinerPaymentTemplate.Count<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c => c.ExaminerCode == item.ExaminerCode)) > 0))
+                    examinerPaymentTemplate.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Removes the first history row for the examiner code, in any MVCode. It also blanks the
+        /// account, status and script count on the matching payment template.
+        /// </summary>
+        public static bool DeletePayHistory(string examinerCode, out string resultMsg)
+        {
+            resultMsg = "No operation carried out at the moment. Please try again later";
+            bool flag = true;
+            long examinerId = 0;
+            List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                {
+                    finPaymentTemplateHistory paymentTemplateHistory1 = (from c in db.finPaymentTemplateHistories
+                                                                         where c.ExaminerCode == examinerCode
+                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
+                    if (paymentTemplateHistory1 != null)
+                    {
+                        resultMsg = "Records successfully deleted";
+                        // ExaminerID.Value throws when the history row has no examiner ID.
+                        examinerId = paymentTemplateHistory1.ExaminerID.Value;
+                        db.finPaymentTemplateHistories.Remove(paymentTemplateHistory1);
+                    }
+                    else
+                        resultMsg = string.Format("No History exists for Examiners Code: {0}", (object)examinerCode);
+                    // When no history row was found, examinerId stays 0 and this lookup only
+                    // matters for the guard below.
+                    finPaymentTemplate paymentTemplate = (from c in db.finPaymentTemplates
+                                                          where c.ExaminerID == examinerId
+                                                              select c).FirstOrDefault<finPaymentTemplate>();
+                    // The template is reset only when a history row was actually deleted. An
+                    // examiner's template is left as it is when nothing was removed.
+                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    {
+                        paymentTemplate.AccountNo = "";
+                        paymentTemplate.AccountName = "";
+                        paymentTemplate.BankBranchID = new long?(0L);
+                        paymentTemplate.Vetted = new bool?(false);
+                        paymentTemplate.Reported = new bool?(false);
+                        paymentTemplate.MarkingStatusID = new long?(0L);
+                        paymentTemplate.NoOfScripts = new long?(0L);
+                    }
+                    db.SaveChanges();
+                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    {
+                        // AccountNo and AccountName were cleared above, so they appear empty in
+                        // this audit entry.
+                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", (object)paymentTemplateHistory1.ExaminerCode, (object)paymentTemplate.AccountNo, (object)paymentTemplate.AccountName);
+                        ContextDataProvider.AddAuditTrail("Finance", "Deleted", comments);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Looks up an examiner in the cached examinerPaymentTemplate by ExaminerId. It returns the
+        /// first history row for the examiner's paper that is flagged as reallocated.
+        /// </summary>
+        public static tempFinPaymentTemplate getExaminer(long examinerId, out tempFinPaymentTemplateHistory payHistory)
+        {
+            payHistory = new tempFinPaymentTemplateHistory();
+            tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
+            try
+            {
+                // Only a cached row with a non-null ExaminerId equal to examinerId matches. A null
+                // ExaminerId never matches, even when examinerId is 0.
+                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
+                {
+                    long? examinerId1 = c.ExaminerId;
+                    long num = examinerId;
+                    if (examinerId1.GetValueOrDefault() == num)
+                        return examinerId1.HasValue;
+                    return false;
+                })).FirstOrDefault<tempFinPaymentTemplate>();
+                // When the examiner is not in the cache, examiner is null and this throws. The
+                // catch only writes to the console, so the caller gets null and payHistory keeps
+                // its empty default.
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
+                {
+                    bool? isReallocated = c.isReallocated;
+                    bool flag = true;
+                    if (isReallocated.GetValueOrDefault() == flag)
+                        return isReallocated.HasValue;
+                    return false;
+                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            return examiner;
+        }
+
+        /// <summary>
+        /// Looks up the cached examiner, then the single history row with the given history ID for
+        /// that examiner and paper.
+        /// </summary>
+        public static tempFinPaymentTemplate getExaminerFromCache(long id, long examinerId, out tempFinPaymentTemplateHistory payHistory)
+        {
+            payHistory = new tempFinPaymentTemplateHistory();
+            tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
+            try
+            {
+                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
+                {
+                    long? examinerId1 = c.ExaminerId;
+                    long num = examinerId;
+                    if (examinerId1.GetValueOrDefault() == num)
+                        return examinerId1.HasValue;
+                    return false;
+                })).FirstOrDefault<tempFinPaymentTemplate>();
+                // If the ID does not match, payHistory becomes null rather than staying an empty
+                // object.
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId, id).FirstOrDefault<tempFinPaymentTemplateHistory>();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            return examiner;
+        }
+
+        /// <summary>
+        /// Does the same work as getExaminer. It returns the first reallocated history row, or null
+        /// when none is flagged.
+        /// </summary>
+        public static tempFinPaymentTemplate getExaminerFromCache(long examinerId, out tempFinPaymentTemplateHistory payHistory)
+        {
+            payHistory = new tempFinPaymentTemplateHistory();
+            tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
+            try
+            {
+                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
+                {
+                    long? examinerId1 = c.ExaminerId;
+                    long num = examinerId;
+                    if (examinerId1.GetValueOrDefault() == num)
+                        return examinerId1.HasValue;
+                    return false;
+                })).FirstOrDefault<tempFinPaymentTemplate>();
+                payHistory =  getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
+                {
+                    bool? isReallocated = c.isReallocated;
+                    bool flag = true;
+                    if (isReallocated.GetValueOrDefault() == flag)
+                        return isReallocated.HasValue;
+                    return false;
+                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            return examiner;
+        }
+
+        /// <summary>
+        /// Lists every team member on the paper for the current MVCODE with any payment, status and
+        /// bank data. The outer joins keep examiners who have no payment template row.
+        /// </summary>
+        public static List<tempFinPaymentTemplate> getPaymentTemplate(string paperCode)
+        {
+            var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
+            {
+        new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
+        new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+            };
+
+            try
+            {
+                string sql = @"Select a.TeamId, a.acMvCode, a.PaperCode, 
+                                    a.ExaminerId, a.Uniquecode, a.ExaminerCode, a.Surname, a.FirstName, a.OtherName, 
+                                    a.Team, a.ActingRankcode, a.ActingRankName, a.[Group], 
+                                    a.RankCode, a.RankName, a.ACMVName, a.MVCode, a.MVName, 
+                                    a.NoOfMarking, a.PaperName, a.Telephone, a.ContactAddress, 
+                                    c.Description as MarkingStatus, b.NoOfScripts, a.NoOfScripts as AllocatedNoOfScripts, 
+                                    b.MarkingAmount, b.CalculatedTax, b.LumpSum, b.Vetted, b.Reported, 
+                                    b.AccountNo, b.AccountName, 
+                                    b.MarkingStatusID, e.BankCode, e.BankName, 
+                                    e.ShortName, e.HeadBranchOffice, e.HeadBranchAddress, 
+                                    e.BankCode as SortCode, a.StatusName 
+                                from vwTeamFinal as a 
+                                    LEFT OUTER JOIN finPaymentTemplate as b ON a.ExaminerID = b.ExaminerId 
+                                    LEFT OUTER JOIN finMarkingStatus as c ON b.MarkingStatusID = c.ID 
+                                    LEFT OUTER JOIN finBanks as e ON b.BankID == e.ID
+                                where a.acMvCode = @MvCode and a.PaperCode = @PaperCode 
+                                Order by a.[Group], a.Team, a.ExaminerCode, a.NoOfMarking desc";
+
+                DataTable dataTable = SQLiteAccessor.ExecuteDataTable(sql, sQLiteParameterArray);
+                return SQLiteAccessor.ConvertDataTable<tempFinPaymentTemplate>(dataTable);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns true when any payment template row exists for any paper.
+        /// </summary>
+        public static bool checkPaymentTemplate()
+        {
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                    return (from t in db.finPaymentTemplates select t).Any();
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Builds the same listing in memory from the loaded team view. Nulls from the payment
+        /// template become 0, false or "".
+        /// </summary>
+        public static List<tempFinPaymentTemplate> getPaymentTemplate(string papercode, int mvcode)
+        {
+            List<tempFinPaymentTemplate> paymentTemplateList = new List<tempFinPaymentTemplate>();
+            try
+            {
+                List<tempTeamFinal> teamsViewFinal = ClsTeams.LoadTeamsViewFinal(papercode);
+                using (COMESEntities db = new COMESEntities())
+                {
+                    // The team list is in memory, so the joins against db run per team row rather
+                    // than as a single SQL query.
+                    foreach (var anon in from team in teamsViewFinal
+                                         from paytemp in db.finPaymentTemplates
+                                             .Where<finPaymentTemplate>((Expression<Func<finPaymentTemplate, bool>>)(pt => team.ExaminerId == pt.ExaminerID))
+                                             .DefaultIfEmpty<finPaymentTemplate>()
+                                         from mstatus in db.finMarkingStatus
+                                             .Where<finMarkingStatu>((Expression<Func<finMarkingStatu, bool>>)(ms => paytemp.MarkingStatusID == ms.ID))
+                                             .DefaultIfEmpty<finMarkingStatu>()
+                                         from bank in db.finBanks
+                                             .Where<finBank>((Expression<Func<finBank, bool>>)(b => paytemp.BankID == b.ID))
+                                             .DefaultIfEmpty<finBank>()
+                                         where team.PaperCode == papercode && team.acMvCode == mvcode
+                                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
+                                         select new
+                                         {
+                                             team = team,
+                                             paytemp = paytemp,
+                                             mstatus = mstatus,
+                                             bank = bank
+                                         })
+                    {
+                        List<tempFinPaymentTemplate> paymentTemplateList1 = paymentTemplateList;
+                        tempFinPaymentTemplate paymentTemplate = new tempFinPaymentTemplate();
+                        paymentTemplate.TeamId = anon.team.TeamId;
+                        paymentTemplate.acMvCode = anon.team.acMvCode;
+                        string str1 = (string.IsNullOrEmpty(anon.team.PaperCode) ? "" : anon.team.PaperCode);
+                        paymentTemplate.PaperCode = str1;
+                        paymentTemplate.ExaminerId = anon.team.ExaminerId;
+                        paymentTemplate.Uniquecode = anon.team.Uniquecode;
+                        string str2 = anon.team.ExaminerCode;
+                        paymentTemplate.ExaminerCode = str2;
+                        string str3 = COMESClasses.ToTitleCase(anon.team.Surname);
+                        paymentTemplate.Surname = str3;
+                        string str4 = COMESClasses.ToTitleCase(anon.team.FirstName);
+                        paymentTemplate.FirstName = str4;
+                        string str5 = COMESClasses.ToTitleCase(anon.team.OtherName);
+                        paymentTemplate.OtherName = str5;
+                        string str6 = anon.team.Team;
+                        paymentTemplate.Team = str6;
+                        string str7 = anon.team.ActingRankcode;
+                        paymentTemplate.ActingRankcode = str7;
+                        string str8 = anon.team.ActingRankName;
+                        paymentTemplate.ActingRankName = str8;
+                        long? group = anon.team.Group;
+                        paymentTemplate.Group = group;
+                        long? rankCode = anon.team.RankCode;
+                        paymentTemplate.RankCode = rankCode;
+                        string str9 = anon.team.RankName;
+                        paymentTemplate.RankName = str9;
+                        string str10 = anon.team.ACMVName;
+                        paymentTemplate.ACMVName = str10;
+                        var mvCode = anon.team.MVCode;
+                        paymentTemplate.MVCode = mvCode;
+                        string str11 = anon.team.MVName;
+                        paymentTemplate.MVName = str11;
+                        long? noOfMarking = anon.team.NoOfMarking;
+                        paymentTemplate.NoOfMarking = noOfMarking;
+                        string str12 = anon.team.PaperName;
+                        paymentTemplate.PaperName = str12;
+                        string str13 = anon.team.Telephone;
+                        paymentTemplate.Telephone = str13;
+                        string str14 = anon.team.ContactAddress;
+                        paymentTemplate.ContactAddress = str14;
+                        string str15 = anon.team.StatusName;
+                        paymentTemplate.StatusName = str15;
+                        // group is reused here to hold the script count. Examiners with no
+                        // template row get 0.
+                        group = anon.paytemp.NoOfScripts;
+                        long? nullable1 = !group.HasValue ? new long?(0L) : anon.paytemp.NoOfScripts;
+                        paymentTemplate.NoOfScripts = nullable1;
+                        long? numOfScripts = anon.team.NoOfScripts;
+                        paymentTemplate.AllocatedNoOfScripts = numOfScripts;
+                        decimal? markingAmount = anon.paytemp.MarkingAmount;
+                        tempFinPaymentTemplate paymentTemplate2 = paymentTemplate;
+                        decimal? nullable2;
+                        if (!markingAmount.HasValue)
+                        {
+                            decimal num = 0M;
+                            nullable2 = new decimal?(num);
+                        }
+                        else
+                            nullable2 = anon.paytemp.MarkingAmount;
+                        paymentTemplate2.MarkingAmount = nullable2;
+                        markingAmount = anon.paytemp.CalculatedTax;
+                        tempFinPaymentTemplate paymentTemplate3 = paymentTemplate;
+                        decimal? nullable3;
+                        if (!markingAmount.HasValue)
+                        {
+                            decimal num = 0M;
+                            nullable3 = new decimal?(num);
+                        }
+                        else
+                            nullable3 = anon.paytemp.CalculatedTax;
+                        paymentTemplate3.CalculatedTax = nullable3;
+                        markingAmount = anon.paytemp.LumpSum;
+                        tempFinPaymentTemplate paymentTemplate4 = paymentTemplate;
+                        decimal? nullable4;
+                        if (!markingAmount.HasValue)
+                        {
+                            decimal num = 0M;
+                            nullable4 = new decimal?(num);
+                        }
+                        else
+                            nullable4 = anon.paytemp.LumpSum;
+                        paymentTemplate4.LumpSum = nullable4;
+                        bool? vetted = anon.paytemp.Vetted;
+                        paymentTemplate.Vetted = !vetted.HasValue ? new bool?(false) : anon.paytemp.Vetted;
+                        vetted = anon.paytemp.Reported;
+                        paymentTemplate.Reported = !vetted.HasValue ? new bool?(false) : anon.paytemp.Reported;
+                        string str16 = anon.paytemp.AccountNo == null ? "" : anon.paytemp.AccountNo;
+                        paymentTemplate.AccountNo = str16;
+                        string str17 = anon.paytemp.AccountName == null ? "" : anon.paytemp.AccountName;
+                        paymentTemplate.AccountName = str17;
+                        group = anon.paytemp.MarkingStatusID;
+                        long? nullable5 = !group.HasValue ? new long?(0L) : anon.paytemp.MarkingStatusID;
+                        paymentTemplate.MarkingStatusID = nullable5;
+                        // Bank and status fields are read without a null check on bank or mstatus.
+                        // This relies on those joined objects being present for every row.
+                        string str18 = anon.bank.BankCode == null ? "" : anon.bank.BankCode;
+                        paymentTemplate.BankCode = str18;
+                        string str19 = anon.bank.BankName == null ? "" : anon.bank.BankName;
+                        paymentTemplate.BankName = str19;
+                        string str20 = anon.bank.ShortName == null ? "" : anon.bank.ShortName;
+                        paymentTemplate.ShortName = str20;
+                        string str21 = anon.bank.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
+                        paymentTemplate.HeadBranchOffice = str21;
+                        string str22 = anon.bank.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
+                        paymentTemplate.HeadBranchAddress = str22;
+                        // SortCode is filled from BankCode, the same way as in the SQL version.
+                        string str23 = anon.bank.BankCode == null ? "" : anon.bank.BankCode;
+                        paymentTemplate.SortCode = str23;
+                        string str24 = anon.mstatus.Description == null ? "" : anon.mstatus.Description;
+                        paymentTemplate.MarkingStatus = str24;
+                        paymentTemplateList1.Add(paymentTemplate);
+                    }
+                }
+                return paymentTemplateList;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns the first history row matching both the code and the ID, in any MVCode.
+        /// </summary>
+        public static finPaymentTemplateHistory getPayHistory(string examinerCode, long examinerID)
+        {
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                    return (from p in db.finPaymentTemplateHistories
+                            where p.ExaminerCode == examinerCode && p.ExaminerID == examinerID
+                            select p).FirstOrDefault<finPaymentTemplateHistory>();
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        public static finPaymentTemplate getPaymentTemplate(long examinerID)
+        {
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                    return (from p in db.finPaymentTemplates
+                            where p.ExaminerID == examinerID
+                            select p).FirstOrDefault<finPaymentTemplate>();
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+        /// <summary>
+        /// Returns one row per team member and history row pair. An examiner with several history
+        /// rows appears several times, and NoOfScriptsMarked is null where there is no history.
+        /// </summary>
+        public static List<tempFinPaymentTemplateHistory> getPaymentTemplateHistory(string paperCode)
+        {
+            List<tempFinPaymentTemplateHistory> templateHistoryList = new List<tempFinPaymentTemplateHistory>();
+            try
+            {
+                var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
+                {
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+                };
+                string sql = @"select a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
+                                    IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
+                                    a.NoOfScripts as NoOfScriptsAllocated, b.NoOfScripts as NoOfScriptsMarked, 
+                                    b.isReallocated
+                                from vwTeamFinal as a LEFT OUTER JOIN finPaymentTemplateHistory as b 
+                                    ON a.ExaminerId = b.ExaminerID
+                                    
+                                where a.acMvCode = @MvCode and a.PaperCode = @PaperCode 
+                                order by a.[Group], a.Team, a.ExaminerCode, a.NoOfMarking desc";
+                DataTable dataTable = SQLiteAccessor.ExecuteDataTable(sql, sQLiteParameterArray);
+                return SQLiteAccessor.ConvertDataTable<tempFinPaymentTemplateHistory>(dataTable);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+        public static List<tempFinPaymentTemplateHistory> getPaymentTemplateHistory(string paperCode, long examinerID, long id)
+        {
+            try
+            {
+                var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ID", (object) id),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                };
+                string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
+                                    IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
+                                    a.NoOfScripts as NoOfScriptsAllocated, b.NoOfScripts as NoOfScriptsMarked, 
+                                    b.isReallocated
+                                from vwTeamFinal as a LEFT OUTER JOIN finPaymentTemplateHistory as b 
+                                    ON a.ExaminerId = b.ExaminerID
+                                    
+                                where a.acMvCode = @MvCode and a.PaperCode = @PaperCode and a.ExaminerId = @ExaminerID AND b.ID=@ID
+                                order by a.[Group], a.Team, a.NoOfMarking desc";
+                DataTable dataTable = SQLiteAccessor.ExecuteDataTable(sql, sQLiteParameterArray);
+                return SQLiteAccessor.ConvertDataTable<tempFinPaymentTemplateHistory>(dataTable);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+        public static List<tempFinPaymentTemplateHistory> getPaymentTemplateHistory(string paperCode, long examinerID)
+        {
+            try
+            {
+                var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                };
+                string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
+                                    IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
+                                    a.NoOfScripts as NoOfScriptsAllocated, b.NoOfScripts as NoOfScriptsMarked, 
+                                    b.isReallocated
+                                from vwTeamFinal as a LEFT OUTER JOIN finPaymentTemplateHistory as b 
+                                    ON a.ExaminerId = b.ExaminerID
+                                    
+                                where a.acMvCode = @MvCode and a.PaperCode = @PaperCode and a.ExaminerId = @ExaminerID
+                                order by a.[Group], a.Team, a.NoOfMarking desc";
+                DataTable dataTable = SQLiteAccessor.ExecuteDataTable(sql, sQLiteParameterArray);
+                return SQLiteAccessor.ConvertDataTable<tempFinPaymentTemplateHistory>(dataTable);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Recomputes MarkingAmount, CalculatedTax and LumpSum for every payment template row of
+        /// every paper returned by ClsPapers.get(true). It uses the paper fee and the VAT rate from
+        /// the payment settings.
+        /// </summary>
+        public static void processPaymentData()
+        {
+            decimal paperFee;
+            List<Paper> allPapers = ClsPapers.get(true);
+            finPaymentSetting paySettings = ClsPaymentSettings.get();
+            try
+            {
+                using (COMESEntities db = new COMESEntities())
+                {
+                    foreach (Paper paper in allPapers)
+                    {
+                        List<vwTeamFinal> paperExaminers = (from c in db.vwTeamFinals
+                                                            where c.PaperCode == paper.PaperCode
+                                                            select c).ToList<vwTeamFinal>();
+                        List<finPaymentTemplate> list = (from c in db.finPaymentTemplates
+                                                         where c.PaperCode == paper.PaperCode
+                                                         select c).ToList<finPaymentTemplate>();
+                        List<Rank> ranks = (from r in db.Ranks
+                                            select r).ToList<Rank>();
+                        // MarkFee.Value throws for a paper with no fee set. This happens before
+                        // any of the paper's payments are touched.
+                        paperFee = paper.MarkFee.Value;
+                        list.ForEach(payment =>
+                        {
+                            // Pairs each payment row with its examiner in this paper's team view.
+                            // When no examiner matches, curExaminer is null and the next line
+                            // throws.
+                            vwTeamFinal curExaminer = paperExaminers.Where<vwTeamFinal>(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault<vwTeamFinal>();
+                            // Takes the LumpSum of the first rank whose RankCode matches this
+                            // examiner. If no rank matches, or its LumpSum is null, .Value throws.
+                            // That exception is rethrown and ends the run for every later paper.
+                            decimal markFromRank = ranks.Where<Rank>((Func<Rank, bool>)(c => c.RankCode == curExaminer.RankCode)).Select<Rank, decimal?>((Func<Rank, decimal?>)(c => c.LumpSum)).FirstOrDefault<decimal?>().Value;
+                            // The marking amount is scripts times the paper fee. For example, 120
+                            // scripts at 2.50 give 300.00. NoOfScripts.Value throws if a template
+                            // row has no script count.
+                            payment.MarkingAmount = payment.NoOfScripts.Value * paper.MarkFee;
+                            // Tax is worked out on the marking amount at the settings VATRate. For
+                            // example, 300.00 at a rate of 0.05 gives 15.00. The rate is applied
+                            // as a fraction, so 5% has to be stored as 0.05.
+                            payment.CalculatedTax = payment.MarkingAmount * paySettings.VATRate;
+                            // Only ranks whose lower-cased RankName contains "assit" are paid per
+                            // script, at NoOfScripts times the paper's MarkFee. For example, 120
+                            // scripts at a fee of 2.50 give 300. Every other rank gets the flat
+                            // LumpSum of its rank. A null RankName throws here.
+                            payment.LumpSum = !curExaminer.RankName.ToLower().Contains("assit") ? markFromRank : ((decimal?)payment.NoOfScripts * paperFee);
+                        });
+                        // Saves once per paper, so papers processed before a failure keep their
+                        // new amounts.
+                        db.SaveChanges();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Flags every history row for the examiner code in the current MVCODE as reallocated. It
+        /// saves once per row.
+        /// </summary>
+        public static void updateReallocated(finPaymentTemplateHistory history)
+        {
+            using (COMESEntities db = new COMESEntities())
+            {
+                foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
+                                                                              where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
+                                                                              select c).ToList<finPaymentTemplateHistory>())
+                {
+                    paymentTemplateHistory.isReallocated = true;
+                    db.SaveChanges();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only the reallocation flag is changed. examinerID, markStatus and noOfMarking are not
+        /// read.
+        /// </summary>
+        public static void updateStatusAndNoOfMarking(long examinerID, string examinerCode, finMarkingStatu markStatus, int noOfMarking)
+        {
+            using (COMESEntities db = new COMESEntities())
+            {
+                foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
+                                                                              where c.ExaminerCode == examinerCode && c.MVCode == ContextDataProvider.MVCODE
+                                                                              select c).ToList<finPaymentTemplateHistory>())
+                {
+                    paymentTemplateHistory.isReallocated = true;
+                    db.SaveChanges();
+                }
+            }
+        }       
+    }
+}

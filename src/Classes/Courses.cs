@@ -1,0 +1,63 @@
+using System;
+using System.Linq;
+using AlmeZa.Models;
+
+namespace AlmeZa.Classes
+{
+    public class Courses
+    {
+        public Courses()
+        {
+
+        }
+
+        /// <summary>
+        /// Adds or updates an examiner's course of study, only when the examiner exists in the
+        /// staging master and CourseID is positive. A zero or negative course leaves everything
+        /// unchanged.
+        /// </summary>
+        public void AddUpdateQualiticationListing(tempExaminer rec)
+        {
+            try
+            {
+                bool isMustUpdate = false;
+                using (var dbContext = new COMESEntities())
+                {
+                    var xRec = dbContext.Courses.Where(c => c.ID == rec.CourseID).FirstOrDefault();
+                    var ExMast = dbContext.TempExaminerMasters.Where(ex => ex.ExaminerID == rec.ExaminerID).FirstOrDefault();
+                    var ExQList = dbContext.TempExaminerQualificationListings.Where(ex => ex.ExaminerID == rec.ExaminerID).FirstOrDefault();
+                    if (ExMast != null)
+                    {
+                        // Only the first listing per examiner is looked at, so the update affects
+                        // at most one row.
+                        if (ExQList == null && rec.CourseID > 0)
+                        {
+                            isMustUpdate = true;
+                            dbContext.TempExaminerQualificationListings.Add(new TempExaminerQualificationListing { ExaminerID = (long)rec.ExaminerID, QualCode = (long?)rec.QualCode, CourseID = (long?)rec.CourseID });
+                        }
+                        else if (rec.CourseID > 0)
+                        {
+                            isMustUpdate = true;
+                            ExQList.CourseID = (long?)rec.CourseID;
+                            ExQList.QualCode = (long?)rec.QualCode;
+                        }
+                        if (isMustUpdate)
+                        {
+                            dbContext.SaveChanges();
+                            // xRec is null when CourseID has no Courses row, and that throws here
+                            // after the save has already been committed.
+                            string auditmessage = string.Format("Added Course of Study: {0} for Examiner: {1}-{2}", xRec.CourseName, rec.ExaminerID, rec.ExaminerCode);
+                            SQLiteAccessor.AddAuditTrail(ContextDataProvider.login_staffid, "Add", auditmessage, DateTime.Now);
+                        }
+
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+    }
+}
