@@ -17,8 +17,8 @@ using AlmeZa.Models;
 using log4net;
 using AlmeZa.Properties;
 using System.Data.SqlClient;
-using localhost.examinersvc;
-using localhost;
+using AlmeZa.localhost.examinersvc;
+using AlmeZa.localhost;
 
 namespace AlmeZa
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using AlmeZa.Models;
 namespace AlmeZa
 {
-    public static class ContextDataProvider
+    public static partial class ContextDataProvider
     {
         /// <summary>
         /// Filters the provisional-letter view on an exact match of paper, marking venue and team;

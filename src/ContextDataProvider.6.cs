@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using AlmeZa.Classes;
 using AlmeZa.Models;
-using AlmeZa.Models.csExam;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -15,26 +14,8 @@ using System.Data.Linq;
 
 namespace AlmeZa
 {
-    public static class ContextDataProvider
+    public static partial class ContextDataProvider
     {
-         public static bool isHeadofvenue;
-         public static bool isSecretary;
-         public static int MVCODE;
-         public static int OPERATORID;
-         public static int VENUEHEADID;
-         public static int SUBJECTOFFICERID;
-         public static int MALPOFFICERID;
-         public static int MALPRECEIVERID;
-         public static int ACCOUNTOFFICERID;
-         public static bool isSubjectOfficer;
-         public static bool isMalpracticeOfficer;
-         public static bool isMalpracticeReceiver;
-         public static bool isAccountOfficer;
-         public static SqlConnection con;
-         public static string errorMessage;
-         public static int login_staffid;
-         public static List<AlmeZa.Models.Rank> initialRanks;
-         public static string strQuery;
 
 
          public static List<SubjectListing> GetVenueSubjectPapersInTemp()

@@ -1,5 +1,4 @@
 using AlmeZa.Classes;
-using AlmeZa.Helper_Classes;
 using AlmeZa.Models;
 using System;
 using System.Collections.Generic;

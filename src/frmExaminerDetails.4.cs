@@ -5,7 +5,6 @@ using AlmeZa.Models;
 using AlmeZa.Classes;
 using System.Data.SQLite;
 using System.Threading;
-using AlmeZa.Login;
 
 namespace AlmeZa
 {

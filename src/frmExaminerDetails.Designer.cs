@@ -2,16 +2,11 @@ namespace AlmeZa
 {
     partial class frmExaminerDetails
     {
-        
-        private System.ComponentModel.IContainer components = null;
+        private delegate void FillGridDelegate(System.Data.SqlClient.SqlDataReader reader);
+        private delegate void DisplayStatusDelegate(string text);
 
-        protected override void Dispose(bool disposing)
+        private void InitializeComponent()
         {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -12,7 +12,6 @@ using ClosedXML.Excel;
 using System.Data.SQLite;
 using System.Media;
 using Microsoft.VisualBasic.FileIO;
-using TouchlessLib;
 using CrystalDecisions.Shared;
 
 namespace AlmeZa

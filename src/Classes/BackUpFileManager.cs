@@ -38,7 +38,7 @@ namespace AlmeZa.Classes
             try
             {
                 SQLiteAccessor da = new SQLiteAccessor();
-                Models.Data da1 = new Models.Data();
+                Classes.Data da1 = new Classes.Data();
                 //Retrieve Data from Database
                 DataSet ds = da.ReadTablesToDataset();
                 ds.DataSetName = "MarkingVenueDatabase";
@@ -212,13 +212,13 @@ namespace AlmeZa.Classes
                     frm.chkVerify.Text = "Confirm Backup";
                     frm.ShowDialog();
                 }
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 long count2 = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportData();
                 ds.DataSetName = "COMES";
-                // Tables are named by position. The order returned by Models.Data.ExportData must
+                // Tables are named by position. The order returned by Classes.Data.ExportData must
                 // match this list, and ImportFinalListData checks Tables[0]'s name to recognise
                 // the file.
                 ds.Tables[0].TableName = "vwFinalListForExport";
@@ -324,7 +324,7 @@ namespace AlmeZa.Classes
             string fileNameWithoutExt = "";
             try
             {
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 long count2 = 0;
                 //Retrieve Data from Database
@@ -410,7 +410,7 @@ namespace AlmeZa.Classes
             string fileNameWithoutExt = "";
             try
             {
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 long count2 = 0;
                 //Retrieve Data from Database
@@ -489,7 +489,7 @@ namespace AlmeZa.Classes
             string fileNameWithoutExt = "";
             try
             {
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 long count2 = 0;
                 //Retrieve Data from Database
@@ -582,7 +582,7 @@ namespace AlmeZa.Classes
             string fileNameWithoutExt = "";
             try
             {
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportDataMalpractice();
@@ -623,7 +623,7 @@ namespace AlmeZa.Classes
                     Directory.CreateDirectory(appPath);
                 }
                 //Initialize File Names
-                Setup staffDetails = Models.Data.GetSetuplist();
+                Setup staffDetails = Classes.Data.GetSetuplist();
                 // The file name comes from the Setup row, for example source 12 and venue 305
                 // gives 12_305_COMESMalpData. GetSetuplist must return a row, or this line throws
                 // into the catch below.
@@ -685,7 +685,7 @@ namespace AlmeZa.Classes
             string fileNameWithoutExt = "";
             try
             {
-                Models.Data da = new Models.Data();
+                Classes.Data da = new Classes.Data();
                 long count = 0;
                 long count2 = 0;
                 //Retrieve Data from Database

@@ -405,7 +405,7 @@ namespace AlmeZa.Classes
                         paymentTemplate.OtherName = str5;
                         string str6 = anon.team.Team;
                         paymentTemplate.Team = str6;
-                        string str7 = anon.team.ActingRankcode;
+                        long? str7 = anon.team.ActingRankcode;
                         paymentTemplate.ActingRankcode = str7;
                         string str8 = anon.team.ActingRankName;
                         paymentTemplate.ActingRankName = str8;

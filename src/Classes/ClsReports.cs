@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using AlmeZa.Views;
 using DataTable = System.Data.DataTable;
 
 namespace AlmeZa.Classes

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using AlmeZa.Models;
-using AlmeZa.Views;
 using DataTable = System.Data.DataTable;
 
 namespace AlmeZa.Classes

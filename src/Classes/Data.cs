@@ -1033,6 +1033,140 @@ namespace AlmeZa.Classes
             return dt;
         }
         /// <summary>
+        /// Builds this venue's payment history. The columns are the first seven entity properties
+        /// followed by AccountNo, the order the finance import reads. Nulls become defaults.
+        /// </summary>
+        private static DataTable GetFinanceHistoryTemplate()
+        {
+            var itemList = new List<finPaymentTemplateHistory>();
+            DataTable dt = new DataTable();
+            try
+            {
+                using (var entities = new COMESEntities())
+                {
+                    var finalListItems = (from f in entities.finPaymentTemplateHistories
+                                          where f.MVCode == ContextDataProvider.MVCODE
+                                          select f).ToList();
+                    foreach (var item in finalListItems)
+                    {
+                        itemList.Add(new finPaymentTemplateHistory()
+                        {
+                            ID = item.ID,
+                            ExaminerCode = item.ExaminerCode == null ? "" : item.ExaminerCode,
+                            ExaminerID = (item.ExaminerID == null) ? 0 : item.ExaminerID,
+                            NoOfScripts = (item.NoOfScripts == null) ? 0 : item.NoOfScripts,
+                            DateCaptured = (item.DateCaptured == null) ? DateTime.Now : item.DateCaptured,
+                            MVCode = item.MVCode,
+                            isReallocated = (item.isReallocated == null) ? false : item.isReallocated,
+                            AccountNo = item.AccountNo == null ? "" : item.AccountNo,
+                        });
+                    }
+                    SQLiteAccessor accessor = new SQLiteAccessor();
+                    // The 9 properties run up to AccountNo; Remarks, the eighth, is then dropped.
+                    dt = accessor.ToDataTable(itemList, 9);
+                    dt.Columns.Remove("Remarks");
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                dt = null;
+            }
+            return dt;
+        }
+        /// <summary>
+        /// Column order of the examiner merger table, as the merge and finance imports read it.
+        /// </summary>
+        private static readonly string[] examinerMergerColumns = { "ExaminerCode", "ExaminerID", "Uniquecode", "Surname", "FirstName", "OtherName", "TitleId", "RankCode", "DOB", "ContactState", "ContactAddress", "Telephone", "QualCode", "JoinExamType", "JoinYear", "NoOfMarking", "MVCode", "PaperCode", "FirstPromoExamType", "FirstPromoYear", "AllocateSW", "MarkedPrevious", "EmailAddress", "ContactTown", "StatusId", "iTeam", "Group", "CourseID", "isReallocated", "NoOfScripts", "ReallocatedToExaminerId", "HasExtraAllocation" };
+        /// <summary>
+        /// Examiners with their team slot at this venue, for this venue's uploaded papers only.
+        /// </summary>
+        private static DataTable GetTempExaminerMerger()
+        {
+            return GetExaminerMerger(true);
+        }
+        /// <summary>
+        /// Examiners with their team slot at this venue, for every paper.
+        /// </summary>
+        private static DataTable GetAllTempExaminerMerger()
+        {
+            return GetExaminerMerger(false);
+        }
+        /// <summary>
+        /// Joins TempExaminerMaster to Team on the examiner id. The paper and the team fields come
+        /// from the Team row; nulls become empty strings, 0 and false, as in the final list.
+        /// </summary>
+        private static DataTable GetExaminerMerger(bool uploadedPapersOnly)
+        {
+            var itemList = new List<tempExaminer>();
+            DataTable dt = new DataTable();
+            try
+            {
+                using (var entities = new COMESEntities())
+                {
+                    var query = from t in entities.TempExaminerMasters
+                                join m in entities.Teams on (long?)t.ExaminerID equals m.ExaminerId
+                                where m.MVCode == ContextDataProvider.MVCODE
+                                select new { t, m };
+                    if (uploadedPapersOnly)
+                        query = from r in query
+                                join p in entities.UploadPapers on r.m.PaperCode equals p.PaperCode
+                                select r;
+                    foreach (var r in query.ToList())
+                    {
+                        var item = r.t;
+                        itemList.Add(new tempExaminer()
+                        {
+                            ExaminerCode = r.m.ExaminerCode == null ? "" : r.m.ExaminerCode,
+                            ExaminerID = (int)item.ExaminerID,
+                            Uniquecode = item.Uniquecode == null ? "" : item.Uniquecode,
+                            Surname = item.Surname == null ? "" : item.Surname,
+                            FirstName = item.FirstName == null ? "" : item.FirstName,
+                            OtherName = item.OtherName == null ? "" : item.OtherName,
+                            TitleId = (int)(item.TitleId ?? 0),
+                            RankCode = (int)(item.RankCode ?? 0),
+                            DOB = (item.DOB == null) ? DateTime.Now : item.DOB,
+                            ContactState = (int)(item.ContactState ?? 0),
+                            ContactAddress = item.ContactAddress == null ? "" : item.ContactAddress,
+                            Telephone = item.Telephone == null ? "" : item.Telephone,
+                            QualCode = (int)(item.QualCode ?? 0),
+                            JoinExamType = (int)(item.JoinExamType ?? 0),
+                            JoinYear = (int)(item.JoinYear ?? 0),
+                            NoOfMarking = (int)(item.NoOfMarking ?? 0),
+                            MVCode = (int)(item.MVCode ?? 0),
+                            PaperCode = r.m.PaperCode == null ? "" : r.m.PaperCode,
+                            FirstPromoExamType = (int)(item.FirstPromoExamType ?? 0),
+                            FirstPromoYear = (int)(item.FirstPromoYear ?? 0),
+                            AllocateSW = item.AllocateSW ?? false,
+                            MarkedPrevious = item.MarkedPrevious ?? false,
+                            EmailAddress = item.EmailAddress == null ? "" : item.EmailAddress,
+                            ContactTown = item.ContactTown == null ? "" : item.ContactTown,
+                            StatusId = (int)(item.StatusId ?? 0),
+                            iTeam = r.m.Team1 == null ? "" : r.m.Team1,
+                            Group = (int)(r.m.Group ?? 0),
+                            CourseID = (int)(item.CourseID ?? 0),
+                            isReallocated = r.m.isReallocated ?? false,
+                            NoOfScripts = (int)(r.m.NoOfScripts ?? 0),
+                            ReallocatedToExaminerId = (int)(r.m.ReallocatedToExaminerId ?? 0),
+                            HasExtraAllocation = r.m.HasExtraAllocation ?? false,
+                        });
+                    }
+                    SQLiteAccessor accessor = new SQLiteAccessor();
+                    // tempExaminer declares the same 32 properties in another order, so the
+                    // columns are moved into the import order afterwards.
+                    dt = accessor.ToDataTable(itemList, 32);
+                    for (int i = 0; i < examinerMergerColumns.Length; i++)
+                        dt.Columns[examinerMergerColumns[i]].SetOrdinal(i);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                dt = null;
+            }
+            return dt;
+        }
+        /// <summary>
         /// Builds the general export set: final lists, teams, lookups, staff, setup, malpractice,
         /// quality-control samples and examiner changes. Each table comes from a fresh query in its
         /// own context, so the set is not read as one consistent snapshot.

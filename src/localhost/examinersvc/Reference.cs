@@ -1,4 +1,4 @@
-namespace localhost.examinersvc {
+namespace AlmeZa.localhost.examinersvc {
     using localhost;
     
     

@@ -1,4 +1,4 @@
-namespace localhost.examinersvc {
+namespace AlmeZa.localhost.examinersvc {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

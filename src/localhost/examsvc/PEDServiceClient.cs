@@ -1,11 +1,11 @@
-namespace localhost.pedsvc {
+namespace AlmeZa.localhost.examsvc {
     using localhost;
     
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class PEDServiceClient : System.ServiceModel.ClientBase<localhost.pedsvc.IPEDService>, localhost.pedsvc.IPEDService {
+    public class PEDServiceClient : System.ServiceModel.ClientBase<localhost.examsvc.IPEDService>, localhost.examsvc.IPEDService {
         
         public PEDServiceClient() {
         }
@@ -27,14 +27,14 @@ namespace localhost.pedsvc {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        localhost.pedsvc.RemoteFileInfo localhost.pedsvc.IPEDService.DownloadMalpFile(localhost.pedsvc.DownloadRequest request) {
+        localhost.examsvc.RemoteFileInfo localhost.examsvc.IPEDService.DownloadMalpFile(localhost.examsvc.DownloadRequest request) {
             return base.Channel.DownloadMalpFile(request);
         }
         
         public long DownloadMalpFile(ref string FileName, out System.IO.Stream FileByteStream) {
-            localhost.pedsvc.DownloadRequest inValue = new localhost.pedsvc.DownloadRequest();
+            localhost.examsvc.DownloadRequest inValue = new localhost.examsvc.DownloadRequest();
             inValue.FileName = FileName;
-            localhost.pedsvc.RemoteFileInfo retVal = ((localhost.pedsvc.IPEDService)(this)).DownloadMalpFile(inValue);
+            localhost.examsvc.RemoteFileInfo retVal = ((localhost.examsvc.IPEDService)(this)).DownloadMalpFile(inValue);
             FileName = retVal.FileName;
             FileByteStream = retVal.FileByteStream;
             return retVal.Length;
