@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using AlmeZa.Classes;
+using Xunit;
+
+namespace AlmeZa.Tests
+{
+    public class UserTests : DatabaseTest
+    {
+        public UserTests()
+        {
+            ContextDataProvider.MVCODE = 7;
+            ContextDataProvider.MARKINGYEAR = 2026;
+            SQLiteAccessor.ExecuteNonQuery(@"
+INSERT INTO MarkingVenue(MVCode, MVName) VALUES(7, 'Kaduna');
+INSERT INTO Setup(MvCode, ExamTypeId, MarkingYear, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES(7, 1, 2026, 1, 0, 0);
+INSERT INTO Paper(PaperCode, PaperName) VALUES('101', 'Mathematics');");
+        }
+
+        [Fact]
+        public void RegisteredSecretaryAndSubjectOfficerLogInWithTheirRoles()
+        {
+            Assert.True(ContextDataProvider.AddLogin("Ada Obi", "Clerk", "Exams", "0801", "ada@venue", 2, "ada", "pw1", true, "LP1"));
+            Assert.True(ContextDataProvider.AddLogin("Sam Eze", "Officer", "Exams", "0802", "sam@venue", 3, "sam", "pw2", true, "LP2", new List<string> { "101" }));
+
+            Assert.True(ContextDataProvider.Login("ada", "pw1", false));
+            Assert.True(ContextDataProvider.isSecretary);
+            Assert.Equal(ContextDataProvider.login_staffid, ContextDataProvider.OPERATORID);
+
+            Assert.True(ContextDataProvider.Login("sam", "pw2", false));
+            Assert.True(ContextDataProvider.isSubjectOfficer);
+            Assert.False(ContextDataProvider.isSecretary);
+            Assert.Equal(ContextDataProvider.login_staffid, ContextDataProvider.SUBJECTOFFICERID);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM StaffSubjects WHERE PaperCode = '101' AND StaffId = " + ContextDataProvider.login_staffid));
+            Assert.Equal(ContextDataProvider.login_staffid, Count("SELECT SubjectOfficerId FROM Setup"));
+        }
+
+        [Fact]
+        public void PasswordChangeNeedsTheOldPasswordAndReplacesIt()
+        {
+            ContextDataProvider.AddLogin("Ada Obi", "Clerk", "Exams", "0801", "ada@venue", 2, "ada", "pw1", true, "LP1");
+
+            Dialogs.Answer(() => Assert.False(ContextDataProvider.ChangeLogin("ada", "0801", "wrong", "new")));
+            Assert.True(ContextDataProvider.ChangeLogin("ada", "0801", "pw1", "new"));
+
+            Assert.True(ContextDataProvider.Login("ada", "new", false));
+            List<string> shown = Dialogs.Answer(() => Assert.False(ContextDataProvider.Login("ada", "pw1", false)));
+            Assert.Contains("Invalid Username or Password!", shown);
+        }
+    }
+}
