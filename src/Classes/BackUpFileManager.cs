@@ -999,8 +999,8 @@ namespace AlmeZa.Classes
                         //Read uploaded images
                         UploadedImage st = new UploadedImage
                         {
-                            ExaminerID = (int)dt[1],
-                            QualCode = (int)dt[2],
+                            ExaminerID = Convert.ToInt32(dt[1]),
+                            QualCode = Convert.ToInt32(dt[2]),
                             UploadedImage1 = (byte[])dt[3]
                         };
                         lstUploaded.Add(st);
@@ -1324,10 +1324,8 @@ namespace AlmeZa.Classes
                 fi.Delete();
             }
             String xStr = "User Action(s) Performed:";
-            // A finance export has 7 tables, but only 3 or 4 are accepted here, and Tables[3] is
-            // read below as examiner rows. So the DataSet read from the file must have at most 4
-            // tables.
-            if (ds.Tables.Count < 3 || ds.Tables.Count > 4)
+            // A finance export has 7 tables, and Tables[3] is read below as examiner rows.
+            if (ds.Tables.Count < 3 || ds.Tables.Count > 7)
             {
                 MessageBox.Show("The Backup Folder Selected is Invalid. Invalid fnance exported data", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1828,23 +1826,23 @@ namespace AlmeZa.Classes
                 return;
             }
             DirectoryInfo dinfo = new DirectoryInfo(dPath);
-            // The fixed name without a user suffix does not match the ExaminersData_<USER>.emn
-            // files that ExportData writes.
-            FileInfo[] Files = dinfo.GetFiles("ExaminersData.emn", SearchOption.TopDirectoryOnly);
+            // The same name ExportData writes for the logged-in user.
+            string fileNameWithoutExt = "ExaminersData_" + ContextDataProvider.staff_username.Replace(" ", "").ToUpper();
+            FileInfo[] Files = dinfo.GetFiles(fileNameWithoutExt + ".emn", SearchOption.TopDirectoryOnly);
             if (Files.Length == 0)
             {
-                MessageBox.Show("No Match File(ExaminersData.emn) is Found For Restore", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No Match File(" + fileNameWithoutExt + ".emn) is Found For Restore", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (MessageBox.Show("Do you Still Want to Continue the Restore process?", "Restore from backup...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                 return;
             DataSet ds = new DataSet();
             DirectoryInfo dir = new DirectoryInfo(dPath);
-            foreach (FileInfo fi in dir.GetFiles("ExaminersData.emn", SearchOption.TopDirectoryOnly))
+            foreach (FileInfo fi in dir.GetFiles(fileNameWithoutExt + ".emn", SearchOption.TopDirectoryOnly))
             {
                 clsCompression.Decompress(fi);
             }
-            foreach (FileInfo fi in dir.GetFiles("ExaminersData.xml", SearchOption.TopDirectoryOnly))
+            foreach (FileInfo fi in dir.GetFiles(fileNameWithoutExt + ".xml", SearchOption.TopDirectoryOnly))
             {
                 ds.ReadXml(fi.FullName);
                 fi.Delete();
@@ -1877,10 +1875,9 @@ namespace AlmeZa.Classes
                 MessageBox.Show("The selected file is not a Final List File.?\n\nPlease select a final list file before you proceed.", "::Final List Import File Validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 return;
             }
-            SQLiteAccessor sqlDb = new SQLiteAccessor();
-            // Tables are truncated before the insert, so a failed insert leaves the database
-            // empty.
-            sqlDb.TruncateTables();
+            // Only the tables the file holds are emptied before the insert; the reference tables
+            // it does not carry stay as they are.
+            SQLiteAccessor.TruncateTables(ds.Tables.Cast<DataTable>().Select(t => t.TableName).ToList());
             SQLiteAccessor.InsertDatasetToDatabase(ds);
             MessageBox.Show("Restore is Successfully Completed", "::Database Restore...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             MessageBox.Show(xStr + "\r\n", "-::Action Completed::-", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -373,7 +373,8 @@ namespace AlmeZa.Classes
 
         /// <summary>
         /// Empties the named tables and resets their AUTOINCREMENT counters in one transaction.
-        /// Names are matched without regard to case; names that are not tables are skipped.
+        /// Names are matched without regard to case, export table names are translated to their
+        /// tables, and names that are not tables are skipped.
         /// </summary>
         public static void TruncateTables(List<string> tables)
         {
@@ -392,7 +393,10 @@ namespace AlmeZa.Classes
             {
                 foreach (string table in tables)
                 {
-                    string name = existing.FirstOrDefault(t => string.Equals(t, table, StringComparison.OrdinalIgnoreCase));
+                    string name;
+                    if (!ExportTableNames.TryGetValue(table, out name))
+                        name = table;
+                    name = existing.FirstOrDefault(t => string.Equals(t, name, StringComparison.OrdinalIgnoreCase));
                     if (name == null)
                         continue;
                     using (SQLiteCommand cmd = CreateCommand(con, "DELETE FROM [" + name + "]", null))

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Windows.Forms;
+using AlmeZa.Classes;
+using ClosedXML.Excel;
+using Xunit;
+
+namespace AlmeZa.Tests
+{
+    /// <summary>
+    /// Export, merge, restore, reset and import jobs of frmExportData and frmImportData.
+    /// </summary>
+    public class ExchangeTests : DatabaseTest
+    {
+        private static readonly string DataFolder = Path.Combine(Folder, "DataFolder");
+
+        public ExchangeTests()
+        {
+            ContextDataProvider.staff_username = "Exchange Tester";
+            ContextDataProvider.DataUploadStarted = true;
+            ContextDataProvider.isOnlineConnectionStatrted = false;
+            ContextDataProvider.errorMessage = "";
+            if (Directory.Exists(DataFolder))
+                foreach (string file in Directory.GetFiles(DataFolder))
+                {
+                    File.SetAttributes(file, FileAttributes.Normal);
+                    File.Delete(file);
+                }
+        }
+
+        /// <summary>
+        /// A venue with its setup, one staff member, the paper ticked for upload and examiners
+        /// placed in teams (ids from firstId).
+        /// </summary>
+        private static void SeedVenue(int mv, int firstId, int examiners)
+        {
+            ContextDataProvider.MVCODE = mv;
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Setup(MvCode, ExamTypeId, MarkingYear, HeadofVenueId, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES(@mv, 1, 2026, 1, 1, 0, 0);" +
+                "INSERT INTO StaffProfile(StaffId, FullName, Username, Password, RoleID, MvCode) VALUES(1, 'Exchange Tester', 'tester', X'00', 1, @mv);" +
+                "INSERT INTO Status(StatusId, StatusName) VALUES(1, 'Active'), (2, 'Gate Crasher');" +
+                "INSERT INTO UploadPaper(PaperCode) VALUES('ENG001');", new[] { new SQLiteParameter("@mv", mv) });
+            for (int id = firstId; id < firstId + examiners; id++)
+                SQLiteAccessor.ExecuteNonQuery("INSERT INTO TempExaminerMaster(ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, Telephone, MVCode, acMVCode, PaperCode, StatusId, CourseID) " +
+                    "VALUES(@id, 'U' || @id, 'Surname' || @id, 'First', 'Other', 1, 2, '080' || @id, @mv, @mv, 'ENG001', 1, 0);" +
+                    "INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts, isReallocated, ReallocatedToExaminerId, HasExtraAllocation) " +
+                    "VALUES(@id, @mv, 'ENG001', @id, 'E' || @id, 'T1', 2, 1, 40, 0, 0, 0);",
+                    new[] { new SQLiteParameter("@id", id), new SQLiteParameter("@mv", mv) });
+        }
+
+        /// <summary>
+        /// Starts again on an empty database, as on another venue's computer.
+        /// </summary>
+        private static void NewDatabase()
+        {
+            SQLiteConnection.ClearAllPools();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            File.Delete(Path.Combine(Folder, "COMES.db"));
+            Assert.True(SQLiteAccessor.ChangeEFConnectionString());
+        }
+
+        private static List<string> RunCaption(string caption)
+        {
+            using (frmExportData frm = new frmExportData())
+            {
+                frm.btnExport.Text = caption;
+                frm.Show();
+                return Dialogs.Answer(() => frm.btnExport.PerformClick(), DialogResult.Yes);
+            }
+        }
+
+        private static List<string> Import(Action import, string file)
+        {
+            ContextDataProvider.fileToImport = Path.Combine(DataFolder, file);
+            return Dialogs.Answer(import, DialogResult.Yes);
+        }
+
+        [Fact]
+        public void BackupThenResetThenRestoreBringsExaminersAndTeamsBack()
+        {
+            SeedVenue(101, 1, 3);
+            Dialogs.Answer(BackUpFileManager.ExportData, DialogResult.Yes);
+            Assert.True(File.Exists(Path.Combine(DataFolder, "ExaminersData_EXCHANGETESTER.emn")), ContextDataProvider.errorMessage);
+
+            RunCaption("Initialize Database");
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM TempExaminerMaster") + Count("SELECT COUNT(*) FROM Team"));
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Paper(PaperCode, PaperName) VALUES('ENG001', 'English')");
+
+            List<string> texts = RunCaption("Start Restore...");
+            Assert.Contains("Restore is Successfully Completed", texts);
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE acMVCode = 101"));
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM Team WHERE MVCode = 101 AND ExaminerCode LIKE 'E%'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Setup WHERE MvCode = 101"));
+            // Reference data the backup does not carry stays in place.
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Paper"));
+        }
+
+        [Fact]
+        public void MergeExportMergesIntoAnotherVenue()
+        {
+            SeedVenue(101, 1, 2);
+            Dialogs.Answer(BackUpFileManager.ExportExaminerMergeData, DialogResult.Yes);
+
+            NewDatabase();
+            SeedVenue(202, 50, 1);
+            List<string> texts = Import(BackUpFileManager.ImportMergeExaminerData, "ExaminerMergeData_EXCHANGETESTER.emn");
+
+            Assert.Contains("The merge operation completed successfully\r\n", texts);
+            Assert.Equal(3, Count("SELECT COUNT(*) FROM TempExaminerMaster"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE Surname = 'Surname2' AND Telephone = '0802'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Team WHERE ExaminerCode = 'E1'"));
+        }
+
+        [Fact]
+        public void FinanceExportMergesBack()
+        {
+            SeedVenue(101, 1, 2);
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplate(ExaminerID, PaperCode, NoOfScripts, MarkingAmount, CalculatedTax, Vetted, Reported, MVCode, BankID, BankBranchID, AccountNo, AccountName, MarkingStatusID, LumpSum) " +
+                "VALUES(1, 'ENG001', 40, 8000, 400, 1, 0, 101, 3, 4, '0011', 'Surname1 First', 1, 0);" +
+                "INSERT INTO finPaymentTemplateHistory(ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES('E1', 1, 40, '2026-06-01', 101, 0, '0011');");
+            Dialogs.Answer(() => BackUpFileManager.ExportFinanceData(), DialogResult.Yes);
+            SQLiteAccessor.ExecuteNonQuery("DELETE FROM finPaymentTemplate; DELETE FROM finPaymentTemplateHistory;");
+
+            List<string> texts = Import(BackUpFileManager.ImportFinanceData, "ExaminersFinanceData_EXCHANGETESTER.emn");
+
+            Assert.Contains("The Payment Templates and Histories have been successfully imported\r\n", texts);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplate WHERE ExaminerID = 1 AND AccountNo = '0011' AND NoOfScripts = 40 AND MarkingAmount = 8000"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplateHistory WHERE ExaminerCode = 'E1' AND NoOfScripts = 40"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster"));
+        }
+
+        [Fact]
+        public void FileOfAnotherKindIsRefused()
+        {
+            SeedVenue(101, 1, 2);
+            Dialogs.Answer(BackUpFileManager.ExportData, DialogResult.Yes);
+            Dialogs.Answer(BackUpFileManager.ExportExaminerMergeData, DialogResult.Yes);
+
+            Assert.Contains("The Backup Folder Selected is Invalid...", Import(BackUpFileManager.ImportFinalListData, "ExaminerMergeData_EXCHANGETESTER.emn"));
+            Assert.Contains("The Backup Folder Selected is Invalid...", Import(BackUpFileManager.ImportMergeExaminerData, "ExaminersData_EXCHANGETESTER.emn"));
+            Assert.Contains("The Backup Folder Selected is Invalid. Invalid fnance exported data", Import(BackUpFileManager.ImportFinanceData, "ExaminersData_EXCHANGETESTER.emn"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster"));
+        }
+
+        [Fact]
+        public void ImportCentresAddsThem()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "almeza-centres.xlsx");
+            using (XLWorkbook wb = new XLWorkbook())
+            {
+                IXLWorksheet ws = wb.Worksheets.Add("Centres");
+                ws.Cell(1, 1).Value = "CentreNo";
+                ws.Cell(1, 2).Value = "CentreName";
+                ws.Cell(2, 1).Value = "ab10001";
+                ws.Cell(2, 2).Value = "Model School";
+                ws.Cell(3, 1).Value = "AB10002";
+                wb.SaveAs(file);
+            }
+            using (frmImportData frm = new frmImportData())
+            {
+                frm.Show();
+                Assert.Contains("Please select the file to import.", Dialogs.Answer(frm.btnImportData.PerformClick));
+                frm.txtFileName.Text = file;
+                Assert.Contains("2 Centre(s) were successfully imported.", Dialogs.Answer(frm.btnImportData.PerformClick));
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Centre WHERE CentreNo = 'AB10001' AND CentreName = 'MODEL SCHOOL'"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM Centre"));
+        }
+    }
+}
