@@ -114,6 +114,23 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
+        public void FinalListImportAddsTheExaminersAndTeams()
+        {
+            SeedVenue(101, 1, 2);
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO UploadedImages(ExaminerID, QualCode, UploadedImage) VALUES(1, 1, X'01')");
+            Dialogs.Answer(BackUpFileManager.ExportData, DialogResult.Yes);
+
+            NewDatabase();
+            SeedVenue(101, 50, 1);
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO ExaminerMaster(ExaminerID, Surname) VALUES(50, 'Surname50')");
+            List<string> texts = Import(BackUpFileManager.ImportFinalListData, "ExaminersData_EXCHANGETESTER.emn");
+
+            Assert.DoesNotContain(texts, t => t.StartsWith("Error"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE Surname IN ('Surname1', 'Surname2')"));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM Team WHERE ExaminerCode IN ('E1', 'E2')"));
+        }
+
+        [Fact]
         public void FinanceExportMergesBack()
         {
             SeedVenue(101, 1, 2);
