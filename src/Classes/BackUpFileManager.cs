@@ -1814,8 +1814,8 @@ namespace AlmeZa.Classes
             }
         }
         /// <summary>
-        /// Restores ExaminersData.emn from DataFolder by clearing the tables and inserting every
-        /// table from the file.
+        /// Restores the ExaminersData_<USER>.emn that ExportData wrote to DataFolder by clearing the
+        /// tables the file holds and inserting every table from the file.
         /// </summary>
         public static void RestoreExportedData()
         {
