@@ -151,6 +151,7 @@ namespace AlmeZa
                 // toItem must then receive fromItem's old values.
                 var teamNameFrom = fromItem.Team;
                 var examinerCodeFrom = fromItem.ExaminerCode;
+                var examinerIdFrom = fromItem.ExaminerId;
 
                 var surname= fromItem.Surname;
                 var firstname = fromItem.FirstName;
@@ -179,6 +180,7 @@ namespace AlmeZa
                 // Acting rank belongs to the slot and is left as it was.
                 fromItem.ActingRankcode = fromItem.ActingRankcode;
                 fromItem.ActingRankName = fromItem.ActingRankName;
+                fromItem.ExaminerId = toItem.ExaminerId;
                 fromItem.NoOfMarking = toItem.NoOfMarking;
                 fromItem.Surname = toItem.Surname;
                 fromItem.FirstName = toItem.FirstName;
@@ -194,6 +196,7 @@ namespace AlmeZa
                 toItem.ExaminerCode = rec.ExaminerCodeTo;
                 toItem.ActingRankcode = toItem.ActingRankcode;
                 toItem.ActingRankName = toItem.ActingRankName;
+                toItem.ExaminerId = examinerIdFrom;
                 toItem.NoOfMarking = noOfMarkingForm;
                 toItem.Surname = surname;
                 toItem.FirstName = firstname;

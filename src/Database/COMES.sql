@@ -812,11 +812,11 @@ FROM Team;
 -- and default venue (examiner's MVCode). The other team views are cut from it.
 CREATE VIEW vwTeamFinal AS
 SELECT t.TeamId, t.MVCode AS acMvCode, t.PaperCode, t.ExaminerId, e.Uniquecode, t.ExaminerCode,
-       e.Surname, e.FirstName, e.OtherName,
+       CAST(IFNULL(e.Surname, '') AS TEXT) AS Surname, CAST(IFNULL(e.FirstName, '') AS TEXT) AS FirstName, CAST(IFNULL(e.OtherName, '') AS TEXT) AS OtherName,
        CAST(TRIM(IFNULL(e.Surname, '') || ' ' || IFNULL(e.FirstName, '') || ' ' || IFNULL(e.OtherName, '')) AS TEXT) AS FullName,
        t.Team, t.RankCode AS ActingRankcode, ar.RankName AS ActingRankName, t.[Group],
        e.RankCode, r.RankName, av.MVName AS ACMVName, av.SN, e.Telephone, e.NoOfMarking, t.NoOfScripts,
-       e.ContactAddress, CAST(IFNULL(e.MVCode, t.MVCode) AS INTEGER) AS MVCode, dv.MVName,
+       CAST(IFNULL(e.ContactAddress, '') AS TEXT) AS ContactAddress, CAST(IFNULL(e.MVCode, t.MVCode) AS INTEGER) AS MVCode, dv.MVName,
        ar.Level AS AcLevel, e.EmailAddress, e.StatusId, s.StatusName, p.PaperName, e.CourseID, c.CourseName,
        t.isReallocated, t.ReallocatedToExaminerId, t.HasExtraAllocation,
        e.TitleId, e.DOB, e.ContactState, e.QualCode, e.JoinExamType, e.JoinYear, e.FirstPromoExamType,
