@@ -314,6 +314,28 @@ namespace AlmeZa
             }
         }
 
+        private void bgWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            e.Result = string.IsNullOrEmpty(searchPaperCode) ? ClsExaminerMaster.GetTempTableListing(searchName) : ClsExaminerMaster.GetTempTableListing(searchName, searchPaperCode);
+        }
+
+        private void bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            btnCancel.Text = "Close";
+            btnSearch.Text = "Search";
+            btnSearch.Enabled = true;
+            if (e.Error != null)
+                DisplayStatus("Ready (last attempt failed: " + e.Error.Message + ")");
+            else if (!e.Cancelled)
+            {
+                // vwExaminerMaster's columns are in AddGridColumns' order.
+                foreach (DataRow row in ((DataTable)e.Result).Rows)
+                    dgData.Rows.Add(row.ItemArray);
+                DisplayStatus("Completed");
+                HideColumns();
+            }
+        }
+
         private void LoadFormInit()
         {
             // These copies are what Cancel on Edit or New restores. They are taken before anything

@@ -530,6 +530,7 @@ namespace AlmeZa.Classes
                 newteam.NoOfMarking = rec.NoOfMarking;
                 newteam.Team = rec.iTeam;
                 newteam.ExaminerId = rec.ExaminerID;
+                newteam.PaperCode = rec.PaperCode;
                 newteam.ExaminerCode = rec.ExaminerCode;
                 // Convert.ToInt32 turns a null here into 0.
                 newteam.NoOfScripts = Convert.ToInt32(rec.NoOfScripts);

@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AlmeZa.Classes;
+using AlmeZa.Models;
+using Xunit;
+
+namespace AlmeZa.Tests
+{
+    public class ExaminerTests : DatabaseTest
+    {
+        public ExaminerTests()
+        {
+            ContextDataProvider.MVCODE = 5;
+            ContextDataProvider.examinerReporsitory.Clear();
+            ContextDataProvider.examinerTeamReporsitory.Clear();
+            SQLiteAccessor.ExecuteNonQuery(
+                "INSERT INTO Status (StatusId, StatusName) VALUES (1, 'Active'), (2, 'Blacklisted'), (3, 'Gate Crasher');" +
+                "INSERT INTO Rank (RankCode, RankName, MaxPaper) VALUES (2, 'Assistant Examiner', 300);" +
+                "INSERT INTO Paper (PaperCode, PaperName) VALUES ('112101', 'Mathematics 1');" +
+                "INSERT INTO ExaminerMaster (ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, ContactState, ContactAddress, Telephone, QualCode, JoinExamType, JoinYear, NoOfMarking, MVCode, PaperCode, FirstPromoExamType, FirstPromoYear, StatusId, acMVCode) VALUES " +
+                "(1, 'U1', 'Adeyemi', 'Bola', 'Kemi', 0, 2, 0, '2 Lake Road', '0803111', 0, 1, 2010, 3, 5, '112101', 0, 0, 1, 5)," +
+                "(2, 'U2', 'Adamu', 'Sani', 'Musa', 0, 2, 0, '9 Hill Road', '0803222', 0, 1, 2012, 2, 5, '112101', 0, 0, 2, 5)," +
+                "(3, 'U3', 'Okafor', 'Ngozi', 'Chi', 0, 2, 0, '4 Park Road', '0803333', 0, 1, 2014, 1, 5, '112101', 0, 0, 1, 5);" +
+                "INSERT INTO TempExaminerMaster SELECT ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, DOB, ContactState, ContactAddress, Telephone, QualCode, JoinExamType, JoinYear, NoOfMarking, MVCode, acMVCode, PaperCode, FirstPromoExamType, FirstPromoYear, AllocateSW, MarkedPrevious, EmailAddress, ContactTown, StatusId, CourseID FROM ExaminerMaster WHERE ExaminerID IN (1, 3);" +
+                "INSERT INTO Team (TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group]) VALUES (1, 5, '112101', 1, '', 'A', 2, 1);" +
+                "INSERT INTO tempTeam SELECT * FROM Team;");
+        }
+
+        private static T Get<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static List<string> Search(Form form, string name, string status)
+        {
+            Get<TextBox>(form, "txtName").Text = name;
+            ComboBox cbo = Get<ComboBox>(form, "cboStatus");
+            cbo.SelectedIndex = cbo.FindStringExact(status);
+            Get<Button>(form, "btnSearch").PerformClick();
+            return Get<DataGridView>(form, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Surname"].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void LookupListsExaminersByNameAndByStatus()
+        {
+            using (frmExaminerListing form = new frmExaminerListing())
+            {
+                form.Show();
+                Assert.Equal(new[] { "Adeyemi", "Adamu" }, Search(form, "Ad", "(select)"));
+                Assert.Equal(new[] { "Adamu" }, Search(form, "Ad", "Blacklisted"));
+                Assert.Equal(new[] { "Adeyemi", "Okafor" }, Search(form, "", "Active").OrderBy(s => s));
+                Assert.Equal("Active", Get<DataGridView>(form, "dgData").Rows[0].Cells["StatusName"].Value);
+                List<string> texts = Dialogs.Answer(() => Search(form, "", "(select)"));
+                Assert.Equal(new[] { "Please enter a Name or select a Status" }, texts);
+            }
+        }
+
+        [Fact]
+        public void EditedDetailsAndPhotoAreStoredAndReadBack()
+        {
+            string photo = Path.Combine(Folder, "photo.png");
+            using (Bitmap bmp = new Bitmap(8, 8))
+                bmp.Save(photo, ImageFormat.Png);
+            bool submitted = false;
+            using (frmExaminerListing form = new frmExaminerListing())
+            {
+                form.Show();
+                Search(form, "Adeyemi", "(select)");
+                List<string> texts = new List<string>();
+                using (Timer timer = new Timer { Interval = 30 })
+                {
+                    // Edits the opened form once it has loaded; closes any message box.
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        {
+                            frmExaminerDetails details = f as frmExaminerDetails;
+                            if (details == null)
+                            {
+                                texts.Add(f.Text);
+                                f.DialogResult = DialogResult.OK;
+                            }
+                            else if (!submitted && Get<TextBox>(details, "txtSurname").Text == "Adeyemi")
+                            {
+                                submitted = true;
+                                Get<TextBox>(details, "txtPhone").Text = "0805444";
+                                Get<TextBox>(details, "txtExaminerCodePrefix").Text = "07";
+                                details.picFileName = photo;
+                                Get<CheckBox>(details, "chkAgree").Checked = true;
+                                Get<Button>(details, "btnSubmit").PerformClick();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    Get<Button>(form, "btnOpen").PerformClick();
+                }
+                Assert.Empty(texts);
+            }
+            Assert.True(submitted);
+            vwTempExaminerMaster saved = ContextDataProvider.LoadGridSearch(new vwTempExaminerMaster { ExaminerID = 1, PaperCode = "112101" }).Single();
+            Assert.Equal("0805444", saved.Telephone);
+            Assert.Equal("1121/07", SQLiteAccessor.ExecuteDataTable("SELECT ExaminerCode FROM Team WHERE ExaminerId = 1").Rows[0][0]);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM vwBiometricExaminerData WHERE ExaminerID = 1 AND UniqueCode = 'U1' AND length(PhotoImage) > 0"));
+        }
+
+        [Theory]
+        [InlineData("0803222", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
+        [InlineData("0803333", null, "Okafor")]
+        public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname)
+        {
+            using (frmExaminerDetails form = new frmExaminerDetails())
+            {
+                form.PaperCode = "112101";
+                form.currentExaminer = new vwTempExaminerMaster { ExaminerID = 0, PaperCode = "112101" };
+                form.currentExaminerTeam = new tempTeamFinal { ActingRankcode = 0 };
+                form.currentExaminerList = new List<vwTempExaminerMaster>();
+                List<string> texts = Dialogs.Answer(() => form.ShowDialog(), DialogResult.OK, f =>
+                {
+                    if (f is frmExaminerSearch)
+                        ((frmExaminerSearch)f).tbUserName.Text = phone;
+                });
+                Assert.Equal(message != null, texts.Contains(message));
+                Assert.Equal(surname, Get<TextBox>(form, "txtSurname").Text);
+            }
+        }
+
+        [Fact]
+        public void QualityControlSampleIsStoredAndAnEmptyOneRefused()
+        {
+            using (frmQualityControl form = new frmQualityControl())
+            {
+                form.Show();
+                Get<ComboBox>(form, "cboPaperCode").SelectedIndex = 1;
+                TextBox candNo = Get<TextBox>(form, "txtCandNo"), score = Get<TextBox>(form, "txtScore");
+                Button save = Get<Button>(form, "btnSave");
+
+                candNo.Text = "4150101001";
+                score.Text = "45";
+                save.PerformClick();
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM QualityControlSample WHERE CandNo = '4150101001' AND PaperCode = '112101' AND MVCode = 5 AND Score = '45'"));
+                Assert.Equal(1, Get<DataGridView>(form, "dgData").Rows.Count);
+
+                candNo.Text = "4150101002";
+                Assert.Equal(new[] { "Please enter the Score" }, Dialogs.Answer(() => save.PerformClick()));
+                candNo.Text = "";
+                score.Text = "50";
+                Assert.Equal(new[] { "Please enter the Candidate Number" }, Dialogs.Answer(() => save.PerformClick()));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM QualityControlSample"));
+            }
+        }
+    }
+}
