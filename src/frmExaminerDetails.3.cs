@@ -317,6 +317,7 @@ namespace AlmeZa
         private void bgWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             e.Result = string.IsNullOrEmpty(searchPaperCode) ? ClsExaminerMaster.GetTempTableListing(searchName) : ClsExaminerMaster.GetTempTableListing(searchName, searchPaperCode);
+            e.Cancel = bgWorker.CancellationPending;
         }
 
         private void bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
