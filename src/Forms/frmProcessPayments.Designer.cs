@@ -35,20 +35,24 @@ namespace AlmeZa
             // 
             this.lblStatus.Location = new System.Drawing.Point(12, 12);
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(200, 23);
+            this.lblStatus.Size = new System.Drawing.Size(416, 56);
             this.lblStatus.TabIndex = 0;
-            this.lblStatus.Text = "lblStatus";
+            this.lblStatus.Text = "Please wait...";
+            this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // frmProcessPayments
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(400, 120);
+            this.ClientSize = new System.Drawing.Size(440, 80);
+            this.ControlBox = false;
             this.Controls.Add(this.lblStatus);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmProcessPayments";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Process Payments";
+            this.Shown += new System.EventHandler(this.frmProcessPayments_Shown);
             this.ResumeLayout(false);
-            this.PerformLayout();
 
         }
 
