@@ -1,0 +1,197 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AlmeZa.Classes;
+using AlmeZa.Forms;
+using AlmeZa.Models;
+using Xunit;
+
+namespace AlmeZa.Tests
+{
+    public class FinanceTests : DatabaseTest
+    {
+        private const int MV = 12;
+
+        public FinanceTests()
+        {
+            ContextDataProvider.MVCODE = MV;
+            SQLiteAccessor.ExecuteNonQuery(
+                "INSERT INTO Paper(PaperCode, PaperName, MarkFee) VALUES ('123401', 'Mathematics 1', 2.50);" +
+                "INSERT INTO Rank(RankCode, RankName, Level, AttendanceFee, LumpSum) VALUES (1, 'Chief Examiner', 3, 100, 5000), (2, 'Assit. Examiner', 1, 50, 1000);" +
+                "INSERT INTO TempExaminerMaster(ExaminerID, Uniquecode, Surname, FirstName, RankCode, PaperCode, MVCode) VALUES (7, 'U7', 'Bello', 'Ade', 1, '123401', 12), (8, 'U8', 'Okon', 'Ima', 2, '123401', 12);" +
+                "INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts) VALUES (1, 12, '123401', 7, '1234010101', '01', 1, 1, 200), (2, 12, '123401', 8, '1234010102', '01', 2, 1, 150), (3, 12, '123401', NULL, '1234010103', '01', 2, 1, 150);" +
+                "INSERT INTO finBanks(BankName, BankCode) VALUES ('First Bank', '011');" +
+                "INSERT INTO finMarkingStatus(Description) VALUES ('Completed');");
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static IList Rows(Form form, string grid)
+        {
+            return (IList)Find<DataGridView>(form, grid).DataSource;
+        }
+
+        private static List<string> Click(Form form, string button = "btnSave")
+        {
+            return Dialogs.Answer(() => Find<Button>(form, button).PerformClick());
+        }
+
+        private static string Scalar(string sql)
+        {
+            return Convert.ToString(SQLiteAccessor.ExecuteDataTable(sql).Rows[0][0]);
+        }
+
+        [Fact]
+        public void BanksAreUpdatedAndAddedButAnEmptyNameOrCodeIsRefused()
+        {
+            using (frmFinBanks form = new frmFinBanks())
+            {
+                form.Show();
+                finBank bank = (finBank)Rows(form, "dgvBanks")[0];
+                bank.BankName = " ";
+                Assert.Contains("Please enter the Bank Name and Bank Code of every bank", Click(form));
+                Assert.Equal("First Bank", Scalar("SELECT group_concat(BankName) FROM finBanks"));
+
+                bank.BankName = "First Bank Plc";
+                Rows(form, "dgvBanks").Add(new finBank { BankName = "Zenith Bank", BankCode = "057" });
+                Click(form);
+                Assert.Equal("First Bank Plc,Zenith Bank", Scalar("SELECT group_concat(BankName) FROM finBanks ORDER BY ID"));
+            }
+        }
+
+        [Fact]
+        public void BankBranchesAreUpdatedAndAddedUnderTheChosenBankButAnEmptyNameIsRefused()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finBankBranches(BankID, BranchName) VALUES (1, 'Marina')");
+            using (frmFinBankBranches form = new frmFinBankBranches())
+            {
+                form.Show();
+                Rows(form, "dgvBranches").Add(new finBankBranch { SortCode = "011151" });
+                Assert.Contains("Please enter the Branch Name of every branch", Click(form));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM finBankBranches"));
+
+                ((finBankBranch)Rows(form, "dgvBranches")[0]).SortCode = "011150";
+                ((finBankBranch)Rows(form, "dgvBranches")[1]).BranchName = "Ikeja";
+                Click(form);
+                Assert.Equal("1|Marina|011150,1|Ikeja|011151", Scalar("SELECT group_concat(BankID || '|' || BranchName || '|' || SortCode) FROM finBankBranches ORDER BY ID"));
+            }
+        }
+
+        [Fact]
+        public void MarkingStatusesAreAddedButAnEmptyDescriptionIsRefused()
+        {
+            using (frmFinMarkingStatus form = new frmFinMarkingStatus())
+            {
+                form.Show();
+                Rows(form, "dgvMarkingStatus").Add(new finMarkingStatu());
+                Assert.Contains("Please enter the Description of every marking status", Click(form));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM finMarkingStatus"));
+
+                ((finMarkingStatu)Rows(form, "dgvMarkingStatus")[1]).Description = "Absconded";
+                Click(form);
+                Assert.Equal(2, Count("SELECT COUNT(*) FROM finMarkingStatus WHERE Description IN ('Completed', 'Absconded')"));
+            }
+        }
+
+        [Fact]
+        public void PaperAndRankFeesAreUpdatedButMissingFeesAreRefused()
+        {
+            using (frmFinPaperFees form = new frmFinPaperFees())
+            {
+                form.Show();
+                Paper paper = (Paper)Rows(form, "dgvPapers")[0];
+                paper.MarkFee = null;
+                Assert.Contains("Please enter a fee greater than zero for every paper", Click(form));
+                paper.MarkFee = 3.75m;
+                Click(form);
+                Assert.Equal(3.75m, Convert.ToDecimal(Scalar("SELECT MarkFee FROM Paper")));
+            }
+            using (frmFinRankFees form = new frmFinRankFees())
+            {
+                form.Show();
+                Rank chief = ((IEnumerable<Rank>)Rows(form, "dgvRanks")).Single(c => c.RankCode == 1);
+                chief.LumpSum = null;
+                Assert.Contains("Please enter the Attendance Fee and the Lump Sum of every rank", Click(form));
+                chief.LumpSum = 6000;
+                Click(form);
+                Assert.Equal(6000m, Convert.ToDecimal(Scalar("SELECT LumpSum FROM Rank WHERE RankCode = 1")));
+            }
+        }
+
+        [Fact]
+        public void FirstPaymentSettingsAreWrittenAndAnInvalidVatRateIsRefused()
+        {
+            using (frmFinPaymentSettings form = new frmFinPaymentSettings())
+            {
+                form.Show();
+                form.txtVATRate.Text = "five";
+                Assert.Contains("Please enter a valid VAT Rate (e.g. 0.05 for 5%)", Click(form, "btnOK"));
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+
+            Dialogs.Answer(() => ClsPaymentSettings.updatePaymentSettings(false), DialogResult.OK, form =>
+            {
+                ((frmFinPaymentSettings)form).txtVATRate.Text = "0.075";
+                ((frmFinPaymentSettings)form).txtDevelopmentLevy.Text = "0.01";
+            });
+            finPaymentSetting setting = ClsPaymentSettings.get();
+            Assert.Equal(0.075m, setting.VATRate);
+            Assert.Equal(0.01m, setting.DevelopmentLevy);
+        }
+
+        [Fact]
+        public void MalpracticeSourceViewRecordsTheChosenSource()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Setup(MvCode, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES (12, 1, 1, 0); INSERT INTO SourceUsed(SourceId, SourceName, srccode) VALUES ('3', 'Marking Venue', 'MV');");
+            using (frmFinPaymentSettings form = new frmFinPaymentSettings())
+            {
+                form.groupBox2.Visible = true;
+                form.Show();
+                Assert.Contains("Please select the source of malpractice", Click(form, "btnOK"));
+                Find<ComboBox>(form, "cboSource").SelectedIndex = 0;
+                Click(form, "btnOK");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.True(ClsSourceUsed.checkSourceUsed());
+            Assert.Equal("3", Scalar("SELECT MalpSourceId FROM Setup"));
+        }
+
+        [Fact]
+        public void PreloadCaptureAndComputeGiveFeeTaxLevyAndLumpSum()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentSetting(PaymentDate, VATRate, DevelopmentLevy) VALUES ('2026-12-01', 0.05, 0.01)");
+            Assert.False(ClsExaminerPayment.checkPaymentTemplate());
+            SQLiteAccessor.PreloadPaymentTemplate(MV, 1);
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM finPaymentTemplate WHERE NoOfScripts = 0"));
+
+            using (frmFinExaminerPayments form = new frmFinExaminerPayments { paperCode = "123401", paperTitle = "123401 Mathematics 1" })
+            {
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dgvExaminers");
+                Assert.Equal(2, grid.Rows.Count);
+                foreach (int row in new[] { 0, 1 })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[0];
+                    Find<TextBox>(form, "txtNoOfScripts").Text = row == 0 ? "180" : "150";
+                    Find<ComboBox>(form, "cboBank").SelectedIndex = 0;
+                    Find<TextBox>(form, "txtAccountNo").Text = "00112233" + row;
+                    Assert.Contains("Please enter the Account Number and Account Name of the Examiner", Click(form));
+                    Find<TextBox>(form, "txtAccountName").Text = "Examiner " + row;
+                    Find<ComboBox>(form, "cboMarkingStatus").SelectedIndex = 1;
+                    Assert.Contains("Records successfully submitted for the Examiner Code: 123401010" + (row + 1), Click(form));
+                }
+            }
+            ClsExaminerPayment.processPaymentData();
+
+            // Chief examiner: 180 x 2.50 = 450, tax 5%, rank lump sum; the "Assit." rank is paid per script.
+            Assert.Equal("180|450|22.5|5000|1|1|001122330", Scalar("SELECT NoOfScripts || '|' || MarkingAmount || '|' || CalculatedTax || '|' || LumpSum || '|' || BankID || '|' || MarkingStatusID || '|' || AccountNo FROM finPaymentTemplate WHERE ExaminerID = 7"));
+            Assert.Equal("150|375|18.75|375", Scalar("SELECT NoOfScripts || '|' || MarkingAmount || '|' || CalculatedTax || '|' || LumpSum FROM finPaymentTemplate WHERE ExaminerID = 8"));
+            Assert.Equal("450|22.5|0.01|2.5", Scalar("SELECT MarkingAmount || '|' || CalculatedTax || '|' || DevelopmentLevy || '|' || ScriptFee FROM vwFinCalculatedPaymentTemplate WHERE ExaminerId = 7"));
+        }
+    }
+}
