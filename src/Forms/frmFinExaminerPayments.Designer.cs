@@ -115,7 +115,7 @@ namespace AlmeZa
             this.colExaminerCode.HeaderText = "Examiner Code";
             this.colExaminerCode.Name = "colExaminerCode";
             this.colExaminerCode.ReadOnly = true;
-            this.colExaminerCode.Width = 80;
+            this.colExaminerCode.Width = 90;
             // 
             // colSurname
             // 

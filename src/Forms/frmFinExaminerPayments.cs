@@ -37,7 +37,13 @@ namespace AlmeZa
 
         private void LoadExaminers()
         {
+            long? examinerId = selected == null ? null : selected.ExaminerId;
             dgvExaminers.DataSource = ClsExaminerPayment.getPaymentTemplate(paperCode).Where(c => c.ExaminerId != null).ToList();
+            foreach (DataGridViewRow row in dgvExaminers.Rows)
+            {
+                if (examinerId != null && ((tempFinPaymentTemplate)row.DataBoundItem).ExaminerId == examinerId)
+                    dgvExaminers.CurrentCell = row.Cells[0];
+            }
         }
 
         private void dgvExaminers_SelectionChanged(object sender, EventArgs e)
