@@ -29,6 +29,9 @@ namespace AlmeZa.Tests
             Assert.True(SQLiteAccessor.ChangeEFConnectionString());
             ContextDataProvider.MVCODE = 0;
             ContextDataProvider.login_staffid = 1;
+            ContextDataProvider.loginSuccessful = false;
+            ContextDataProvider.isHeadofvenue = ContextDataProvider.isSecretary = ContextDataProvider.isSubjectOfficer = false;
+            ContextDataProvider.isMalpracticeOfficer = ContextDataProvider.isAccountOfficer = false;
         }
 
         protected static long Count(string sql)
