@@ -238,7 +238,7 @@ namespace AlmeZa
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(160, 181);
+            this.label12.Location = new System.Drawing.Point(148, 181);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(90, 13);
             this.label12.TabIndex = 15;
