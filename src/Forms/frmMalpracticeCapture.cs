@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using AlmeZa.Classes;
@@ -128,39 +129,30 @@ namespace AlmeZa
             string upper = txtCandTo.Text.Trim() == "" ? lower : txtCandTo.Text.Trim();
             try
             {
-                using (COMESEntities ctx = new COMESEntities())
+                // CandidateMalpractice.Id and CentresForScrutiny.ID are numbered by the database.
+                SQLiteParameter[] @params =
                 {
-                    ctx.CandidateMalpractices.Add(new CandidateMalpractice
-                    {
-                        CentreNumber = centre.CentreNo,
-                        PaperCode = paper.PaperCode,
-                        CandidateMalpracticeCode = code.MalpracticeCode,
-                        CandidateLower = lower,
-                        CandidateFrom = lower,
-                        CandidateTo = upper,
-                        CandidateUpper = upper,
-                        Widespread = chkWidespread.Checked ? "Y" : "",
-                        CandidateTotalSat = chkWidespread.Checked ? totalSat : (long?)null,
-                        SourceCode = code.SourceCode,
-                        SourceId = ((SourceUsed)cboSource.SelectedItem).SourceId,
-                        FormNo = txtFormNo.Text.Trim(),
-                        FormRecordNo = txtFormRecordNo.Text.Trim(),
-                        UserId = ContextDataProvider.login_staffid.ToString(),
-                        MalpReference = cboReference.SelectedIndex > 0 ? ((vwMalpReference)cboReference.SelectedItem).word : null
-                    });
-                    if (cboScrutiny.SelectedIndex > 0)
-                    {
-                        ctx.CentresForScrutinies.Add(new CentresForScrutiny
-                        {
-                            MVCode = ContextDataProvider.MVCODE,
-                            CentreNo = centre.CentreNo,
-                            PaperCode = paper.PaperCode,
-                            CentresForScrutinyCatID = ((CentresForScrutinyCategory)cboScrutiny.SelectedItem).ID,
-                            CandNumber = lower
-                        });
-                    }
-                    ctx.SaveChanges();
-                }
+                    new SQLiteParameter("@CentreNo", centre.CentreNo),
+                    new SQLiteParameter("@PaperCode", paper.PaperCode),
+                    new SQLiteParameter("@MalpCode", code.MalpracticeCode),
+                    new SQLiteParameter("@Lower", lower),
+                    new SQLiteParameter("@Upper", upper),
+                    new SQLiteParameter("@Widespread", chkWidespread.Checked ? "Y" : ""),
+                    new SQLiteParameter("@TotalSat", chkWidespread.Checked ? (object)totalSat : DBNull.Value),
+                    new SQLiteParameter("@SourceCode", code.SourceCode),
+                    new SQLiteParameter("@SourceId", ((SourceUsed)cboSource.SelectedItem).SourceId),
+                    new SQLiteParameter("@FormNo", txtFormNo.Text.Trim()),
+                    new SQLiteParameter("@FormRecordNo", txtFormRecordNo.Text.Trim()),
+                    new SQLiteParameter("@UserId", ContextDataProvider.login_staffid.ToString()),
+                    new SQLiteParameter("@Reference", cboReference.SelectedIndex > 0 ? ((vwMalpReference)cboReference.SelectedItem).word : null),
+                    new SQLiteParameter("@MVCode", ContextDataProvider.MVCODE),
+                    new SQLiteParameter("@CatID", ((CentresForScrutinyCategory)cboScrutiny.SelectedItem).ID)
+                };
+                string sql = "INSERT INTO CandidateMalpractice (CentreNumber, PaperCode, CandidateMalpracticeCode, CandidateLower, CandidateFrom, CandidateTo, CandidateUpper, Widespread, CandidateTotalSat, SourceCode, FormNo, FormRecordNo, UserId, SourceId, MalpReference) " +
+                    "VALUES (@CentreNo, @PaperCode, @MalpCode, @Lower, @Lower, @Upper, @Upper, @Widespread, @TotalSat, @SourceCode, @FormNo, @FormRecordNo, @UserId, @SourceId, @Reference);";
+                if (cboScrutiny.SelectedIndex > 0)
+                    sql += "INSERT INTO CentresForScrutiny (MVCode, CentreNo, PaperCode, CentresForScrutinyCatID, CandNumber) VALUES (@MVCode, @CentreNo, @PaperCode, @CatID, @Lower);";
+                SQLiteAccessor.ExecuteNonQuery(sql, @params);
                 txtCandFrom.Clear();
                 txtCandTo.Clear();
                 LoadListing();
