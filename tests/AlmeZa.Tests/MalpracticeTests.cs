@@ -33,10 +33,11 @@ namespace AlmeZa.Tests
             ContextDataProvider.MALPSOURCEID = "S1";
         }
 
-        private static string Capture(string candFrom, string candTo, bool widespread = false)
+        private static string Capture(string candFrom, string candTo, bool widespread = false, string scrutiny = "(none)")
         {
             frmMalpracticeCapture form = new frmMalpracticeCapture { PaperCode = "" };
             form.Show();
+            Pick(Get<ComboBox>(form, "cboScrutiny"), scrutiny);
             Pick(Get<ComboBox>(form, "cboCentres"), "4250101");
             Pick(Get<ComboBox>(form, "cboPapers"), "203002");
             Pick(Get<ComboBox>(form, "cboMalpCode"), "103");
@@ -52,11 +53,14 @@ namespace AlmeZa.Tests
         public void MalpracticeCapturedIsListedForItsCentre()
         {
             SeedReference();
-            Assert.Equal("Malpractice record saved successfully", Capture("001", ""));
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO CentresForScrutinyCategories VALUES (2, 'HIGH MALPRACTICE')");
+            Assert.Equal("Malpractice record saved successfully", Capture("001", "", false, "HIGH"));
 
             vwCandidateMalpractice row = ContextDataProvider.GetMalpracticeListing("4250101").Single();
             Assert.Equal(new[] { "203002", "103", "001", "001" }, new[] { row.PaperCode, row.CandidateMalpracticeCode, row.CandidateLower, row.CandidateUpper });
             Assert.Equal("S1", SQLiteAccessor.ExecuteDataTable("SELECT SourceId FROM CandidateMalpractice").Rows[0][0]);
+            vwCentresForScrutiny scrutiny = ClsCentreForScrutiny.get(2, true).Single();
+            Assert.Equal(new[] { "4250101", "CENTRAL SCHOOL", "203002", "001" }, new[] { scrutiny.CentreNo, scrutiny.CentreName, scrutiny.PaperCode, scrutiny.CandNumber });
         }
     
         [Fact]
@@ -145,6 +149,40 @@ namespace AlmeZa.Tests
             ds.ReadXml(Path.ChangeExtension(copy, ".xml"));
             Assert.Equal("001", ds.Tables["CandidateMalpractice"].Rows[0]["CandidateLower"]);
             Assert.Equal("001", ds.Tables["BroadSheet"].Rows[0]["Candidates"]);
+        }
+    
+        [Fact]
+        public void OffenceSettingAndStaffOffenceAreStoredAndListed()
+        {
+            SeedReference();
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO spdcOffenceCategory VALUES (1, 'MARKING'); INSERT INTO spdcPenaltySetting VALUES (1, 'P1', 'WARNING'), (2, 'P2', 'DISMISSAL');");
+
+            frmSEAPDCOffenceCapture settings = new frmSEAPDCOffenceCapture();
+            settings.Show();
+            Pick(Get<ComboBox>(settings, "cboCategory"), "MARKING");
+            Get<TextBox>(settings, "txtDescription").Text = "Late scripts";
+            Assert.Equal("Please select the Penalty of the Offence", Dialogs.Answer(Get<Button>(settings, "btnSave").PerformClick).Single());
+            Pick(Get<ComboBox>(settings, "cboPenalty"), "DISMISSAL");
+            Assert.Equal("Offence setting saved successfully", Dialogs.Answer(Get<Button>(settings, "btnSave").PerformClick).Single());
+            settings.Close();
+            vwOffenceSetting setting = ClsSEAPDCOffences.getOffenceSetting(1).Single();
+            Assert.Equal(new[] { "Late scripts", "DISMISSAL", "MARKING" }, new[] { setting.NatureOfOffence, setting.OffencePenalty, setting.OffenceCategory });
+
+            frmSEAPDCOffences offences = new frmSEAPDCOffences();
+            offences.Show();
+            Get<RadioButton>(offences, "rbStaff").Checked = true;
+            Pick(Get<ComboBox>(offences, "cboPerson"), "ADA HEAD");
+            Pick(Get<ComboBox>(offences, "cboCategory"), "MARKING");
+            Pick(Get<ComboBox>(offences, "cboOffence"), "Late scripts");
+            Assert.Equal("Please select the Reporting Officer", Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick).Single());
+            Pick(Get<ComboBox>(offences, "cboReportingOfficer"), "BEN MALP");
+            Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick);
+            Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick);
+            offences.Close();
+
+            tempSPDCStaffOffence offence = ClsSEAPDCOffences.getSPDCStaffOffence().Single();
+            Assert.Equal(new[] { "ADA HEAD", "BEN MALP", "Late scripts", "DISMISSAL" }, new[] { offence.ReportedStaff, offence.ReportingOfficer, offence.NatureOfOffence, offence.OffencePenalty });
+            Assert.Empty(ClsSEAPDCOffences.getSPDCExaminerOffences());
         }
     }
 }
