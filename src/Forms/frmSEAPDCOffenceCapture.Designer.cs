@@ -58,7 +58,7 @@ namespace AlmeZa
             this.grpSetting.Controls.Add(this.label1);
             this.grpSetting.Location = new System.Drawing.Point(12, 12);
             this.grpSetting.Name = "grpSetting";
-            this.grpSetting.Size = new System.Drawing.Size(760, 130);
+            this.grpSetting.Size = new System.Drawing.Size(760, 150);
             this.grpSetting.TabIndex = 0;
             this.grpSetting.Text = "Offence";
             // 
@@ -117,7 +117,7 @@ namespace AlmeZa
             // 
             // btnNew
             // 
-            this.btnNew.Location = new System.Drawing.Point(427, 90);
+            this.btnNew.Location = new System.Drawing.Point(427, 115);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(75, 25);
             this.btnNew.TabIndex = 6;
@@ -127,7 +127,7 @@ namespace AlmeZa
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(508, 90);
+            this.btnSave.Location = new System.Drawing.Point(508, 115);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 25);
             this.btnSave.TabIndex = 7;
@@ -137,7 +137,7 @@ namespace AlmeZa
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(589, 90);
+            this.btnDelete.Location = new System.Drawing.Point(589, 115);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 25);
             this.btnDelete.TabIndex = 8;
@@ -147,7 +147,7 @@ namespace AlmeZa
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(670, 90);
+            this.btnClose.Location = new System.Drawing.Point(670, 115);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 25);
             this.btnClose.TabIndex = 9;
@@ -161,11 +161,11 @@ namespace AlmeZa
             this.dgSettings.AllowUserToDeleteRows = false;
             this.dgSettings.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dgSettings.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgSettings.Location = new System.Drawing.Point(12, 150);
+            this.dgSettings.Location = new System.Drawing.Point(12, 170);
             this.dgSettings.Name = "dgSettings";
             this.dgSettings.ReadOnly = true;
             this.dgSettings.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgSettings.Size = new System.Drawing.Size(760, 400);
+            this.dgSettings.Size = new System.Drawing.Size(760, 380);
             this.dgSettings.TabIndex = 1;
             this.dgSettings.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgSettings_CellClick);
             // 

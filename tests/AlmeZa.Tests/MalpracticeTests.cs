@@ -155,7 +155,8 @@ namespace AlmeZa.Tests
         public void OffenceSettingAndStaffOffenceAreStoredAndListed()
         {
             SeedReference();
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO spdcOffenceCategory VALUES (1, 'MARKING'); INSERT INTO spdcPenaltySetting VALUES (1, 'P1', 'WARNING'), (2, 'P2', 'DISMISSAL');");
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO spdcOffenceCategory VALUES (1, 'MARKING'); INSERT INTO spdcPenaltySetting VALUES (1, 'P1', 'WARNING'), (2, 'P2', 'DISMISSAL');" +
+                "INSERT INTO TempExaminerMaster (ExaminerID, Surname, FirstName) VALUES (9, 'OKON', 'JOHN'); INSERT INTO Team (TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team) VALUES (1, 305, '203002', 9, 'E01', 'T1');");
 
             frmSEAPDCOffenceCapture settings = new frmSEAPDCOffenceCapture();
             settings.Show();
@@ -178,11 +179,14 @@ namespace AlmeZa.Tests
             Pick(Get<ComboBox>(offences, "cboReportingOfficer"), "BEN MALP");
             Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick);
             Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick);
+            Get<RadioButton>(offences, "rbExaminer").Checked = true;
+            Pick(Get<ComboBox>(offences, "cboPerson"), "OKON JOHN");
+            Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick);
             offences.Close();
 
             tempSPDCStaffOffence offence = ClsSEAPDCOffences.getSPDCStaffOffence().Single();
             Assert.Equal(new[] { "ADA HEAD", "BEN MALP", "Late scripts", "DISMISSAL" }, new[] { offence.ReportedStaff, offence.ReportingOfficer, offence.NatureOfOffence, offence.OffencePenalty });
-            Assert.Empty(ClsSEAPDCOffences.getSPDCExaminerOffences());
+            Assert.Equal("E01", ClsSEAPDCOffences.getSPDCExaminerOffences().Single().ExaminerCode);
         }
     }
 }
