@@ -62,7 +62,7 @@ namespace AlmeZa.Tests
             vwCentresForScrutiny scrutiny = ClsCentreForScrutiny.get(2, true).Single();
             Assert.Equal(new[] { "4250101", "CENTRAL SCHOOL", "203002", "001" }, new[] { scrutiny.CentreNo, scrutiny.CentreName, scrutiny.PaperCode, scrutiny.CandNumber });
         }
-    
+
         [Fact]
         public void CaptureRefusesMissingCandidateAndTotalSat()
         {
@@ -143,16 +143,16 @@ namespace AlmeZa.Tests
 
             Assert.StartsWith("The Malpractice details were successfully Exported", Dialogs.Answer(BackUpFileManager.ExportMalpracticeData).Last());
             string copy = Path.Combine(Path.GetTempPath(), "malp-export.ped");
-            File.Copy(ped, copy, true);
+            File.WriteAllBytes(copy, File.ReadAllBytes(ped));
             clsCompression.Decompress(new FileInfo(copy));
             DataSet ds = new DataSet();
             ds.ReadXml(Path.ChangeExtension(copy, ".xml"));
             Assert.Equal("001", ds.Tables["CandidateMalpractice"].Rows[0]["CandidateLower"]);
             Assert.Equal("001", ds.Tables["BroadSheet"].Rows[0]["Candidates"]);
         }
-    
+
         [Fact]
-        public void OffenceSettingAndStaffOffenceAreStoredAndListed()
+        public void OffenceSettingAndOffencesAreStoredOncePerPersonAndListed()
         {
             SeedReference();
             SQLiteAccessor.ExecuteNonQuery("INSERT INTO spdcOffenceCategory VALUES (1, 'MARKING'); INSERT INTO spdcPenaltySetting VALUES (1, 'P1', 'WARNING'), (2, 'P2', 'DISMISSAL');" +
