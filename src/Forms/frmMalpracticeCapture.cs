@@ -68,9 +68,9 @@ namespace AlmeZa
                 FillCombo(cboSource, new SourceUsed { SourceName = "(select)", SourceId = "" }, ClsSourceUsed.get(), "SourceName", "SourceId");
                 FillCombo(cboScrutiny, new CentresForScrutinyCategory { CategoryOfScrutiny = "(none)", ID = 0 }, ClsCentreForScrutiny.get(), "CategoryOfScrutiny", "ID");
                 lstMalpReference = ContextDataProvider.GetMalpReference();
-                cboSource.SelectedItem = cboSource.Items.Cast<object>().OfType<SourceUsed>().FirstOrDefault(s => s.SourceId == ContextDataProvider.MALPSOURCEID) ?? cboSource.Items[0];
+                cboSource.SelectedItem = cboSource.Items.OfType<SourceUsed>().FirstOrDefault(s => s.SourceId == ContextDataProvider.MALPSOURCEID) ?? cboSource.Items[0];
                 if (!string.IsNullOrEmpty(PaperCode))
-                    cboPapers.SelectedItem = cboPapers.Items.Cast<vwPaper>().FirstOrDefault(p => p.PaperCode == PaperCode) ?? cboPapers.Items[0];
+                    cboPapers.SelectedItem = cboPapers.Items.OfType<vwPaper>().FirstOrDefault(p => p.PaperCode == PaperCode) ?? cboPapers.Items[0];
                 LoadListing();
             }
             catch (Exception ex)
