@@ -321,7 +321,7 @@ namespace AlmeZa
                  // position, so the select list must keep the exact column order of Team.
                  strQuery = "PRAGMA foreign_keys = OFF;" +
                             "DELETE FROM [Team];" +
-                            "Insert into [Team] select TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group] from [tempTeam];";
+                            "Insert into [Team] select TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts, isReallocated, ReallocatedToExaminerId, HasExtraAllocation from [tempTeam];";
 
                  SQLiteAccessor.ExecuteQuery(strQuery);
 

@@ -2207,7 +2207,7 @@ namespace AlmeZa.Classes
                             TeamId = (int)dt1[0],
                             MVCode = (int)dt1[1],
                             PaperCode = dt1[2].ToString(),
-                            ExaminerId = (int)dt1[3],
+                            ExaminerId = dt1[3] as int?,
                             ExaminerCode = dt1[4].ToString(),
                             Team1 = dt1[5].ToString(),
                             RankCode = (int)dt1[6],
@@ -2215,7 +2215,7 @@ namespace AlmeZa.Classes
                         };
                         teams.Add(team);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Team>(teams, "Team", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Team>(teams, "tempTeam", dr);
                     teams = new List<Team>();
                     xStr += "\r\n11. Teams listing restored";
                 }

@@ -660,6 +660,8 @@ INSERT INTO Role (RoleID, RoleName) VALUES (2, 'Secretary');
 INSERT INTO Role (RoleID, RoleName) VALUES (3, 'Subject Officer');
 INSERT INTO Role (RoleID, RoleName) VALUES (4, 'Malpractice Officer');
 INSERT INTO Role (RoleID, RoleName) VALUES (5, 'Account Officer');
+-- The default document type is the examiner's photograph (ContextDataProvider.pictureID).
+INSERT INTO DocumentType (ID, DocType, isDefault) VALUES (1, 'Passport Photograph', 1);
 
 
 -- ===== Views =====
@@ -668,7 +670,7 @@ INSERT INTO Role (RoleID, RoleName) VALUES (5, 'Account Officer');
 
 -- Venues and simple lists.
 CREATE VIEW vwActingMarkingVenue AS
-SELECT MVCode, MVName, MTownCode, SN, acMVCode
+SELECT MVCode, MVName, MTownCode, SN, CAST(IFNULL(acMVCode, MVCode) AS INTEGER) AS acMVCode
 FROM MarkingVenue;
 
 CREATE VIEW vwMVinUse AS
