@@ -180,7 +180,7 @@ namespace AlmeZa
                     ClsPapers.AddDefault();
                     // The setup row is read again because the setup dialogs and login above may
                     // have written to it since 53.
-                    sup = db.Setups.Select(d => d).FirstOrDefault();
+                    sup = db.Setups.AsNoTracking().Select(d => d).FirstOrDefault();
 
                     /*************************************************************************/
 
