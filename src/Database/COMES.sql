@@ -662,6 +662,16 @@ INSERT INTO Role (RoleID, RoleName) VALUES (4, 'Malpractice Officer');
 INSERT INTO Role (RoleID, RoleName) VALUES (5, 'Account Officer');
 -- The default document type is the examiner's photograph (ContextDataProvider.pictureID).
 INSERT INTO DocumentType (ID, DocType, isDefault) VALUES (1, 'Passport Photograph', 1);
+-- Reference lists the malpractice and SEAPDC jobs choose from and no screen enters. Codes are
+-- listed when their SourceCode starts with "M", sources when their srccode contains "MV".
+INSERT INTO MalpracticeCode (MalpracticeCode, SingularCode, PluralCode, MalpracticeDescription, RuleCode, SourceCode) VALUES
+    ('01', 'S01', 'P01', 'Bringing unauthorised materials into the hall', 'R1', 'M1'),
+    ('02', 'S02', 'P02', 'Collusion', 'R2', 'M1'),
+    ('03', 'S03', 'P03', 'Impersonation', 'R3', 'M1');
+INSERT INTO SourceUsed (SourceId, SourceName, srccode) VALUES ('1', 'Marking Venue', 'MV');
+INSERT INTO CentresForScrutinyCategories (ID, CategoryOfScrutiny) VALUES (1, 'Mass Cheating'), (2, 'Collusion');
+INSERT INTO spdcOffenceCategory (ID, Description) VALUES (1, 'Marking'), (2, 'Conduct');
+INSERT INTO spdcPenaltySetting (ID, Code, Description) VALUES (1, 'P1', 'Warning'), (2, 'P2', 'Suspension'), (3, 'P3', 'Dismissal');
 
 
 -- ===== Views =====

@@ -147,7 +147,7 @@ namespace AlmeZa.Tests
         [Fact]
         public void MalpracticeSourceViewRecordsTheChosenSource()
         {
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Setup(MvCode, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES (12, 1, 1, 0); INSERT INTO SourceUsed(SourceId, SourceName, srccode) VALUES ('3', 'Marking Venue', 'MV');");
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Setup(MvCode, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES (12, 1, 1, 0);");
             using (frmFinPaymentSettings form = new frmFinPaymentSettings())
             {
                 form.groupBox2.Visible = true;
@@ -158,7 +158,7 @@ namespace AlmeZa.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.True(ClsSourceUsed.checkSourceUsed());
-            Assert.Equal("3", Scalar("SELECT MalpSourceId FROM Setup"));
+            Assert.Equal("1", Scalar("SELECT MalpSourceId FROM Setup"));
         }
 
         [Fact]

@@ -53,8 +53,7 @@ namespace AlmeZa.Tests
         public void MalpracticeCapturedIsListedForItsCentre()
         {
             SeedReference();
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO CentresForScrutinyCategories VALUES (2, 'HIGH MALPRACTICE')");
-            Assert.Equal("Malpractice record saved successfully", Capture("001", "", false, "HIGH"));
+            Assert.Equal("Malpractice record saved successfully", Capture("001", "", false, "Collusion"));
 
             vwCandidateMalpractice row = ContextDataProvider.GetMalpracticeListing("4250101").Single();
             Assert.Equal(new[] { "203002", "103", "001", "001" }, new[] { row.PaperCode, row.CandidateMalpracticeCode, row.CandidateLower, row.CandidateUpper });
@@ -155,25 +154,24 @@ namespace AlmeZa.Tests
         public void OffenceSettingAndOffencesAreStoredOncePerPersonAndListed()
         {
             SeedReference();
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO spdcOffenceCategory VALUES (1, 'MARKING'); INSERT INTO spdcPenaltySetting VALUES (1, 'P1', 'WARNING'), (2, 'P2', 'DISMISSAL');" +
-                "INSERT INTO TempExaminerMaster (ExaminerID, Surname, FirstName) VALUES (9, 'OKON', 'JOHN'); INSERT INTO Team (TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team) VALUES (1, 305, '203002', 9, 'E01', 'T1');");
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO TempExaminerMaster (ExaminerID, Surname, FirstName) VALUES (9, 'OKON', 'JOHN'); INSERT INTO Team (TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team) VALUES (1, 305, '203002', 9, 'E01', 'T1');");
 
             frmSEAPDCOffenceCapture settings = new frmSEAPDCOffenceCapture();
             settings.Show();
-            Pick(Get<ComboBox>(settings, "cboCategory"), "MARKING");
+            Pick(Get<ComboBox>(settings, "cboCategory"), "Marking");
             Get<TextBox>(settings, "txtDescription").Text = "Late scripts";
             Assert.Equal("Please select the Penalty of the Offence", Dialogs.Answer(Get<Button>(settings, "btnSave").PerformClick).Single());
-            Pick(Get<ComboBox>(settings, "cboPenalty"), "DISMISSAL");
+            Pick(Get<ComboBox>(settings, "cboPenalty"), "Dismissal");
             Assert.Equal("Offence setting saved successfully", Dialogs.Answer(Get<Button>(settings, "btnSave").PerformClick).Single());
             settings.Close();
             vwOffenceSetting setting = ClsSEAPDCOffences.getOffenceSetting(1).Single();
-            Assert.Equal(new[] { "Late scripts", "DISMISSAL", "MARKING" }, new[] { setting.NatureOfOffence, setting.OffencePenalty, setting.OffenceCategory });
+            Assert.Equal(new[] { "Late scripts", "Dismissal", "Marking" }, new[] { setting.NatureOfOffence, setting.OffencePenalty, setting.OffenceCategory });
 
             frmSEAPDCOffences offences = new frmSEAPDCOffences();
             offences.Show();
             Get<RadioButton>(offences, "rbStaff").Checked = true;
             Pick(Get<ComboBox>(offences, "cboPerson"), "ADA HEAD");
-            Pick(Get<ComboBox>(offences, "cboCategory"), "MARKING");
+            Pick(Get<ComboBox>(offences, "cboCategory"), "Marking");
             Pick(Get<ComboBox>(offences, "cboOffence"), "Late scripts");
             Assert.Equal("Please select the Reporting Officer", Dialogs.Answer(Get<Button>(offences, "btnSave").PerformClick).Single());
             Pick(Get<ComboBox>(offences, "cboReportingOfficer"), "BEN MALP");
@@ -185,7 +183,7 @@ namespace AlmeZa.Tests
             offences.Close();
 
             tempSPDCStaffOffence offence = ClsSEAPDCOffences.getSPDCStaffOffence().Single();
-            Assert.Equal(new[] { "ADA HEAD", "BEN MALP", "Late scripts", "DISMISSAL" }, new[] { offence.ReportedStaff, offence.ReportingOfficer, offence.NatureOfOffence, offence.OffencePenalty });
+            Assert.Equal(new[] { "ADA HEAD", "BEN MALP", "Late scripts", "Dismissal" }, new[] { offence.ReportedStaff, offence.ReportingOfficer, offence.NatureOfOffence, offence.OffencePenalty });
             Assert.Equal("E01", ClsSEAPDCOffences.getSPDCExaminerOffences().Single().ExaminerCode);
         }
     }

@@ -67,14 +67,13 @@ INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, Rank
         public void CentresForScrutinyAreListedForThisVenueOnlyUnlessGlobal()
         {
             SQLiteAccessor.ExecuteNonQuery(@"
-INSERT INTO CentresForScrutinyCategories(ID, CategoryOfScrutiny) VALUES(1, 'Mass cheating');
 INSERT INTO Centre(CentreNo, CentreName) VALUES('1234567', 'Govt College');
 INSERT INTO CentresForScrutiny(MVCode, CentreNo, PaperCode, CentresForScrutinyCatID) VALUES(7, '1234567', '101', 1), (8, '1234567', '101', 1);");
 
             DataRow row = new ClsReports().GetCentresForScrutiny(false).Rows.Cast<DataRow>().Single();
 
             Assert.Equal("Govt College", row["CentreName"]);
-            Assert.Equal("Mass cheating", row["CategoryOfScrutiny"]);
+            Assert.Equal("Mass Cheating", row["CategoryOfScrutiny"]);
             Assert.Equal(2, new ClsReports().GetCentresForScrutiny(true).Rows.Count);
         }
     }
