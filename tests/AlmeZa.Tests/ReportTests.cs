@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlmeZa.Classes;
 using AlmeZa.Models;
@@ -41,7 +43,7 @@ INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, Rank
         private static frmReports Open(int controller, string paperCode = "")
         {
             frmReports form = new frmReports { reportController = controller, PaperCode = paperCode };
-            form.Show();
+            Assert.Empty(Dialogs.Answer(form.Show));
             return form;
         }
 
@@ -70,14 +72,12 @@ INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, Rank
                 Assert.Equal("Final List  -  KADUNA Marking Venue  -  301101-MATHEMATICS", form.Text);
             }
             // "(Show All)" reaches the form as its first six characters.
-            using (frmReports form = Open(4, "(Show "))
+            using (frmReports form = Open(2, "(Show "))
             {
-                Assert.Equal(Rows(new ClsReports().GetReportFinalList(7)), Rows(Shown(form).GetDataTable()));
+                Assert.Equal(Rows(new ClsReports().GetReportProvisionalList(7)), Rows(Shown(form).GetDataTable()));
                 Assert.Equal(2, Shown(form).GetDataTable().Rows.Count);
                 Assert.EndsWith("All Papers", form.Text);
             }
-            Assert.Equal("Bello", Data(1, "301101").Rows.Cast<DataRow>().Single()["Surname"]);
-            Assert.Equal(2, Data(2, "(Show ").Rows.Count);
         }
 
         [Fact]
@@ -156,22 +156,34 @@ INSERT INTO spdcOffenceSetting(ID, Description, PenaltyID, OffenceCategoryID) VA
         }
 
         [Fact]
-        public void EveryReportOpensWithoutErrorAndAnEmptyOneSaysSo()
+        public void EveryReportMenuItemOpensItsReportAndAnEmptyOneSaysSo()
         {
-            for (int controller = 1; controller <= 15; controller++)
+            string[] handlers = { "gateCrashersListToolStripMenuItem_Click", "auditTrailToolStripMenuItem_Click",
+                "openBroadSheetReportToolStripMenuItem_Click", "markingVenueStaffListToolStripMenuItem_Click",
+                "qualityControlSampleToolStripMenuItem_Click", "centresForScrutinyToolStripMenuItem1_Click",
+                "examinersFeesCalculatedTemplatesToolStripMenuItem_Click", "sEAPDCReportsToolStripMenuItem_Click",
+                "examinersPaymentTemplatesToolStripMenuItem_Click", "paymentSummaryToolStripMenuItem_Click",
+                "taxSummaryToolStripMenuItem_Click" };
+            using (frmMain main = new frmMain())
             {
-                int code = controller;
-                Assert.Empty(Dialogs.Answer(() => Open(code, "301101").Dispose()));
-            }
-            using (frmReports form = Open(9))
-            {
-                Assert.Empty(Shown(form).GetDataTable().Rows);
-                Assert.EndsWith("No record present", form.Text);
-            }
-            using (frmReports form = Open(8))
-            {
-                Assert.IsType<rptStaffList>(Shown(form));
-                Assert.Equal(2, Shown(form).GetDataTable().Rows.Count);
+                main.reportChildClick(new ToolStripMenuItem("301101-MATHEMATICS"), EventArgs.Empty);
+                main.finalListChildClick(new ToolStripMenuItem("(Show All)"), EventArgs.Empty);
+                foreach (string handler in handlers)
+                    typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                Assert.Equal(new[] { 1, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 }, main.MdiChildren.Cast<frmReports>().Select(f => f.reportController));
+                // The main window stays hidden (its Load is startup and login), so its children
+                // never load: each is opened again on its own with what the menu gave it.
+                List<frmReports> reports = new List<frmReports>();
+                foreach (frmReports made in main.MdiChildren)
+                    reports.Add(Open(made.reportController, made.PaperCode));
+
+                Assert.Equal("Bello", Shown(reports[0]).GetDataTable().Rows.Cast<DataRow>().Single()["Surname"]);
+                Assert.Equal(2, Shown(reports[1]).GetDataTable().Rows.Count);
+                Assert.IsType<rptStaffList>(Shown(reports[5]));
+                Assert.Equal(2, Shown(reports[5]).GetDataTable().Rows.Count);
+                Assert.Empty(Shown(reports[6]).GetDataTable().Rows);
+                Assert.EndsWith("No record present", reports[6].Text);
+                reports.ForEach(f => f.Dispose());
             }
         }
     }
