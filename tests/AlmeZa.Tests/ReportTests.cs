@@ -134,8 +134,6 @@ INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, Rank
         public void SEAPDCReportShowsExaminerThenStaffOffences()
         {
             SQLiteAccessor.ExecuteNonQuery(@"
-INSERT INTO spdcOffenceCategory(ID, Description) VALUES(1, 'Conduct');
-INSERT INTO spdcPenaltySetting(ID, Code, Description) VALUES(1, 'W', 'Warning');
 INSERT INTO spdcOffenceSetting(ID, Description, PenaltyID, OffenceCategoryID) VALUES(1, 'Lateness', 1, 1);");
             ClsSEAPDCOffences.saveOffence(new spdcOffence { ExaminerID = 5, OffenceSettingID = 1, MVCode = 7, ReportingOfficerID = 1, DateCreated = DateTime.Now });
             ClsSEAPDCOffences.saveOffence(new spdcOffence { ExaminerID = 5, OffenceSettingID = 1, MVCode = 7, ReportingOfficerID = 1, DateCreated = DateTime.Now });
