@@ -130,7 +130,7 @@ namespace AlmeZa.Classes
                 MessageBox.Show("There is no connection to the online server at the moment\r\nThe Malpractice Download cannot be carried. Try again when you are connected \r\nThank You", "::No Connection Found::", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            string appPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\PEDOnlineData\";
+            string appPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PEDOnlineData");
             // With no name given, the name is built from year, month, day and hour without zero
             // padding. For example, 2024, 3, 5 and hour 9 gives "2024359", so different dates can
             // produce the same name.
@@ -138,7 +138,7 @@ namespace AlmeZa.Classes
             //Create the folder if it does not exist
             if (!Directory.Exists(appPath))
                 Directory.CreateDirectory(appPath);
-            string xmlfile = appPath + fileNameWithoutExt + ".bak";
+            string xmlfile = Path.Combine(appPath, fileNameWithoutExt + ".bak");
             bool isFileDownloaded = false;
             // Any earlier download with this name is removed so that a failed download cannot
             // leave old data that looks current.

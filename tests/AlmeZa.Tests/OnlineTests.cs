@@ -1,0 +1,174 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using AlmeZa.Classes;
+using Xunit;
+
+namespace AlmeZa.Tests
+{
+    /// <summary>
+    /// Starts the online server stand-in (stubs/Server) as a mono child process on a free loopback
+    /// port and points the program's client endpoints at it.
+    /// </summary>
+    public class OnlineServer : IDisposable
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "almeza-online");
+        public readonly int Port = FreePort();
+        readonly Process server;
+
+        public OnlineServer()
+        {
+            if (Directory.Exists(Root)) Directory.Delete(Root, true);
+            Directory.CreateDirectory(Path.Combine(Root, "ped"));
+            string exe = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AlmeZa.Server.exe");
+            server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" http://127.0.0.1:{1}/ \"{2}\" \"{3}\"", exe, Port, Path.Combine(Root, "received"), Path.Combine(Root, "ped")))
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), @"http://127\.0\.0\.1:\d+/", "http://127.0.0.1:" + Port + "/"));
+            System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/client");
+            // Mono's RefreshSection does nothing: dropping its cached configuration makes the next
+            // read load the file again.
+            object configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            FieldInfo cached = configSystem.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (cached != null) cached.SetValue(configSystem, null);
+        }
+
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            server.StandardInput.Close();
+            if (!server.WaitForExit(5000)) server.Kill();
+        }
+    }
+
+    public class OnlineTests : DatabaseTest, IClassFixture<OnlineServer>
+    {
+        static readonly string DataFolder = Path.Combine(Folder, "DataFolder");
+
+        public OnlineTests()
+        {
+            ContextDataProvider.MVCODE = 305;
+            ContextDataProvider.EXAMTYPEID = 1;
+            ContextDataProvider.login_staffid = 17;
+            ContextDataProvider.staff_username = "AdaOkafor";
+        }
+
+        /// <summary>
+        /// Fills the sign-in form, picks the upload and clicks the button; returns the texts shown.
+        /// </summary>
+        static System.Collections.Generic.List<string> SignInAndUpload(string email, string password, int upload)
+        {
+            using (frmUploadData form = new frmUploadData())
+            {
+                form.Show();
+                form.Controls["txtEmail"].Text = email;
+                form.Controls["txtPassword"].Text = password;
+                ((ComboBox)form.Controls["cboUpload"]).SelectedIndex = upload;
+                bool online = false;
+                System.Collections.Generic.List<string> texts = Dialogs.Answer(() =>
+                {
+                    ((Button)form.Controls["btnUpload"]).PerformClick();
+                    online = ContextDataProvider.isOnlineConnectionStatrted;
+                });
+                form.Close();
+                Assert.False(ContextDataProvider.isOnlineConnectionStatrted);
+                texts.Add("online:" + online);
+                return texts;
+            }
+        }
+
+        [Fact]
+        public void SignedInHeadOfVenueUploadsFinanceFileByteForByte()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplateHistory (ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES ('E001', 1, 120, '2026-07-01', 305, 0, '0123456789')");
+            string local = Path.Combine(DataFolder, "ExaminersFinanceData_ADAOKAFOR.emn");
+            if (File.Exists(local)) { File.SetAttributes(local, FileAttributes.Normal); File.Delete(local); }
+
+            var texts = SignInAndUpload(" HOV@venue.example ", "welcome", 1);
+
+            Assert.Contains("online:True", texts);
+            Assert.Contains(texts, t => t.Contains("Finance data file Finance3052026" + "17.emn") && t.Contains("was received"));
+            string arrived = Path.Combine(OnlineServer.Root, "received", "305", "Finance305" + DateTime.Now.Year + "17.emn");
+            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(arrived));
+        }
+
+        [Fact]
+        public void SignInIsRefusedForEmptyFieldsWrongPasswordAndAnotherVenue()
+        {
+            Func<string, string, string> refused = (email, password) =>
+            {
+                var texts = SignInAndUpload(email, password, 1);
+                Assert.Equal(new[] { "online:False" }, texts.Skip(1));
+                return texts[0];
+            };
+            Assert.StartsWith("Please enter", refused("hov@venue.example", ""));
+            Assert.Contains("did not accept", refused("hov@venue.example", "wrong"));
+            Assert.Contains("not validated under the marking venue", refused("hov2@venue.example", "welcome"));
+            ContextDataProvider.EXAMTYPEID = 2;
+            Assert.Contains("current upload parameters", refused("hov@venue.example", "welcome"));
+        }
+
+        [Fact]
+        public void MalpracticeDownloadArrivesAndAFailedOneLeavesNoOldFile()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PEDOnlineData");
+            byte[] data = Enumerable.Range(0, 20000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(Path.Combine(OnlineServer.Root, "ped", "PEDMalpTest.bak"), data);
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            TcpListener web = new TcpListener(IPAddress.Loopback, 0);
+            web.Start();
+            // The program checks the internet before downloading: a local proxy answers for it.
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = web.AcceptTcpClient())
+                        {
+                            StreamReader r = new StreamReader(c.GetStream());
+                            while (r.ReadLine() != "") { }
+                            byte[] ok = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                            c.GetStream().Write(ok, 0, ok.Length);
+                        }
+                }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port, true);
+            try
+            {
+                bool ok = false;
+                Dialogs.Answer(() => ok = BackUpFileManager.DownloadMalpUpdate("PEDMalpTest"));
+                Assert.True(ok);
+                Assert.Equal(data, File.ReadAllBytes(Path.Combine(folder, "PEDMalpTest.bak")));
+
+                File.WriteAllText(Path.Combine(folder, "PEDMalpMissing.bak"), "old");
+                var texts = Dialogs.Answer(() => ok = BackUpFileManager.DownloadMalpUpdate("PEDMalpMissing"));
+                Assert.False(ok);
+                Assert.Contains(texts, t => t.Contains("no malpractice file named PEDMalpMissing"));
+                Assert.False(File.Exists(Path.Combine(folder, "PEDMalpMissing.bak")));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                web.Stop();
+                File.Delete(Path.Combine(folder, "PEDMalpTest.bak"));
+            }
+        }
+    }
+}
