@@ -27,7 +27,7 @@ namespace AlmeZa.Server
             Directory.CreateDirectory(PEDFolder);
             if (!address.EndsWith("/")) address += "/";
 
-            BasicHttpBinding files = new BasicHttpBinding { TransferMode = TransferMode.Streamed, MaxReceivedMessageSize = 67108864 };
+            BasicHttpBinding files = new BasicHttpBinding { MaxReceivedMessageSize = 67108864 };
             ServiceHost data = new ServiceHost(typeof(DataService));
             data.AddServiceEndpoint(typeof(IDataService), files, address + "DataService");
             ServiceHost ped = new ServiceHost(typeof(PEDService));

@@ -63,6 +63,10 @@ namespace AlmeZa.Tests
 
         public OnlineTests()
         {
+            // Mono's WCF client completes its calls through the current SynchronizationContext: a
+            // WinForms one on the blocked calling thread can deadlock the call until its timeout.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             ContextDataProvider.MVCODE = 305;
             ContextDataProvider.EXAMTYPEID = 1;
             ContextDataProvider.login_staffid = 17;
@@ -93,19 +97,25 @@ namespace AlmeZa.Tests
             }
         }
 
-        [Fact]
-        public void SignedInHeadOfVenueUploadsFinanceFileByteForByte()
+        [Theory]
+        [InlineData(1, "INSERT INTO finPaymentTemplateHistory (ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES ('E001', 1, 120, '2026-07-01', 305, 0, '0123456789')",
+            "ExaminersFinanceData_ADAOKAFOR.emn", "Finance305{0}17.emn")]
+        [InlineData(2, "INSERT INTO Setup VALUES (305, 1, 1, 2026, 17, 0, 0, 0, 18, 0, 0, '12'); " +
+            "INSERT INTO CandidateMalpractice (CentreNumber, PaperCode, CandidateMalpracticeCode, CandidateTotalSat, SourceCode) VALUES ('C001', 'P101', 'M1', 40, '12'); " +
+            "INSERT INTO BroadSheet (CentreNumber, PaperCode, MalpracticeCode, RuleCode, Candidates, HOVID, MalpUserID, MVCode) VALUES ('C001', 'P101', 'M1', 'R1', '3', 17, 18, 305)",
+            "12_305_COMESMalpData.ped", "12_305_{0}17.ped")]
+        public void SignedInUploadArrivesByteForByte(int upload, string rows, string localName, string remoteName)
         {
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplateHistory (ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES ('E001', 1, 120, '2026-07-01', 305, 0, '0123456789')");
-            string local = Path.Combine(DataFolder, "ExaminersFinanceData_ADAOKAFOR.emn");
+            SQLiteAccessor.ExecuteNonQuery(rows);
+            string local = Path.Combine(DataFolder, localName);
             if (File.Exists(local)) { File.SetAttributes(local, FileAttributes.Normal); File.Delete(local); }
+            remoteName = string.Format(remoteName, DateTime.Now.Year);
 
-            var texts = SignInAndUpload(" HOV@venue.example ", "welcome", 1);
+            var texts = SignInAndUpload(" HOV@venue.example ", "welcome", upload);
 
             Assert.Contains("online:True", texts);
-            Assert.Contains(texts, t => t.Contains("Finance data file Finance3052026" + "17.emn") && t.Contains("was received"));
-            string arrived = Path.Combine(OnlineServer.Root, "received", "305", "Finance305" + DateTime.Now.Year + "17.emn");
-            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(arrived));
+            Assert.Contains(texts, t => t.Contains(remoteName + " (" + localName + ") was received"));
+            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(OnlineServer.Root, "received", "305", remoteName)));
         }
 
         [Fact]
@@ -147,7 +157,7 @@ namespace AlmeZa.Tests
                             c.GetStream().Write(ok, 0, ok.Length);
                         }
                 }
-                catch (SocketException) { }
+                catch (Exception) { }
             }) { IsBackground = true }.Start();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port, true);
             try
