@@ -148,7 +148,7 @@ namespace AlmeZa
         private System.Windows.Forms.Label lblPassword;
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Label lblUpload;
-        private System.Windows.Forms.ComboBox cboUpload;
+        public System.Windows.Forms.ComboBox cboUpload;
         private System.Windows.Forms.Button btnUpload;
         private System.Windows.Forms.Button btnClose;
     }

@@ -83,7 +83,7 @@ namespace AlmeZa.Tests
                 form.Show();
                 form.Controls["txtEmail"].Text = email;
                 form.Controls["txtPassword"].Text = password;
-                ((ComboBox)form.Controls["cboUpload"]).SelectedIndex = upload;
+                form.cboUpload.SelectedIndex = upload;
                 bool online = false;
                 System.Collections.Generic.List<string> texts = Dialogs.Answer(() =>
                 {
