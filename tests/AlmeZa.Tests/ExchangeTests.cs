@@ -23,7 +23,7 @@ namespace AlmeZa.Tests
             ContextDataProvider.isOnlineConnectionStatrted = false;
             ContextDataProvider.errorMessage = "";
             if (Directory.Exists(DataFolder))
-                foreach (string file in Directory.GetFiles(DataFolder))
+                foreach (string file in Directory.GetFiles(DataFolder, "*_*.emn"))
                 {
                     File.SetAttributes(file, FileAttributes.Normal);
                     File.Delete(file);
