@@ -28,6 +28,9 @@ namespace AlmeZa
             // with its stack trace instead of ending the process silently.
             try
             {
+                // Mono's WCF client can deadlock on the WinForms synchronization context, so calls
+                // to the online server run without one.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 

@@ -715,10 +715,13 @@ SELECT p.PaperCode, p.PaperName, p.LongCode, p.SubjectCode
 FROM Paper p
 WHERE p.SubjectCode IN (SELECT SubjectCode FROM VenueSubjects);
 
+-- The venue's papers: those of its subjects, and those its team slots are for (the venue
+-- subjects screen is not offered).
 CREATE VIEW vwVenuePaper AS
 SELECT p.PaperCode, p.PaperName
 FROM Paper p
-WHERE p.SubjectCode IN (SELECT SubjectCode FROM VenueSubjects);
+WHERE p.SubjectCode IN (SELECT SubjectCode FROM VenueSubjects)
+   OR p.PaperCode IN (SELECT PaperCode FROM Team);
 
 CREATE VIEW vwVenueSubjectsInTemp AS
 SELECT p.PaperCode, p.PaperName

@@ -4,6 +4,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Net;
 using System.ServiceModel;
 using AlmeZa.localhost.examinersvc;
 using AlmeZa.localhost.examsvc;
@@ -15,7 +16,7 @@ namespace AlmeZa.Server
         public static string DataFolder, PEDFolder;
 
         /// <summary>
-        /// Arguments (all optional): base address, data folder, PED folder. It stops when its input
+        /// Arguments (all optional): base address, data folder, PED folder, internet-check prefix. It stops when its input
         /// ends or a line is entered.
         /// </summary>
         static void Main(string[] args)
@@ -35,10 +36,25 @@ namespace AlmeZa.Server
             ServiceHost user = new ServiceHost(typeof(UserService));
             user.AddServiceEndpoint(typeof(IUserService), new BasicHttpBinding(), address + "UserService");
             data.Open(); ped.Open(); user.Open();
+            // The program checks the internet by opening a public page through the proxy its
+            // config names; this answers that check so the online paths run without internet.
+            HttpListener web = new HttpListener();
+            web.Prefixes.Add(args.Length > 3 ? args[3] : ConfigurationManager.AppSettings["InternetCheck"]);
+            web.Start();
+            web.BeginGetContext(AnswerInternetCheck, web);
 
             Console.WriteLine("Listening at {0} (received files: {1}, PED files: {2})", address, DataFolder, PEDFolder);
             Console.ReadLine();
-            user.Close(); ped.Close(); data.Close();
+            user.Close(); ped.Close(); data.Close(); web.Stop();
+        }
+
+        static void AnswerInternetCheck(IAsyncResult result)
+        {
+            HttpListener web = (HttpListener)result.AsyncState;
+            HttpListenerContext context = web.EndGetContext(result);
+            web.BeginGetContext(AnswerInternetCheck, web);
+            context.Response.StatusCode = 200;
+            context.Response.Close();
         }
     }
 }

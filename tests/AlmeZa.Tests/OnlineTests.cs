@@ -20,7 +20,7 @@ namespace AlmeZa.Tests
     public class OnlineServer : IDisposable
     {
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "almeza-online");
-        public readonly int Port = FreePort();
+        public readonly int Port = FreePort(), CheckPort = FreePort();
         readonly Process server;
 
         public OnlineServer()
@@ -28,7 +28,7 @@ namespace AlmeZa.Tests
             if (Directory.Exists(Root)) Directory.Delete(Root, true);
             Directory.CreateDirectory(Path.Combine(Root, "ped"));
             string exe = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "AlmeZa.Server.exe");
-            server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" http://127.0.0.1:{1}/ \"{2}\" \"{3}\"", exe, Port, Path.Combine(Root, "received"), Path.Combine(Root, "ped")))
+            server = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" http://127.0.0.1:{1}/ \"{2}\" \"{3}\" http://*:{4}/", exe, Port, Path.Combine(Root, "received"), Path.Combine(Root, "ped"), CheckPort))
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
             Assert.StartsWith("Listening", server.StandardOutput.ReadLine());
             string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
@@ -61,8 +61,11 @@ namespace AlmeZa.Tests
     {
         static readonly string DataFolder = Path.Combine(Folder, "DataFolder");
 
-        public OnlineTests()
+        readonly OnlineServer server;
+
+        public OnlineTests(OnlineServer server)
         {
+            this.server = server;
             // Mono's WCF client completes its calls through the current SynchronizationContext: a
             // WinForms one on the blocked calling thread can deadlock the call until its timeout.
             WindowsFormsSynchronizationContext.AutoInstall = false;
@@ -141,25 +144,8 @@ namespace AlmeZa.Tests
             byte[] data = Enumerable.Range(0, 20000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(Path.Combine(OnlineServer.Root, "ped", "PEDMalpTest.bak"), data);
             IWebProxy proxy = WebRequest.DefaultWebProxy;
-            TcpListener web = new TcpListener(IPAddress.Loopback, 0);
-            web.Start();
-            // The program checks the internet before downloading: a local proxy answers for it.
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                        using (TcpClient c = web.AcceptTcpClient())
-                        {
-                            StreamReader r = new StreamReader(c.GetStream());
-                            while (r.ReadLine() != "") { }
-                            byte[] ok = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
-                            c.GetStream().Write(ok, 0, ok.Length);
-                        }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true }.Start();
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port, true);
+            // The program checks the internet before downloading: the server stand-in answers it.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.CheckPort, true);
             try
             {
                 bool ok = false;
@@ -176,7 +162,6 @@ namespace AlmeZa.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
-                web.Stop();
                 File.Delete(Path.Combine(folder, "PEDMalpTest.bak"));
             }
         }
