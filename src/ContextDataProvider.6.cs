@@ -485,7 +485,9 @@ namespace AlmeZa
 
          /// <summary>
          /// This is the widest reset. It is the only one that also clears biometrics, payment
-         /// templates, examiner change history, the scrutiny tables and StaffProfile.
+         /// templates, examiner change history, the centres for scrutiny and StaffProfile. The
+         /// malpractice codes and scrutiny categories stay: the new marking's import does not
+         /// bring them again.
          /// </summary>
          public static int InitializeForNewMarking()
          {
@@ -506,13 +508,11 @@ namespace AlmeZa
                  strTables.Add("TempExaminerMaster");
 
                  strTables.Add("CentresForScrutiny");
-                 strTables.Add("CentresForScrutinyCategories");
                  strTables.Add("StaffSubjects");
 
                  strTables.Add("QualityControlSample");
                  strTables.Add("Centre");
                  strTables.Add("CandidateMalpractice");
-                 strTables.Add("MalpracticeCode");
                  strTables.Add("StaffProfile");
 
                  strTables.Add("tempTeam");

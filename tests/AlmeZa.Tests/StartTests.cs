@@ -51,6 +51,9 @@ namespace AlmeZa.Tests
             Assert.Equal(10, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE acMVCode = 101"));
             Assert.Equal(3, ContextDataProvider.GetVenueSubjectPapersInTemp().Count);
             Assert.Equal("Central City", ContextDataProvider.GetmarkingVenue(101).MVName);
+            // The import does not carry the malpractice codes and scrutiny categories: they stay.
+            Assert.NotEmpty(ContextDataProvider.GetMalpracticeCodeListing());
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM CentresForScrutinyCategories"));
 
             Assert.True(AddHeadOfVenue("head", "08011112222"));
             Assert.Equal(Count("SELECT StaffId FROM StaffProfile WHERE Username = 'head'"), Count("SELECT HeadofVenueId FROM Setup"));
