@@ -18,6 +18,14 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
+        public void EveryEntitySetOfTheModelCanBeReadFromAFreshDatabase()
+        {
+            using (COMESEntities db = new COMESEntities())
+                foreach (var set in typeof(COMESEntities).GetProperties().Where(p => p.PropertyType.IsGenericType))
+                    Assert.Empty(((IQueryable<object>)set.GetValue(db)).Where(x => false).ToList());
+        }
+
+        [Fact]
         public void BanksAreAddedThenUpdatedInPlaceAndListedByName()
         {
             ClsBanks.addUpdateBanks(new List<finBank> { new finBank { BankName = "Zenith", BankCode = "057" }, new finBank { BankName = "Access", BankCode = "044" } });
