@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AlmeZa.Classes;
@@ -23,15 +23,26 @@ namespace AlmeZa
 
         private void cboBank_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Filled row by row (each row's Tag holds its branch): Mono's grid fails on the new row of
+            // a bound list with designer columns.
             finBank bank = cboBank.SelectedItem as finBank;
-            dgvBranches.DataSource = new BindingList<finBankBranch>(bank == null ? new System.Collections.Generic.List<finBankBranch>() : ClsBankBranches.get(bank.ID));
+            dgvBranches.Rows.Clear();
+            if (bank != null)
+                foreach (finBankBranch branch in ClsBankBranches.get(bank.ID))
+                    dgvBranches.Rows[dgvBranches.Rows.Add(branch.BranchName, branch.SortCode, branch.Address)].Tag = branch;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvBranches.EndEdit();
             finBank bank = cboBank.SelectedItem as finBank;
-            BindingList<finBankBranch> branches = (BindingList<finBankBranch>)dgvBranches.DataSource;
+            List<finBankBranch> branches = dgvBranches.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new finBankBranch
+            {
+                ID = r.Tag == null ? 0 : ((finBankBranch)r.Tag).ID,
+                BranchName = Convert.ToString(r.Cells[0].Value),
+                SortCode = Convert.ToString(r.Cells[1].Value),
+                Address = Convert.ToString(r.Cells[2].Value)
+            }).ToList();
             if (bank == null)
             {
                 MessageBox.Show("Please select the Bank of the branches", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -46,7 +57,7 @@ namespace AlmeZa
             {
                 foreach (finBankBranch item in branches)
                     item.BankID = bank.ID;
-                ClsBankBranches.addUpdateBankBranches(branches.ToList());
+                ClsBankBranches.addUpdateBankBranches(branches);
                 MessageBox.Show("The Bank Branches have been saved", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 cboBank_SelectedIndexChanged(sender, e);
             }

@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AlmeZa.Classes;
@@ -14,15 +14,28 @@ namespace AlmeZa
             InitializeComponent();
         }
 
+        // The grid is filled row by row (each row's Tag holds its bank) rather than bound: Mono's
+        // grid fails on the new row of a bound list with designer columns.
         private void frmFinBanks_Load(object sender, EventArgs e)
         {
-            dgvBanks.DataSource = new BindingList<finBank>(ClsBanks.get());
+            dgvBanks.Rows.Clear();
+            foreach (finBank bank in ClsBanks.get())
+                dgvBanks.Rows[dgvBanks.Rows.Add(bank.BankName, bank.BankCode, bank.ShortName, bank.HeadBranchOffice, bank.HeadBranchAddress)].Tag = bank;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvBanks.EndEdit();
-            BindingList<finBank> banks = (BindingList<finBank>)dgvBanks.DataSource;
+            List<finBank> banks = dgvBanks.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new finBank
+            {
+                ID = r.Tag == null ? 0 : ((finBank)r.Tag).ID,
+                StateCode = r.Tag == null ? null : ((finBank)r.Tag).StateCode,
+                BankName = Convert.ToString(r.Cells[0].Value),
+                BankCode = Convert.ToString(r.Cells[1].Value),
+                ShortName = Convert.ToString(r.Cells[2].Value),
+                HeadBranchOffice = Convert.ToString(r.Cells[3].Value),
+                HeadBranchAddress = Convert.ToString(r.Cells[4].Value)
+            }).ToList();
             if (banks.Any(c => String.IsNullOrEmpty((c.BankName ?? "").Trim()) || String.IsNullOrEmpty((c.BankCode ?? "").Trim())))
             {
                 MessageBox.Show("Please enter the Bank Name and Bank Code of every bank", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -30,7 +43,7 @@ namespace AlmeZa
             }
             try
             {
-                ClsBanks.addUpdateBanks(banks.ToList());
+                ClsBanks.addUpdateBanks(banks);
                 MessageBox.Show("The Banks have been saved", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 frmFinBanks_Load(sender, e);
             }

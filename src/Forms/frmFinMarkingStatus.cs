@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AlmeZa.Classes;
@@ -16,13 +16,21 @@ namespace AlmeZa
 
         private void frmFinMarkingStatus_Load(object sender, EventArgs e)
         {
-            dgvMarkingStatus.DataSource = new BindingList<finMarkingStatu>(ClsMarkingStatus.get());
+            // Filled row by row (each row's Tag holds its status): Mono's grid fails on the new row of
+            // a bound list with designer columns.
+            dgvMarkingStatus.Rows.Clear();
+            foreach (finMarkingStatu status in ClsMarkingStatus.get())
+                dgvMarkingStatus.Rows[dgvMarkingStatus.Rows.Add(status.Description)].Tag = status;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvMarkingStatus.EndEdit();
-            BindingList<finMarkingStatu> statuses = (BindingList<finMarkingStatu>)dgvMarkingStatus.DataSource;
+            List<finMarkingStatu> statuses = dgvMarkingStatus.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => new finMarkingStatu
+            {
+                ID = r.Tag == null ? 0 : ((finMarkingStatu)r.Tag).ID,
+                Description = Convert.ToString(r.Cells[0].Value)
+            }).ToList();
             if (statuses.Any(c => String.IsNullOrEmpty((c.Description ?? "").Trim())))
             {
                 MessageBox.Show("Please enter the Description of every marking status", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -30,7 +38,7 @@ namespace AlmeZa
             }
             try
             {
-                ClsMarkingStatus.addUpdateMarkingStatus(statuses.ToList());
+                ClsMarkingStatus.addUpdateMarkingStatus(statuses);
                 MessageBox.Show("The Marking Status list has been saved", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 frmFinMarkingStatus_Load(sender, e);
             }

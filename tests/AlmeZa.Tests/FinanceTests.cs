@@ -36,6 +36,11 @@ namespace AlmeZa.Tests
             return (IList)Find<DataGridView>(form, grid).DataSource;
         }
 
+        private static DataGridViewRowCollection GridRows(Form form, string grid)
+        {
+            return Find<DataGridView>(form, grid).Rows;
+        }
+
         private static List<string> Click(Form form, string button = "btnSave")
         {
             return Dialogs.Answer(() => Find<Button>(form, button).PerformClick());
@@ -52,13 +57,13 @@ namespace AlmeZa.Tests
             using (frmFinBanks form = new frmFinBanks())
             {
                 form.Show();
-                finBank bank = (finBank)Rows(form, "dgvBanks")[0];
-                bank.BankName = " ";
+                DataGridViewRowCollection rows = GridRows(form, "dgvBanks");
+                rows[0].Cells[0].Value = " ";
                 Assert.Contains("Please enter the Bank Name and Bank Code of every bank", Click(form));
                 Assert.Equal("First Bank", Scalar("SELECT group_concat(BankName) FROM finBanks"));
 
-                bank.BankName = "First Bank Plc";
-                Rows(form, "dgvBanks").Add(new finBank { BankName = "Zenith Bank", BankCode = "057" });
+                rows[0].Cells[0].Value = "First Bank Plc";
+                rows.Add("Zenith Bank", "057");
                 Click(form);
                 Assert.Equal("First Bank Plc,Zenith Bank", Scalar("SELECT group_concat(BankName) FROM finBanks ORDER BY ID"));
             }
@@ -71,12 +76,13 @@ namespace AlmeZa.Tests
             using (frmFinBankBranches form = new frmFinBankBranches())
             {
                 form.Show();
-                Rows(form, "dgvBranches").Add(new finBankBranch { SortCode = "011151" });
+                DataGridViewRowCollection rows = GridRows(form, "dgvBranches");
+                rows.Add(null, "011151");
                 Assert.Contains("Please enter the Branch Name of every branch", Click(form));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM finBankBranches"));
 
-                ((finBankBranch)Rows(form, "dgvBranches")[0]).SortCode = "011150";
-                ((finBankBranch)Rows(form, "dgvBranches")[1]).BranchName = "Ikeja";
+                rows[0].Cells[1].Value = "011150";
+                rows[1].Cells[0].Value = "Ikeja";
                 Click(form);
                 Assert.Equal("1|Marina|011150,1|Ikeja|011151", Scalar("SELECT group_concat(BankID || '|' || BranchName || '|' || SortCode) FROM finBankBranches ORDER BY ID"));
             }
@@ -88,11 +94,12 @@ namespace AlmeZa.Tests
             using (frmFinMarkingStatus form = new frmFinMarkingStatus())
             {
                 form.Show();
-                Rows(form, "dgvMarkingStatus").Add(new finMarkingStatu());
+                DataGridViewRowCollection rows = GridRows(form, "dgvMarkingStatus");
+                rows.Add(new object[] { null });
                 Assert.Contains("Please enter the Description of every marking status", Click(form));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM finMarkingStatus"));
 
-                ((finMarkingStatu)Rows(form, "dgvMarkingStatus")[1]).Description = "Absconded";
+                rows[1].Cells[0].Value = "Absconded";
                 Click(form);
                 Assert.Equal(2, Count("SELECT COUNT(*) FROM finMarkingStatus WHERE Description IN ('Completed', 'Absconded')"));
             }
