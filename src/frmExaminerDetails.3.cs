@@ -322,6 +322,13 @@ namespace AlmeZa
 
         private void bgWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // Program.Main installs no WinForms synchronization context, so the worker may finish
+            // on another thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new System.ComponentModel.RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted), sender, e);
+                return;
+            }
             btnCancel.Text = "Close";
             btnSearch.Text = "Search";
             btnSearch.Enabled = true;
