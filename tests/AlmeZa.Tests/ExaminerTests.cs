@@ -30,18 +30,13 @@ namespace AlmeZa.Tests
                 "INSERT INTO tempTeam SELECT * FROM Team;");
         }
 
-        private static T Get<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         private static List<string> Search(Form form, string name, string status)
         {
-            Get<TextBox>(form, "txtName").Text = name;
-            ComboBox cbo = Get<ComboBox>(form, "cboStatus");
+            Dialogs.Find<TextBox>(form, "txtName").Text = name;
+            ComboBox cbo = Dialogs.Find<ComboBox>(form, "cboStatus");
             cbo.SelectedIndex = cbo.FindStringExact(status);
-            Get<Button>(form, "btnSearch").PerformClick();
-            return Get<DataGridView>(form, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Surname"].Value.ToString()).ToList();
+            Dialogs.Find<Button>(form, "btnSearch").PerformClick();
+            return Dialogs.Find<DataGridView>(form, "dgData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Surname"].Value.ToString()).ToList();
         }
 
         [Fact]
@@ -53,7 +48,7 @@ namespace AlmeZa.Tests
                 Assert.Equal(new[] { "Adeyemi", "Adamu" }, Search(form, "Ad", "(select)"));
                 Assert.Equal(new[] { "Adamu" }, Search(form, "Ad", "Blacklisted"));
                 Assert.Equal(new[] { "Adeyemi", "Okafor" }, Search(form, "", "Active").OrderBy(s => s));
-                Assert.Equal("Active", Get<DataGridView>(form, "dgData").Rows[0].Cells["StatusName"].Value);
+                Assert.Equal("Active", Dialogs.Find<DataGridView>(form, "dgData").Rows[0].Cells["StatusName"].Value);
                 List<string> texts = Dialogs.Answer(() => Search(form, "", "(select)"));
                 Assert.Equal(new[] { "Please enter a Name or select a Status" }, texts);
             }
@@ -84,19 +79,19 @@ namespace AlmeZa.Tests
                                 texts.Add(f.Text);
                                 f.DialogResult = DialogResult.OK;
                             }
-                            else if (!submitted && Get<TextBox>(details, "txtSurname").Text == "Adeyemi")
+                            else if (!submitted && Dialogs.Find<TextBox>(details, "txtSurname").Text == "Adeyemi")
                             {
                                 submitted = true;
-                                Get<TextBox>(details, "txtPhone").Text = "0805444";
-                                Get<TextBox>(details, "txtExaminerCodePrefix").Text = "07";
+                                Dialogs.Find<TextBox>(details, "txtPhone").Text = "0805444";
+                                Dialogs.Find<TextBox>(details, "txtExaminerCodePrefix").Text = "07";
                                 details.picFileName = photo;
-                                Get<CheckBox>(details, "chkAgree").Checked = true;
-                                Get<Button>(details, "btnSubmit").PerformClick();
+                                Dialogs.Find<CheckBox>(details, "chkAgree").Checked = true;
+                                Dialogs.Find<Button>(details, "btnSubmit").PerformClick();
                             }
                         }
                     };
                     timer.Start();
-                    Get<Button>(form, "btnOpen").PerformClick();
+                    Dialogs.Find<Button>(form, "btnOpen").PerformClick();
                 }
                 Assert.Empty(texts);
             }
@@ -124,7 +119,7 @@ namespace AlmeZa.Tests
                         ((frmExaminerSearch)f).tbUserName.Text = phone;
                 });
                 Assert.Equal(message != null, texts.Contains(message));
-                Assert.Equal(surname, Get<TextBox>(form, "txtSurname").Text);
+                Assert.Equal(surname, Dialogs.Find<TextBox>(form, "txtSurname").Text);
             }
         }
 
@@ -134,15 +129,15 @@ namespace AlmeZa.Tests
             using (frmQualityControl form = new frmQualityControl())
             {
                 form.Show();
-                Get<ComboBox>(form, "cboPaperCode").SelectedIndex = 1;
-                TextBox candNo = Get<TextBox>(form, "txtCandNo"), score = Get<TextBox>(form, "txtScore");
-                Button save = Get<Button>(form, "btnSave");
+                Dialogs.Find<ComboBox>(form, "cboPaperCode").SelectedIndex = 1;
+                TextBox candNo = Dialogs.Find<TextBox>(form, "txtCandNo"), score = Dialogs.Find<TextBox>(form, "txtScore");
+                Button save = Dialogs.Find<Button>(form, "btnSave");
 
                 candNo.Text = "4150101001";
                 score.Text = "45";
                 save.PerformClick();
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM QualityControlSample WHERE CandNo = '4150101001' AND PaperCode = '112101' AND MVCode = 5 AND Score = '45'"));
-                Assert.Equal(1, Get<DataGridView>(form, "dgData").Rows.Count);
+                Assert.Equal(1, Dialogs.Find<DataGridView>(form, "dgData").Rows.Count);
 
                 candNo.Text = "4150101002";
                 Assert.Equal(new[] { "Please enter the Score" }, Dialogs.Answer(() => save.PerformClick()));

@@ -26,24 +26,19 @@ namespace AlmeZa.Tests
                 "INSERT INTO finMarkingStatus(Description) VALUES ('Completed');");
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         private static IList Rows(Form form, string grid)
         {
-            return (IList)Find<DataGridView>(form, grid).DataSource;
+            return (IList)Dialogs.Find<DataGridView>(form, grid).DataSource;
         }
 
         private static DataGridViewRowCollection GridRows(Form form, string grid)
         {
-            return Find<DataGridView>(form, grid).Rows;
+            return Dialogs.Find<DataGridView>(form, grid).Rows;
         }
 
         private static List<string> Click(Form form, string button = "btnSave")
         {
-            return Dialogs.Answer(() => Find<Button>(form, button).PerformClick());
+            return Dialogs.Answer(() => Dialogs.Find<Button>(form, button).PerformClick());
         }
 
         private static string Scalar(string sql)
@@ -160,7 +155,7 @@ namespace AlmeZa.Tests
                 form.groupBox2.Visible = true;
                 form.Show();
                 Assert.Contains("Please select the source of malpractice", Click(form, "btnOK"));
-                Find<ComboBox>(form, "cboSource").SelectedIndex = 0;
+                Dialogs.Find<ComboBox>(form, "cboSource").SelectedIndex = 0;
                 Click(form, "btnOK");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -179,17 +174,17 @@ namespace AlmeZa.Tests
             using (frmFinExaminerPayments form = new frmFinExaminerPayments { paperCode = "123401", paperTitle = "123401 Mathematics 1" })
             {
                 form.Show();
-                DataGridView grid = Find<DataGridView>(form, "dgvExaminers");
+                DataGridView grid = Dialogs.Find<DataGridView>(form, "dgvExaminers");
                 Assert.Equal(2, grid.Rows.Count);
                 foreach (int row in new[] { 0, 1 })
                 {
                     grid.CurrentCell = grid.Rows[row].Cells[0];
-                    Find<TextBox>(form, "txtNoOfScripts").Text = row == 0 ? "180" : "150";
-                    Find<ComboBox>(form, "cboBank").SelectedIndex = 0;
-                    Find<TextBox>(form, "txtAccountNo").Text = "00112233" + row;
+                    Dialogs.Find<TextBox>(form, "txtNoOfScripts").Text = row == 0 ? "180" : "150";
+                    Dialogs.Find<ComboBox>(form, "cboBank").SelectedIndex = 0;
+                    Dialogs.Find<TextBox>(form, "txtAccountNo").Text = "00112233" + row;
                     Assert.Contains("Please enter the Account Number and Account Name of the Examiner", Click(form));
-                    Find<TextBox>(form, "txtAccountName").Text = "Examiner " + row;
-                    Find<ComboBox>(form, "cboMarkingStatus").SelectedIndex = 1;
+                    Dialogs.Find<TextBox>(form, "txtAccountName").Text = "Examiner " + row;
+                    Dialogs.Find<ComboBox>(form, "cboMarkingStatus").SelectedIndex = 1;
                     Assert.Contains("Records successfully submitted for the Examiner Code: 123401010" + (row + 1), Click(form));
                 }
             }

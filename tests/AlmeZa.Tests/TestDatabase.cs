@@ -46,6 +46,12 @@ namespace AlmeZa.Tests
     /// </summary>
     public static class Dialogs
     {
+        /// <summary>The control of that name anywhere on the form.</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
         public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, Action<Form> fill = null)
         {
             List<string> texts = new List<string>();
