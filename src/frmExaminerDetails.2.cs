@@ -161,6 +161,7 @@ namespace AlmeZa
                     txtOthernames.Text = currentExaminer.OtherName;
                     txtPhone.Text = currentExaminer.Telephone;
                     txtAddress.Text = currentExaminer.ContactAddress;
+                    txtTown.Text = currentExaminer.ContactTown;
                     txtEmail.Text = currentExaminer.EmailAddress;
                     txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : currentExaminerTeam2.ExaminerCode;
                     nudNoOfMarking.Value = Convert.ToInt32(currentExaminer.NoOfMarking.ToString());

@@ -10,7 +10,7 @@ namespace AlmeZa
 {
     /// <summary>
     /// Looks up examiners, active or not, by name and/or status and opens the chosen one in
-    /// frmExaminerDetails.
+    /// frmExaminerDetails; what that form submits is saved and the list searched again.
     /// </summary>
     public partial class frmExaminerListing : Form
     {
@@ -107,7 +107,19 @@ namespace AlmeZa
                 if (!team.ActingRankcode.HasValue)
                     team.ActingRankcode = team.RankCode ?? 0;
                 frm.currentExaminerTeam = team;
+                ContextDataProvider.refreshListing = false;
                 frm.ShowDialog();
+
+                if (ContextDataProvider.refreshListing)
+                {
+                    ClsExaminerMaster examiners = new ClsExaminerMaster();
+                    foreach (tempExaminer rec in ContextDataProvider.examinerReporsitory)
+                        examiners.AddUpdateExaminerData(rec);
+                    ContextDataProvider.examinerReporsitory.Clear();
+                    // The paper's slots are read again, as Examiner Teams does after a save.
+                    ContextDataProvider.examinerTeamReporsitory = ContextDataProvider.GetTeamsListByPaperMvCode(paperCode, ContextDataProvider.MVCODE);
+                    btnSearch_Click(sender, e);
+                }
             }
             catch (Exception ex)
             {

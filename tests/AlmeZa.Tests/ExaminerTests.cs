@@ -21,10 +21,10 @@ namespace AlmeZa.Tests
                 "INSERT INTO Status (StatusId, StatusName) VALUES (1, 'Active'), (2, 'Blacklisted'), (3, 'Gate Crasher');" +
                 "INSERT INTO Rank (RankCode, RankName, MaxPaper) VALUES (2, 'Assistant Examiner', 300);" +
                 "INSERT INTO Paper (PaperCode, PaperName) VALUES ('112101', 'Mathematics 1');" +
-                "INSERT INTO ExaminerMaster (ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, ContactState, ContactAddress, Telephone, QualCode, JoinExamType, JoinYear, NoOfMarking, MVCode, PaperCode, FirstPromoExamType, FirstPromoYear, StatusId, acMVCode) VALUES " +
-                "(1, 'U1', 'Adeyemi', 'Bola', 'Kemi', 0, 2, 0, '2 Lake Road', '0803111', 0, 1, 2010, 3, 5, '112101', 0, 0, 1, 5)," +
-                "(2, 'U2', 'Adamu', 'Sani', 'Musa', 0, 2, 0, '9 Hill Road', '0803222', 0, 1, 2012, 2, 5, '112101', 0, 0, 2, 5)," +
-                "(3, 'U3', 'Okafor', 'Ngozi', 'Chi', 0, 2, 0, '4 Park Road', '0803333', 0, 1, 2014, 1, 5, '112101', 0, 0, 1, 5);" +
+                "INSERT INTO ExaminerMaster (ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, ContactState, ContactAddress, Telephone, QualCode, JoinExamType, JoinYear, NoOfMarking, MVCode, PaperCode, FirstPromoExamType, FirstPromoYear, StatusId, acMVCode, ContactTown) VALUES " +
+                "(1, 'U1', 'Adeyemi', 'Bola', 'Kemi', 0, 2, 0, '2 Lake Road', '0803111', 0, 1, 2010, 3, 5, '112101', 0, 0, 1, 5, 'Ikeja')," +
+                "(2, 'U2', 'Adamu', 'Sani', 'Musa', 0, 2, 0, '9 Hill Road', '0803222', 0, 1, 2012, 2, 5, '112101', 0, 0, 2, 5, NULL)," +
+                "(3, 'U3', 'Okafor', 'Ngozi', 'Chi', 0, 2, 0, '4 Park Road', '0803333', 0, 1, 2014, 1, 5, '112101', 0, 0, 1, 5, NULL);" +
                 "INSERT INTO TempExaminerMaster SELECT ExaminerID, Uniquecode, Surname, FirstName, OtherName, TitleId, RankCode, DOB, ContactState, ContactAddress, Telephone, QualCode, JoinExamType, JoinYear, NoOfMarking, MVCode, acMVCode, PaperCode, FirstPromoExamType, FirstPromoYear, AllocateSW, MarkedPrevious, EmailAddress, ContactTown, StatusId, CourseID FROM ExaminerMaster WHERE ExaminerID IN (1, 3);" +
                 "INSERT INTO Team (TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group]) VALUES (1, 5, '112101', 1, '', 'A', 2, 1);" +
                 "INSERT INTO tempTeam SELECT * FROM Team;");
@@ -60,7 +60,8 @@ namespace AlmeZa.Tests
             string photo = Path.Combine(Folder, "photo.png");
             using (Bitmap bmp = new Bitmap(8, 8))
                 bmp.Save(photo, ImageFormat.Png);
-            bool submitted = false;
+            frmExaminerDetails submitted = null;
+            string reopenedPhone = null;
             using (frmExaminerListing form = new frmExaminerListing())
             {
                 form.Show();
@@ -68,7 +69,8 @@ namespace AlmeZa.Tests
                 List<string> texts = new List<string>();
                 using (Timer timer = new Timer { Interval = 30 })
                 {
-                    // Edits the opened form once it has loaded; closes any message box.
+                    // Edits the opened form once it has loaded, then reads the phone the examiner
+                    // opened again shows; closes any message box.
                     timer.Tick += (s, e) =>
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
@@ -79,25 +81,33 @@ namespace AlmeZa.Tests
                                 texts.Add(f.Text);
                                 f.DialogResult = DialogResult.OK;
                             }
-                            else if (!submitted && Dialogs.Find<TextBox>(details, "txtSurname").Text == "Adeyemi")
+                            else if (submitted == null && Dialogs.Find<TextBox>(details, "txtSurname").Text == "Adeyemi")
                             {
-                                submitted = true;
+                                submitted = details;
                                 Dialogs.Find<TextBox>(details, "txtPhone").Text = "0805444";
                                 Dialogs.Find<TextBox>(details, "txtExaminerCodePrefix").Text = "07";
                                 details.picFileName = photo;
                                 Dialogs.Find<CheckBox>(details, "chkAgree").Checked = true;
                                 Dialogs.Find<Button>(details, "btnSubmit").PerformClick();
                             }
+                            else if (submitted != null && details != submitted)
+                            {
+                                reopenedPhone = Dialogs.Find<TextBox>(details, "txtPhone").Text;
+                                details.Close();
+                            }
                         }
                     };
                     timer.Start();
                     Dialogs.Find<Button>(form, "btnOpen").PerformClick();
+                    Dialogs.Find<Button>(form, "btnOpen").PerformClick();
                 }
                 Assert.Empty(texts);
             }
-            Assert.True(submitted);
-            vwTempExaminerMaster saved = ContextDataProvider.LoadGridSearch(new vwTempExaminerMaster { ExaminerID = 1, PaperCode = "112101" }).Single();
-            Assert.Equal("0805444", saved.Telephone);
+            // The lookup stores the submitted edit at once and shows it when the examiner is opened
+            // again; the town shown in the form is kept.
+            Assert.Equal("0805444", reopenedPhone);
+            Assert.Empty(ContextDataProvider.examinerReporsitory);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE ExaminerID = 1 AND Telephone = '0805444' AND ContactTown = 'Ikeja'"));
             Assert.Equal("1121/07", SQLiteAccessor.ExecuteDataTable("SELECT ExaminerCode FROM Team WHERE ExaminerId = 1").Rows[0][0]);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM vwBiometricExaminerData WHERE ExaminerID = 1 AND UniqueCode = 'U1' AND length(PhotoImage) > 0"));
         }

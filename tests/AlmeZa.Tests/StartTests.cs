@@ -45,6 +45,8 @@ namespace AlmeZa.Tests
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Setup WHERE MvCode = 101 AND ExamTypeId = 1 AND MarkingYear = 2026 AND ImportedVenueData = 1"));
             Assert.True(ContextDataProvider.GetDataImport(101));
             Assert.Equal(16, Count("SELECT COUNT(*) FROM ExaminerMaster"));
+            // Each sample examiner's e-mail passes the details form's check, so any can be saved as it is.
+            Assert.All(SQLiteAccessor.ExecuteDataTable("SELECT EmailAddress FROM ExaminerMaster").Rows.Cast<System.Data.DataRow>(), r => Assert.True(COMESClasses.CheckEmail(r[0].ToString())));
             Assert.Equal(12, Count("SELECT COUNT(*) FROM Team"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Team WHERE ExaminerId IS NULL"));
             // Only the examiners placed at this venue are loaded for it.
