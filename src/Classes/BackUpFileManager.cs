@@ -910,8 +910,8 @@ namespace AlmeZa.Classes
             using (var dr = new COMESEntities())
             {
                 // Change tracking and validation are switched off to speed up the many Add calls.
-                // Entities changed through updateImportedExaminer are then not detected unless
-                // something else detects changes.
+                // Entities changed through updateImportedExaminer are then detected once, before
+                // the save.
                 dr.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
                 dr.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
                 dr.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
@@ -1083,7 +1083,9 @@ namespace AlmeZa.Classes
                                 ClsTeams.AddUpdateTeam(tem);
                             }
                         }
-                    } dr.SaveChanges();
+                    }
+                    dr.ChangeTracker.DetectChanges();
+                    dr.SaveChanges();
                 }
 
                 // The context settings are restored before disposal. They only affect this context
@@ -1468,10 +1470,11 @@ namespace AlmeZa.Classes
                     if (erx != null)
                     {
                         updateImportedPayTemplate(examiner, erx);
+                        // Change detection is off, so the update is detected here for the save.
+                        dr.ChangeTracker.DetectChanges();
                     }
                     else finPaymentNew.Add(examiner);
-                    // With change detection off, these per-row saves may not write updates made to
-                    // tracked entities. The new rows are saved together after the loop.
+                    // The new rows are saved together after the loop.
                     dr.SaveChanges();
                 }
                 if (finPaymentNew.Count > 0)
@@ -1488,6 +1491,7 @@ namespace AlmeZa.Classes
                     if (erx != null)
                     {
                         updateImportedPayHistory(examiner, erx);
+                        dr.ChangeTracker.DetectChanges();
                     }
                     else finPaymentHistoryNew.Add(examiner);
                     dr.SaveChanges();

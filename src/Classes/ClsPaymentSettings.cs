@@ -91,19 +91,18 @@ namespace AlmeZa.Classes
                             {
                                 VATRate = String.IsNullOrEmpty(frmSettings.txtVATRate.Text.Trim()) ? decimal.Parse("0.05") : Convert.ToDecimal(frmSettings.txtVATRate.Text.Trim());
                                 DevLevy = String.IsNullOrEmpty(frmSettings.txtDevelopmentLevy.Text.Trim()) ? decimal.Parse("0") : Convert.ToDecimal(frmSettings.txtDevelopmentLevy.Text.Trim());
-                            }
-                            
-                            // On cancel the defaults 0.05 and 0 are still written over the stored
-                            // values, and the success message is shown either way.
-                            if(record != null)
-                            {
-                                //update record
-                                record.VATRate = VATRate;
-                                record.PaymentDate = frmSettings.dtpServerDate.Value;
-                                record.DevelopmentLevy = DevLevy;
+
+                                // Only OK changes the stored values; Cancel leaves them as they are.
+                                if(record != null)
+                                {
+                                    //update record
+                                    record.VATRate = VATRate;
+                                    record.PaymentDate = frmSettings.dtpServerDate.Value;
+                                    record.DevelopmentLevy = DevLevy;
                                 
+                                }
+                                MessageBox.Show("The Payment setting has been updated", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
-                            MessageBox.Show("The Payment setting has been updated", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         
                     }

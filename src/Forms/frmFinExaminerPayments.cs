@@ -29,8 +29,6 @@ namespace AlmeZa
             cboBank.DisplayMember = "BankName";
             cboBank.ValueMember = "ID";
             cboBank.DataSource = ClsBanks.get();
-            cboBranch.DisplayMember = "BranchName";
-            cboBranch.ValueMember = "ID";
             ClsControlLoader.loadMarkingStatus(cboMarkingStatus);
             LoadExaminers();
         }
@@ -69,6 +67,9 @@ namespace AlmeZa
         private void cboBank_SelectedIndexChanged(object sender, EventArgs e)
         {
             finBank bank = cboBank.SelectedItem as finBank;
+            // Set at every change, since a null DataSource clears them.
+            cboBranch.DisplayMember = "BranchName";
+            cboBranch.ValueMember = "ID";
             cboBranch.DataSource = bank == null ? null : ClsBankBranches.get(bank.ID);
         }
 

@@ -128,6 +128,11 @@ namespace AlmeZa.Tests
             Assert.DoesNotContain(texts, t => t.StartsWith("Error"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE Surname IN ('Surname1', 'Surname2')"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM Team WHERE ExaminerCode IN ('E1', 'E2')"));
+
+            // No to the remove questions updates the examiners in place from the file.
+            SQLiteAccessor.ExecuteNonQuery("UPDATE TempExaminerMaster SET Telephone = '0809' WHERE ExaminerID = 1");
+            Dialogs.Answer(BackUpFileManager.ImportFinalListData, answerTo: t => t.StartsWith("Do you Still") ? DialogResult.Yes : DialogResult.No);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TempExaminerMaster WHERE ExaminerID = 1 AND Telephone = '0801'"));
         }
 
         [Fact]
@@ -136,15 +141,18 @@ namespace AlmeZa.Tests
             SeedVenue(101, 1, 2);
             SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplate(ExaminerID, PaperCode, NoOfScripts, MarkingAmount, CalculatedTax, Vetted, Reported, MVCode, BankID, BankBranchID, AccountNo, AccountName, MarkingStatusID, LumpSum) " +
                 "VALUES(1, 'ENG001', 40, 8000, 400, 1, 0, 101, 3, 4, '0011', 'Surname1 First', 1, 0);" +
-                "INSERT INTO finPaymentTemplateHistory(ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES('E1', 1, 40, '2026-06-01', 101, 0, '0011');");
+                "INSERT INTO finPaymentTemplateHistory(ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES('E1', 1, 40, '2026-06-01', 101, 0, '0011'), ('E2', 2, 30, '2026-06-01', 101, 0, '0022');");
             Dialogs.Answer(() => BackUpFileManager.ExportFinanceData(), DialogResult.Yes);
-            SQLiteAccessor.ExecuteNonQuery("DELETE FROM finPaymentTemplate; DELETE FROM finPaymentTemplateHistory;");
+            // This PC's rows of examiner 1 differ from the file's and take its figures; E2's history arrives new.
+            SQLiteAccessor.ExecuteNonQuery("UPDATE finPaymentTemplate SET NoOfScripts = 100, MarkingAmount = 1; UPDATE finPaymentTemplateHistory SET NoOfScripts = 100; DELETE FROM finPaymentTemplateHistory WHERE ExaminerCode = 'E2';");
 
             List<string> texts = Import(BackUpFileManager.ImportFinanceData, "ExaminersFinanceData_EXCHANGETESTER.emn");
 
             Assert.Contains("The Payment Templates and Histories have been successfully imported\r\n", texts);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplate WHERE ExaminerID = 1 AND AccountNo = '0011' AND NoOfScripts = 40 AND MarkingAmount = 8000"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplateHistory WHERE ExaminerCode = 'E1' AND NoOfScripts = 40"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplateHistory WHERE ExaminerCode = 'E2' AND NoOfScripts = 30"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM finPaymentTemplate"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster"));
         }
 

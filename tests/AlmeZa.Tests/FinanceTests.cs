@@ -126,7 +126,7 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
-        public void FirstPaymentSettingsAreWrittenAndAnInvalidVatRateIsRefused()
+        public void PaymentSettingsAreWrittenOnOkOnlyAndAnInvalidVatRateIsRefused()
         {
             using (frmFinPaymentSettings form = new frmFinPaymentSettings())
             {
@@ -144,6 +144,10 @@ namespace AlmeZa.Tests
             finPaymentSetting setting = ClsPaymentSettings.get();
             Assert.Equal(0.075m, setting.VATRate);
             Assert.Equal(0.01m, setting.DevelopmentLevy);
+
+            // Cancel in VAT Settings keeps the stored values and confirms nothing.
+            Assert.DoesNotContain("The Payment setting has been updated", Dialogs.Answer(() => ClsPaymentSettings.updatePaymentSettings(true), DialogResult.Cancel));
+            Assert.Equal(0.075m, ClsPaymentSettings.get().VATRate);
         }
 
         [Fact]
@@ -166,7 +170,8 @@ namespace AlmeZa.Tests
         [Fact]
         public void PreloadCaptureAndComputeGiveFeeTaxLevyAndLumpSum()
         {
-            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentSetting(PaymentDate, VATRate, DevelopmentLevy) VALUES ('2026-12-01', 0.05, 0.01)");
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentSetting(PaymentDate, VATRate, DevelopmentLevy) VALUES ('2026-12-01', 0.05, 0.01);" +
+                "INSERT INTO finBankBranches(BankID, BranchName) VALUES (1, 'Marina')");
             Assert.False(ClsExaminerPayment.checkPaymentTemplate());
             SQLiteAccessor.PreloadPaymentTemplate(MV, 1);
             Assert.Equal(2, Count("SELECT COUNT(*) FROM finPaymentTemplate WHERE NoOfScripts = 0"));
@@ -181,6 +186,8 @@ namespace AlmeZa.Tests
                     grid.CurrentCell = grid.Rows[row].Cells[0];
                     Dialogs.Find<TextBox>(form, "txtNoOfScripts").Text = row == 0 ? "180" : "150";
                     Dialogs.Find<ComboBox>(form, "cboBank").SelectedIndex = 0;
+                    ComboBox branch = Dialogs.Find<ComboBox>(form, "cboBranch");
+                    Assert.Equal("Marina", branch.GetItemText(branch.Items[0]));
                     Dialogs.Find<TextBox>(form, "txtAccountNo").Text = "00112233" + row;
                     Assert.Contains("Please enter the Account Number and Account Name of the Examiner", Click(form));
                     Dialogs.Find<TextBox>(form, "txtAccountName").Text = "Examiner " + row;

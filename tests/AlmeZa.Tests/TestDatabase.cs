@@ -52,7 +52,7 @@ namespace AlmeZa.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, Action<Form> fill = null)
+        public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK, Action<Form> fill = null, Func<string, DialogResult> answerTo = null)
         {
             List<string> texts = new List<string>();
             using (Timer timer = new Timer { Interval = 30 })
@@ -65,7 +65,7 @@ namespace AlmeZa.Tests
                         texts.Add(field != null ? (string)field.GetValue(form) : form.Text);
                         if (field == null && fill != null)
                             fill(form);
-                        form.DialogResult = answer;
+                        form.DialogResult = answerTo != null ? answerTo(texts.Last()) : answer;
                     }
                 };
                 timer.Start();
