@@ -452,10 +452,12 @@ namespace AlmeZa
 
         /// <summary>
         /// Application.Restart starts a new instance. Environment.Exit then ends this process at
-        /// once, so none of the remaining startup code in frmMain_Load runs.
+        /// once, so none of the remaining startup code in frmMain_Load runs. appClosed is set
+        /// first so frmMain_FormClosing does not ask the quit question.
         /// </summary>
         private void RestartMyApp()
         {
+            appClosed = true;
             Application.Restart();
             Environment.Exit(0);
         }

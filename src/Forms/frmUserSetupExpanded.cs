@@ -47,9 +47,9 @@ namespace AlmeZa
 
         private void btnRegister_Click(object sender, EventArgs e)
         {
-            if (txtFullName.Text.Trim() == "" || txtPhone.Text.Trim() == "" || txtUserName.Text.Trim() == "" || txtPassword.Text == "" || cboRole.SelectedItem == null)
+            if (txtFullName.Text.Trim() == "" || txtPhone.Text.Trim() == "" || txtEmail.Text.Trim() == "" || txtUserName.Text.Trim() == "" || txtPassword.Text == "" || cboRole.SelectedItem == null)
             {
-                MessageBox.Show("Full Name, Phone No, Role, Username and Password are required.", "Incomplete Entry", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Full Name, Phone No, E-mail, Role, Username and Password are required.", "Incomplete Entry", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (txtPassword.Text != txtConfirmPassword.Text)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using AlmeZa.Classes;
 using Xunit;
 
@@ -32,6 +33,24 @@ INSERT INTO Paper(PaperCode, PaperName) VALUES('101', 'Mathematics');");
             Assert.Equal(ContextDataProvider.login_staffid, ContextDataProvider.SUBJECTOFFICERID);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM StaffSubjects WHERE PaperCode = '101' AND StaffId = " + ContextDataProvider.login_staffid));
             Assert.Equal(ContextDataProvider.login_staffid, Count("SELECT SubjectOfficerId FROM Setup"));
+        }
+
+        [Fact]
+        public void RegisterUserRefusesAnEmptyEmail()
+        {
+            using (frmUserSetupExpanded form = new frmUserSetupExpanded { headOfVenueRegistered = true })
+            {
+                form.Show();
+                foreach (string name in new[] { "txtFullName", "txtPhone", "txtUserName", "txtPassword", "txtConfirmPassword" })
+                    Dialogs.Find<TextBox>(form, name).Text = "ada1";
+                Button register = Dialogs.Find<Button>(form, "btnRegister");
+                Assert.Contains("Full Name, Phone No, E-mail, Role, Username and Password are required.", Dialogs.Answer(() => register.PerformClick()));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM StaffProfile"));
+
+                Dialogs.Find<TextBox>(form, "txtEmail").Text = "ada@venue";
+                Dialogs.Answer(() => register.PerformClick());
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM StaffProfile WHERE Username = 'ada1' AND EmailAddress = 'ada@venue'"));
+            }
         }
 
         [Fact]
