@@ -218,9 +218,6 @@ namespace AlmeZa
 
             if (ContextDataProvider.isUserRegistered)
             {
-                // appClosed is set before the restart so frmMain_FormClosing skips its "Are you
-                // sure" prompt.
-                appClosed = true;
                 RestartMyApp();
             }
         }
