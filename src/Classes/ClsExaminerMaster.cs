@@ -490,6 +490,17 @@ namespace AlmeZa.Classes
         }
 
         /// <summary>
+        /// Stores every examiner the details form left in the in-memory repository, then empties it.
+        /// </summary>
+        public static void SaveExaminerRepository()
+        {
+            ClsExaminerMaster examiners = new ClsExaminerMaster();
+            foreach (tempExaminer rec in ContextDataProvider.examinerReporsitory)
+                examiners.AddUpdateExaminerData(rec);
+            ContextDataProvider.examinerReporsitory.Clear();
+        }
+
+        /// <summary>
         /// Adds the examiner to the in-memory repository and replaces the matching team entry. The
         /// entry is found by code, or by id and paper when the code is empty.
         /// </summary>

@@ -112,10 +112,7 @@ namespace AlmeZa
 
                 if (ContextDataProvider.refreshListing)
                 {
-                    ClsExaminerMaster examiners = new ClsExaminerMaster();
-                    foreach (tempExaminer rec in ContextDataProvider.examinerReporsitory)
-                        examiners.AddUpdateExaminerData(rec);
-                    ContextDataProvider.examinerReporsitory.Clear();
+                    ClsExaminerMaster.SaveExaminerRepository();
                     // The paper's slots are read again, as Examiner Teams does after a save.
                     ContextDataProvider.examinerTeamReporsitory = ContextDataProvider.GetTeamsListByPaperMvCode(paperCode, ContextDataProvider.MVCODE);
                     btnSearch_Click(sender, e);

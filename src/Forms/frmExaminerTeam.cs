@@ -175,10 +175,7 @@ namespace AlmeZa
 
                 if (ContextDataProvider.refreshListing)
                 {
-                    ClsExaminerMaster examiners = new ClsExaminerMaster();
-                    foreach (tempExaminer rec in ContextDataProvider.examinerReporsitory)
-                        examiners.AddUpdateExaminerData(rec);
-                    ContextDataProvider.examinerReporsitory.Clear();
+                    ClsExaminerMaster.SaveExaminerRepository();
                     LoadTeams();
                 }
             }
