@@ -42,9 +42,9 @@ namespace AlmeZa.Classes
             {
                 using (COMESEntities ex = new COMESEntities())
                 {
-                    // Both Contains tests must match, so a row is returned only when the search
-                    // text appears in the paper code and in the malpractice code together.
-                    return ex.vwBroadSheets.Where(b => b.CentreNumber == centreNo && b.PaperCode.Contains(search) && b.MalpracticeCode.Contains(search))
+                    // A row is returned when the search text appears in its paper code or in its
+                    // malpractice code.
+                    return ex.vwBroadSheets.Where(b => b.CentreNumber == centreNo && (b.PaperCode.Contains(search) || b.MalpracticeCode.Contains(search)))
                        .OrderBy(b => b.PaperCode).ThenBy(b => b.MalpracticeCode).ThenBy(b => b.RuleCode).ToList();
                 }
             }

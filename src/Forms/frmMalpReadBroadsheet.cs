@@ -35,7 +35,7 @@ namespace AlmeZa.Forms
         /// <summary>
         /// This is the record most recently previewed and the one that Confirm saves.
         /// </summary>
-        private vwBroadSheet currentData = new vwBroadSheet();
+        private vwBroadSheet currentData;
 
         private IContainer components = null;
         private GroupBox groupBox3;
@@ -327,8 +327,8 @@ namespace AlmeZa.Forms
             if (!String.IsNullOrEmpty(strSearch))
             {
                 dgDataExisting.DataSource = null;
-                // The search text is passed as the paper-code argument for the selected centre. It
-                // runs on every keystroke, with up to 7 characters.
+                // The search text is matched against the paper and malpractice codes of the
+                // selected centre. It runs on every keystroke, with up to 7 characters.
                 dgDataExisting.DataSource = clsBroadsheet.Get(centreData.CentreNo, strSearch);
             }
             else

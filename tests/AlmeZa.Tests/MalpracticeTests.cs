@@ -110,10 +110,17 @@ namespace AlmeZa.Tests
 
             frmMalpReadBroadsheet form = new frmMalpReadBroadsheet();
             form.Show();
+            // Confirm before any record is previewed warns and confirms nothing.
+            Get<CheckBox>(form, "chkConfirm").Checked = true;
+            Assert.Equal("You have not selected any Broadsheet data to confirm", Dialogs.Answer(Get<Button>(form, "btnConfirm").PerformClick).Single());
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM BroadSheet WHERE IsConfirmed = 1"));
             ComboBox centres = Get<ComboBox>(form, "cboCentres");
             centres.SelectedIndex = 1;
             form.GetType().GetMethod("cboCentres_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { centres, EventArgs.Empty });
             Assert.Contains("Center Number 4 2 5 0 1 0 1", Get<RichTextBox>(form, "rtbBroadsheetContent").Text);
+            // A search by paper code lists the centre's record for that paper.
+            Get<TextBox>(form, "txtSearch").Text = "2030";
+            Assert.Equal(1, Get<DataGridView>(form, "dgDataExisting").Rows.Count);
             Get<Button>(form, "btnRead").PerformClick();
             Get<Button>(form, "btnStop").PerformClick();
             Get<CheckBox>(form, "chkConfirm").Checked = true;
