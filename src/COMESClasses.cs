@@ -90,15 +90,17 @@ namespace AlmeZa
                 using (MemoryStream mStream = new MemoryStream())
                 {
 
-                    // The format is chosen from the path's last characters, case-sensitively. A
-                    // path ending otherwise, such as .JPG, .jpeg or .bmp, saves nothing, and an
-                    // empty array is returned.
-                    if (filePath.EndsWith("jpg"))
+                    // The format is chosen from the path's last characters, in any case. A path
+                    // ending otherwise, such as .jpeg, saves nothing, and an empty array is
+                    // returned.
+                    if (filePath.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                         image.Save(mStream, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    if (filePath.EndsWith("png"))
+                    if (filePath.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                         image.Save(mStream, System.Drawing.Imaging.ImageFormat.Png);
-                    if (filePath.EndsWith("gif"))
+                    if (filePath.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                         image.Save(mStream, System.Drawing.Imaging.ImageFormat.Gif);
+                    if (filePath.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
+                        image.Save(mStream, System.Drawing.Imaging.ImageFormat.Bmp);
                     blob = mStream.ToArray();
                 }
             }
@@ -109,13 +111,14 @@ namespace AlmeZa
         public static Bitmap GetImageFromByte(byte[] blob)
         {
             // The blob must hold a whole encoded image file. A null blob throws when its length is
-            // read.
+            // read. The stream is read from its start and stays open, as the bitmap needs it for
+            // its lifetime.
             MemoryStream memStream = new MemoryStream();
 
             byte[] data = blob;
             memStream.Write(data, 0, Convert.ToInt32(data.Length));
+            memStream.Position = 0;
             Bitmap bmpReturnImage = new Bitmap(memStream, false);
-            memStream.Dispose();
 
             return bmpReturnImage;
         }

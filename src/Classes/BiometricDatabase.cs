@@ -12,8 +12,9 @@ namespace AlmeZa.Classes
     {
         /// <summary>
         /// Returns every team member at the current venue (ContextDataProvider.MVCODE), optionally
-        /// limited to one paper. Each member is paired with their stored capture record. A null or
-        /// empty paperCode means all papers.
+        /// limited to one paper. Each member is paired with their stored capture record, or with a
+        /// blank one (ID 0, no captures) when none is stored. A null or empty paperCode means all
+        /// papers.
         /// </summary>
         public static List<vwExaminerBiometricTemplate> GetRecords(string paperCode = "")
         {
@@ -41,7 +42,7 @@ namespace AlmeZa.Classes
                         _returnVal = (
                         from team in AllTeams
                         from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
-                        .DefaultIfEmpty<vwExaminerBiometricTemplate>()
+                        .AsEnumerable().DefaultIfEmpty<vwExaminerBiometricTemplate>(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate
@@ -86,7 +87,7 @@ namespace AlmeZa.Classes
                         _returnVal = (
                         from team in AllTeams
                         from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
-                        .DefaultIfEmpty<vwExaminerBiometricTemplate>()
+                        .AsEnumerable().DefaultIfEmpty<vwExaminerBiometricTemplate>(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE && team.PaperCode == paperCode
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate

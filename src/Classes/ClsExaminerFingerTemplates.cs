@@ -75,15 +75,16 @@ namespace AlmeZa.Classes
                 // an empty string.
                 var errorMsg = "[Error]," + ex.ToString() + "\n" + devices;
                 Console.WriteLine(Application.ProductName, errorMsg);
-                // Failures are only logged and never rethrown, so the caller cannot tell whether
-                // the capture was saved.
+                // Failures are logged and then rethrown, so the caller learns the capture was not
+                // saved.
                 Utility.LogError(errorMsg);
+                throw ex;
             }
         }
 
         /// <summary>
         /// Adds or updates one image column in the examiner's ExaminerImages row, keyed only by
-        /// ExaminerID. Unlike InsertFingerTemplates, failures here propagate to the caller.
+        /// ExaminerID. As in InsertFingerTemplates, failures here propagate to the caller.
         /// </summary>
         public void InsertExaminerImage(Int64 examinerID, String columnName, Byte[] _byteImage)
         {
@@ -236,50 +237,61 @@ namespace AlmeZa.Classes
 
                 sql = "select * from vwExaminerBiometricTemplates where ExaminerID=@ExaminerID OR UniqueCode = @UniqueCode";
 
-                SQLiteDataReader _dr = SQLiteAccessor.ExecuteQuery(sql, param);
-                bool subResult = false;
-
-                if (_dr.HasRows)
+                using (SQLiteDataReader _dr = SQLiteAccessor.ExecuteQuery(sql, param))
                 {
-                    while (_dr.Read())
+                    bool subResult = false;
+
+                    if (_dr.HasRows)
                     {
-                        if (_dr["ID"] != DBNull.Value)
+                        while (_dr.Read())
                         {
-                            // If a row has a null ID, it is not checked, and subResult keeps the
-                            // value from the previous row.
-                            subResult = Verify(_dr, SampleFile, ref result, verification, featureSet);
-                        }
-
-                        if (subResult)
-                        {
-                            // The first matching row wins because of the break below. Any later
-                            // rows for the same examiner are never checked.
-                            selectedExaminer.ID = Convert.ToInt64(_dr["ID"]);
-                            selectedExaminer.Surname = Convert.ToString(_dr["Surname"]);
-                            selectedExaminer.FirstName = Convert.ToString(_dr["FirstName"]);
-                            selectedExaminer.OtherName = Convert.ToString(_dr["OtherName"]);
-                            selectedExaminer.UniqueCode = Convert.ToString(_dr["UniqueCode"]);
-                            selectedExaminer.ExaminerCode = Convert.ToString(_dr["ExaminerCode"]);
-
-                            // A missing photo is replaced by the placeholder image, so FrontImg on
-                            // a match is never null.
-                            if (_dr["FrontImg"] == null || _dr["FrontImg"] == DBNull.Value)
-                                selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
-                            else
+                            if (_dr["ID"] != DBNull.Value)
                             {
-                                Byte[] imgBinary = (byte[])_dr["FrontImg"];
-                                selectedExaminer.FrontImg = imgBinary;
+                                // If a row has a null ID, it is not checked, and subResult keeps the
+                                // value from the previous row.
+                                subResult = Verify(_dr, SampleFile, ref result, verification, featureSet);
                             }
-                            // This converts to Int32 even though the method takes a 64-bit ID, so
-                            // values outside the Int32 range throw here.
-                            selectedExaminer.ExaminerID = Convert.ToInt32(_dr["ExaminerID"]);
+
+                            if (subResult)
+                            {
+                                // The first matching row wins because of the break below. Any later
+                                // rows for the same examiner are never checked.
+                                selectedExaminer.ID = Convert.ToInt64(_dr["ID"]);
+                                selectedExaminer.Surname = Convert.ToString(_dr["Surname"]);
+                                selectedExaminer.FirstName = Convert.ToString(_dr["FirstName"]);
+                                selectedExaminer.OtherName = Convert.ToString(_dr["OtherName"]);
+                                selectedExaminer.UniqueCode = Convert.ToString(_dr["UniqueCode"]);
+                                selectedExaminer.ExaminerCode = Convert.ToString(_dr["ExaminerCode"]);
+
+                                // A missing photo is replaced by the placeholder image, so FrontImg on
+                                // a match is never null.
+                                if (_dr["FrontImg"] == null || _dr["FrontImg"] == DBNull.Value)
+                                    selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
+                                else
+                                {
+                                    Byte[] imgBinary = (byte[])_dr["FrontImg"];
+                                    selectedExaminer.FrontImg = imgBinary;
+                                }
+                                // This converts to Int32 even though the method takes a 64-bit ID, so
+                                // values outside the Int32 range throw here.
+                                selectedExaminer.ExaminerID = Convert.ToInt32(_dr["ExaminerID"]);
 
 
-                            break;
+                                break;
+                            }
+
+                            // A row that did not match clears the fields again, so a finished loop
+                            // without a match always returns the blank result.
+                            selectedExaminer.ID = 0;
+                            selectedExaminer.Surname = "";
+                            selectedExaminer.FirstName = "";
+                            selectedExaminer.OtherName = "";
+                            selectedExaminer.UniqueCode = "";
+                            selectedExaminer.ExaminerCode = "";
                         }
-
-                        // A row that did not match clears the fields again, so a finished loop
-                        // without a match always returns the blank result.
+                    }
+                    else
+                    {
                         selectedExaminer.ID = 0;
                         selectedExaminer.Surname = "";
                         selectedExaminer.FirstName = "";
@@ -287,15 +299,6 @@ namespace AlmeZa.Classes
                         selectedExaminer.UniqueCode = "";
                         selectedExaminer.ExaminerCode = "";
                     }
-                }
-                else
-                {
-                    selectedExaminer.ID = 0;
-                    selectedExaminer.Surname = "";
-                    selectedExaminer.FirstName = "";
-                    selectedExaminer.OtherName = "";
-                    selectedExaminer.UniqueCode = "";
-                    selectedExaminer.ExaminerCode = "";
                 }
                 return selectedExaminer;
             }
@@ -328,45 +331,56 @@ namespace AlmeZa.Classes
               
                 sql = "select * from vwExaminerBiometricTemplates where UniqueCode is not NULL order by ExaminerID";
 
-                SQLiteDataReader _dr = SQLiteAccessor.ExecuteReader(sql);
-                bool subResult = false;
-
-                if (_dr.HasRows)
+                using (SQLiteDataReader _dr = SQLiteAccessor.ExecuteReader(sql))
                 {
-                    var tbl = new DataTable();
-                    // All rows are loaded into a DataTable before matching starts, so the reader
-                    // is fully read before any verification runs.
-                    tbl.Load(_dr);
-                    foreach (DataRow dr in tbl.Rows)
+                    bool subResult = false;
+
+                    if (_dr.HasRows)
                     {
-                        if (dr["ID"] != DBNull.Value)
+                        var tbl = new DataTable();
+                        // All rows are loaded into a DataTable before matching starts, so the reader
+                        // is fully read before any verification runs.
+                        tbl.Load(_dr);
+                        foreach (DataRow dr in tbl.Rows)
                         {
-                            subResult = Verify(dr, SampleFile, ref result, verification, featureSet);
-                        }
+                            if (dr["ID"] != DBNull.Value)
+                            {
+                                subResult = Verify(dr, SampleFile, ref result, verification, featureSet);
+                            }
 
-                        if (subResult)
-                        {
-                            selectedExaminer.ID = Convert.ToInt64(dr["ID"]);
-                            selectedExaminer.Surname = Convert.ToString(dr["Surname"]);
-                            selectedExaminer.FirstName = Convert.ToString(dr["FirstName"]);
-                            selectedExaminer.OtherName = Convert.ToString(dr["OtherName"]);
-                            selectedExaminer.UniqueCode = Convert.ToString(dr["UniqueCode"]);
-                            selectedExaminer.ExaminerCode = Convert.ToString(dr["ExaminerCode"]);
+                            if (subResult)
+                            {
+                                selectedExaminer.ID = Convert.ToInt64(dr["ID"]);
+                                selectedExaminer.Surname = Convert.ToString(dr["Surname"]);
+                                selectedExaminer.FirstName = Convert.ToString(dr["FirstName"]);
+                                selectedExaminer.OtherName = Convert.ToString(dr["OtherName"]);
+                                selectedExaminer.UniqueCode = Convert.ToString(dr["UniqueCode"]);
+                                selectedExaminer.ExaminerCode = Convert.ToString(dr["ExaminerCode"]);
 
-                            object ret = dr["FrontImg"];
-                            // This uses isnull rather than a DBNull check, so an empty value also
-                            // gets the placeholder photo.
-                            if (isnull(ret))
-                                selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
-                            else
-                                selectedExaminer.FrontImg =  (byte[])dr["FrontImg"];
+                                object ret = dr["FrontImg"];
+                                // This uses isnull rather than a DBNull check, so an empty value also
+                                // gets the placeholder photo.
+                                if (isnull(ret))
+                                    selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
+                                else
+                                    selectedExaminer.FrontImg =  (byte[])dr["FrontImg"];
                             
-                            selectedExaminer.ExaminerID = Convert.ToInt32(dr["ExaminerID"]);
+                                selectedExaminer.ExaminerID = Convert.ToInt32(dr["ExaminerID"]);
 
 
-                            break;
+                                break;
+                            }
+
+                            selectedExaminer.ID = 0;
+                            selectedExaminer.Surname = "";
+                            selectedExaminer.FirstName = "";
+                            selectedExaminer.OtherName = "";
+                            selectedExaminer.UniqueCode = "";
+                            selectedExaminer.ExaminerCode = "";
                         }
-
+                    }
+                    else
+                    {
                         selectedExaminer.ID = 0;
                         selectedExaminer.Surname = "";
                         selectedExaminer.FirstName = "";
@@ -374,15 +388,6 @@ namespace AlmeZa.Classes
                         selectedExaminer.UniqueCode = "";
                         selectedExaminer.ExaminerCode = "";
                     }
-                }
-                else
-                {
-                    selectedExaminer.ID = 0;
-                    selectedExaminer.Surname = "";
-                    selectedExaminer.FirstName = "";
-                    selectedExaminer.OtherName = "";
-                    selectedExaminer.UniqueCode = "";
-                    selectedExaminer.ExaminerCode = "";
                 }
                 return selectedExaminer;
             }

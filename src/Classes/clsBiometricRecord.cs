@@ -276,7 +276,8 @@ namespace AlmeZa.Classes
                         // A row with this UniqueCode already exists, so the named column is
                         // overwritten. The update also filters on ExaminerID, so if that differs
                         // from the stored row, no row changes and true is still returned.
-                        return Update(data, _ColName);
+                        Update(data, _ColName);
+                        ContextDataProvider.biometricRepository = GetAll(ContextDataProvider.MVCODE);
                     }
                     else
                     {
@@ -293,10 +294,8 @@ namespace AlmeZa.Classes
                     new SQLiteParameter("@MVCode", ContextDataProvider.MVCODE)
                 };
                         int retValue = SQLiteAccessor.ExecuteNonQuery(strQuery, sqlParams);
-                        // Rebuilds the shared identification list after an insert, so a new
-                        // capture can be matched without restarting. The update branch returns
-                        // before this step, so a changed template is not in that list until it is
-                        // rebuilt elsewhere.
+                        // Rebuilds the shared identification list after an insert, as the update
+                        // branch does, so a new capture can be matched without restarting.
                         ContextDataProvider.biometricRepository = GetAll(ContextDataProvider.MVCODE);
                     }
                 }
