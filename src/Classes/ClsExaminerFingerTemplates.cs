@@ -237,61 +237,50 @@ namespace AlmeZa.Classes
 
                 sql = "select * from vwExaminerBiometricTemplates where ExaminerID=@ExaminerID OR UniqueCode = @UniqueCode";
 
-                using (SQLiteDataReader _dr = SQLiteAccessor.ExecuteQuery(sql, param))
+                SQLiteDataReader _dr = SQLiteAccessor.ExecuteQuery(sql, param);
+                bool subResult = false;
+
+                if (_dr.HasRows)
                 {
-                    bool subResult = false;
-
-                    if (_dr.HasRows)
+                    while (_dr.Read())
                     {
-                        while (_dr.Read())
+                        if (_dr["ID"] != DBNull.Value)
                         {
-                            if (_dr["ID"] != DBNull.Value)
-                            {
-                                // If a row has a null ID, it is not checked, and subResult keeps the
-                                // value from the previous row.
-                                subResult = Verify(_dr, SampleFile, ref result, verification, featureSet);
-                            }
-
-                            if (subResult)
-                            {
-                                // The first matching row wins because of the break below. Any later
-                                // rows for the same examiner are never checked.
-                                selectedExaminer.ID = Convert.ToInt64(_dr["ID"]);
-                                selectedExaminer.Surname = Convert.ToString(_dr["Surname"]);
-                                selectedExaminer.FirstName = Convert.ToString(_dr["FirstName"]);
-                                selectedExaminer.OtherName = Convert.ToString(_dr["OtherName"]);
-                                selectedExaminer.UniqueCode = Convert.ToString(_dr["UniqueCode"]);
-                                selectedExaminer.ExaminerCode = Convert.ToString(_dr["ExaminerCode"]);
-
-                                // A missing photo is replaced by the placeholder image, so FrontImg on
-                                // a match is never null.
-                                if (_dr["FrontImg"] == null || _dr["FrontImg"] == DBNull.Value)
-                                    selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
-                                else
-                                {
-                                    Byte[] imgBinary = (byte[])_dr["FrontImg"];
-                                    selectedExaminer.FrontImg = imgBinary;
-                                }
-                                // This converts to Int32 even though the method takes a 64-bit ID, so
-                                // values outside the Int32 range throw here.
-                                selectedExaminer.ExaminerID = Convert.ToInt32(_dr["ExaminerID"]);
-
-
-                                break;
-                            }
-
-                            // A row that did not match clears the fields again, so a finished loop
-                            // without a match always returns the blank result.
-                            selectedExaminer.ID = 0;
-                            selectedExaminer.Surname = "";
-                            selectedExaminer.FirstName = "";
-                            selectedExaminer.OtherName = "";
-                            selectedExaminer.UniqueCode = "";
-                            selectedExaminer.ExaminerCode = "";
+                            // If a row has a null ID, it is not checked, and subResult keeps the
+                            // value from the previous row.
+                            subResult = Verify(_dr, SampleFile, ref result, verification, featureSet);
                         }
-                    }
-                    else
-                    {
+
+                        if (subResult)
+                        {
+                            // The first matching row wins because of the break below. Any later
+                            // rows for the same examiner are never checked.
+                            selectedExaminer.ID = Convert.ToInt64(_dr["ID"]);
+                            selectedExaminer.Surname = Convert.ToString(_dr["Surname"]);
+                            selectedExaminer.FirstName = Convert.ToString(_dr["FirstName"]);
+                            selectedExaminer.OtherName = Convert.ToString(_dr["OtherName"]);
+                            selectedExaminer.UniqueCode = Convert.ToString(_dr["UniqueCode"]);
+                            selectedExaminer.ExaminerCode = Convert.ToString(_dr["ExaminerCode"]);
+
+                            // A missing photo is replaced by the placeholder image, so FrontImg on
+                            // a match is never null.
+                            if (_dr["FrontImg"] == null || _dr["FrontImg"] == DBNull.Value)
+                                selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
+                            else
+                            {
+                                Byte[] imgBinary = (byte[])_dr["FrontImg"];
+                                selectedExaminer.FrontImg = imgBinary;
+                            }
+                            // This converts to Int32 even though the method takes a 64-bit ID, so
+                            // values outside the Int32 range throw here.
+                            selectedExaminer.ExaminerID = Convert.ToInt32(_dr["ExaminerID"]);
+
+
+                            break;
+                        }
+
+                        // A row that did not match clears the fields again, so a finished loop
+                        // without a match always returns the blank result.
                         selectedExaminer.ID = 0;
                         selectedExaminer.Surname = "";
                         selectedExaminer.FirstName = "";
@@ -300,6 +289,16 @@ namespace AlmeZa.Classes
                         selectedExaminer.ExaminerCode = "";
                     }
                 }
+                else
+                {
+                    selectedExaminer.ID = 0;
+                    selectedExaminer.Surname = "";
+                    selectedExaminer.FirstName = "";
+                    selectedExaminer.OtherName = "";
+                    selectedExaminer.UniqueCode = "";
+                    selectedExaminer.ExaminerCode = "";
+                }
+                _dr.Close();
                 return selectedExaminer;
             }
             catch (Exception ex)
@@ -331,56 +330,45 @@ namespace AlmeZa.Classes
               
                 sql = "select * from vwExaminerBiometricTemplates where UniqueCode is not NULL order by ExaminerID";
 
-                using (SQLiteDataReader _dr = SQLiteAccessor.ExecuteReader(sql))
+                SQLiteDataReader _dr = SQLiteAccessor.ExecuteReader(sql);
+                bool subResult = false;
+
+                if (_dr.HasRows)
                 {
-                    bool subResult = false;
-
-                    if (_dr.HasRows)
+                    var tbl = new DataTable();
+                    // All rows are loaded into a DataTable before matching starts, so the reader
+                    // is fully read before any verification runs.
+                    tbl.Load(_dr);
+                    foreach (DataRow dr in tbl.Rows)
                     {
-                        var tbl = new DataTable();
-                        // All rows are loaded into a DataTable before matching starts, so the reader
-                        // is fully read before any verification runs.
-                        tbl.Load(_dr);
-                        foreach (DataRow dr in tbl.Rows)
+                        if (dr["ID"] != DBNull.Value)
                         {
-                            if (dr["ID"] != DBNull.Value)
-                            {
-                                subResult = Verify(dr, SampleFile, ref result, verification, featureSet);
-                            }
-
-                            if (subResult)
-                            {
-                                selectedExaminer.ID = Convert.ToInt64(dr["ID"]);
-                                selectedExaminer.Surname = Convert.ToString(dr["Surname"]);
-                                selectedExaminer.FirstName = Convert.ToString(dr["FirstName"]);
-                                selectedExaminer.OtherName = Convert.ToString(dr["OtherName"]);
-                                selectedExaminer.UniqueCode = Convert.ToString(dr["UniqueCode"]);
-                                selectedExaminer.ExaminerCode = Convert.ToString(dr["ExaminerCode"]);
-
-                                object ret = dr["FrontImg"];
-                                // This uses isnull rather than a DBNull check, so an empty value also
-                                // gets the placeholder photo.
-                                if (isnull(ret))
-                                    selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
-                                else
-                                    selectedExaminer.FrontImg =  (byte[])dr["FrontImg"];
-                            
-                                selectedExaminer.ExaminerID = Convert.ToInt32(dr["ExaminerID"]);
-
-
-                                break;
-                            }
-
-                            selectedExaminer.ID = 0;
-                            selectedExaminer.Surname = "";
-                            selectedExaminer.FirstName = "";
-                            selectedExaminer.OtherName = "";
-                            selectedExaminer.UniqueCode = "";
-                            selectedExaminer.ExaminerCode = "";
+                            subResult = Verify(dr, SampleFile, ref result, verification, featureSet);
                         }
-                    }
-                    else
-                    {
+
+                        if (subResult)
+                        {
+                            selectedExaminer.ID = Convert.ToInt64(dr["ID"]);
+                            selectedExaminer.Surname = Convert.ToString(dr["Surname"]);
+                            selectedExaminer.FirstName = Convert.ToString(dr["FirstName"]);
+                            selectedExaminer.OtherName = Convert.ToString(dr["OtherName"]);
+                            selectedExaminer.UniqueCode = Convert.ToString(dr["UniqueCode"]);
+                            selectedExaminer.ExaminerCode = Convert.ToString(dr["ExaminerCode"]);
+
+                            object ret = dr["FrontImg"];
+                            // This uses isnull rather than a DBNull check, so an empty value also
+                            // gets the placeholder photo.
+                            if (isnull(ret))
+                                selectedExaminer.FrontImg = AlmeZa.Util.Utility.ImageToByte(Utility.GetNoPhoto());
+                            else
+                                selectedExaminer.FrontImg =  (byte[])dr["FrontImg"];
+                            
+                            selectedExaminer.ExaminerID = Convert.ToInt32(dr["ExaminerID"]);
+
+
+                            break;
+                        }
+
                         selectedExaminer.ID = 0;
                         selectedExaminer.Surname = "";
                         selectedExaminer.FirstName = "";
@@ -389,6 +377,16 @@ namespace AlmeZa.Classes
                         selectedExaminer.ExaminerCode = "";
                     }
                 }
+                else
+                {
+                    selectedExaminer.ID = 0;
+                    selectedExaminer.Surname = "";
+                    selectedExaminer.FirstName = "";
+                    selectedExaminer.OtherName = "";
+                    selectedExaminer.UniqueCode = "";
+                    selectedExaminer.ExaminerCode = "";
+                }
+                _dr.Close();
                 return selectedExaminer;
             }
             catch (Exception ex)
