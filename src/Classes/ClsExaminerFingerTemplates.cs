@@ -75,15 +75,16 @@ namespace AlmeZa.Classes
                 // an empty string.
                 var errorMsg = "[Error]," + ex.ToString() + "\n" + devices;
                 Console.WriteLine(Application.ProductName, errorMsg);
-                // Failures are only logged and never rethrown, so the caller cannot tell whether
-                // the capture was saved.
+                // Failures are logged and then rethrown, so the caller learns the capture was not
+                // saved.
                 Utility.LogError(errorMsg);
+                throw ex;
             }
         }
 
         /// <summary>
         /// Adds or updates one image column in the examiner's ExaminerImages row, keyed only by
-        /// ExaminerID. Unlike InsertFingerTemplates, failures here propagate to the caller.
+        /// ExaminerID. As in InsertFingerTemplates, failures here propagate to the caller.
         /// </summary>
         public void InsertExaminerImage(Int64 examinerID, String columnName, Byte[] _byteImage)
         {
@@ -297,6 +298,7 @@ namespace AlmeZa.Classes
                     selectedExaminer.UniqueCode = "";
                     selectedExaminer.ExaminerCode = "";
                 }
+                _dr.Close();
                 return selectedExaminer;
             }
             catch (Exception ex)
@@ -384,6 +386,7 @@ namespace AlmeZa.Classes
                     selectedExaminer.UniqueCode = "";
                     selectedExaminer.ExaminerCode = "";
                 }
+                _dr.Close();
                 return selectedExaminer;
             }
             catch (Exception ex)
