@@ -576,7 +576,7 @@ namespace AlmeZa
         public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
         {
             // Reads the same subject list as SubMenu, so it matches the entries that SubMenu
-            // added.
+            // added; each entry is found by its text.
             List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
             if (var == "Examiner Teams")
@@ -586,10 +586,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(ChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -600,11 +598,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(examinerPaymentsChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Add(Child);
-                    teamsContext.MenuItems.Add(po, new System.EventHandler(examinerPaymentsChildClick));
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -612,19 +607,16 @@ namespace AlmeZa
             {
                 provisionalContext = new ContextMenu();
 
-                //ADD - Default
+                // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
+                // gets it again.
                 string s1 = "(Show All)";
-                System.Windows.Forms.ToolStripMenuItem ChildMenu1 = new System.Windows.Forms.ToolStripMenuItem(s1, null, new System.EventHandler(reportChildClick));
-                SubMenu(ChildMenu1, s1);
-                MnuItems.DropDownItems.Add(ChildMenu1);
                 provisionalContext.MenuItems.Add(s1, new System.EventHandler(reportChildClick));
 
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(reportChildClick));
-                    SubMenu(Child, po);
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -632,20 +624,16 @@ namespace AlmeZa
             {
                 finalContext = new ContextMenu();
 
-                //ADD - Default
+                // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
+                // gets it again.
                 string s1 = "(Show All)";
-                System.Windows.Forms.ToolStripMenuItem ChildMenu1 = new System.Windows.Forms.ToolStripMenuItem(s1, null, new System.EventHandler(finalListChildClick));
-                SubMenu(ChildMenu1, s1);
-                MnuItems.DropDownItems.Add(ChildMenu1);
                 finalContext.MenuItems.Add(s1, new System.EventHandler(finalListChildClick));
 
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(finalListChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -654,9 +642,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(absentChildClick));
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlmeZa.Classes;
 using AlmeZa.Models;
@@ -83,6 +84,25 @@ namespace AlmeZa.Tests
             // An account not enabled for login is refused even with the right password.
             SQLiteAccessor.ExecuteNonQuery("UPDATE StaffProfile SET shouldLogin = 0");
             Assert.Contains("Your account is not enabled for Login.", Dialogs.Answer(() => Assert.False(ContextDataProvider.Login("head", "secret1", false))));
+        }
+
+        [Fact]
+        public void RemoveSubMenuTakesOutThePaperItemsThatSubMenuAdded()
+        {
+            SampleData.Import();
+            using (frmMain main = new frmMain())
+            {
+                foreach (string group in new[] { "Examiner Teams", "Examiner Payments", "Provisional List", "Remove Absent Examiners", "Final List" })
+                {
+                    ToolStripMenuItem menu = new ToolStripMenuItem(group);
+                    main.SubMenu(menu, group);
+                    Assert.Equal(group.EndsWith("List") ? 4 : 3, menu.DropDownItems.Count);
+                    main.RemoveSubMenu(menu, group);
+                    Assert.Equal(group.EndsWith("List") ? new[] { "(Show All)" } : new string[0], menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                }
+                // Removing the payment items leaves the teams context menu as its removal left it.
+                Assert.Equal(0, ((ContextMenu)typeof(frmMain).GetField("teamsContext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).MenuItems.Count);
+            }
         }
     }
 }
