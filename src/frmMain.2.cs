@@ -362,7 +362,10 @@ namespace AlmeZa
             }
             catch (Exception ex)
             {
+                // Startup cannot go on without its setup, login and role menus; the program ends
+                // after the message, which also closes the splash form.
                 MessageBox.Show(ex.Message);
+                Environment.Exit(0);
             }
         }  
 
@@ -398,7 +401,8 @@ namespace AlmeZa
                 if (activevenue != null)
                 {
                     // First() throws InvalidOperationException when no profile matches. The
-                    // exception reaches the catch in frmMain_Load, which shows only its message.
+                    // exception reaches the catch in frmMain_Load, which shows its message and
+                    // ends the program.
                     ContextDataProvider.strAppTitle = "WELCOME TO " + activevenue.MVName + " MARKING VENUE @ " + setp.MarkingYear + ". HEAD OF VENUE: " + db.vwStaffProfiles.Where(c=>c.RoleName.ToLower().Contains("head")==true).First().FullName + ". TOTAL EX. "+ ContextDataProvider.totalExaminers;
                 }
                 else
@@ -425,7 +429,12 @@ namespace AlmeZa
                 login.Dispose();
             }
             else
+            {
+                // A cancelled login ends the program here, as RestartMyApp does, so no startup
+                // code runs on without a logged-in staff.
                 Dispose();
+                Environment.Exit(0);
+            }
             
             //CURRENT READING MARKING YEAR
             ContextDataProvider.GetSetUpDetails((int)logged_staff.StaffId);
