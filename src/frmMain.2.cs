@@ -362,7 +362,10 @@ namespace AlmeZa
             }
             catch (Exception ex)
             {
+                // Startup cannot go on without its setup, login and role menus; the program ends
+                // after the message, which also closes the splash form.
                 MessageBox.Show(ex.Message);
+                Environment.Exit(0);
             }
         }  
 
@@ -398,7 +401,8 @@ namespace AlmeZa
                 if (activevenue != null)
                 {
                     // First() throws InvalidOperationException when no profile matches. The
-                    // exception reaches the catch in frmMain_Load, which shows only its message.
+                    // exception reaches the catch in frmMain_Load, which shows its message and
+                    // ends the program.
                     ContextDataProvider.strAppTitle = "WELCOME TO " + activevenue.MVName + " MARKING VENUE @ " + setp.MarkingYear + ". HEAD OF VENUE: " + db.vwStaffProfiles.Where(c=>c.RoleName.ToLower().Contains("head")==true).First().FullName + ". TOTAL EX. "+ ContextDataProvider.totalExaminers;
                 }
                 else
@@ -425,7 +429,12 @@ namespace AlmeZa
                 login.Dispose();
             }
             else
+            {
+                // A cancelled login ends the program here, as RestartMyApp does, so no startup
+                // code runs on without a logged-in staff.
                 Dispose();
+                Environment.Exit(0);
+            }
             
             //CURRENT READING MARKING YEAR
             ContextDataProvider.GetSetUpDetails((int)logged_staff.StaffId);
@@ -576,7 +585,7 @@ namespace AlmeZa
         public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
         {
             // Reads the same subject list as SubMenu, so it matches the entries that SubMenu
-            // added.
+            // added; each entry is found by its text.
             List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
             if (var == "Examiner Teams")
@@ -586,10 +595,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(ChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -600,11 +607,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(examinerPaymentsChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Add(Child);
-                    teamsContext.MenuItems.Add(po, new System.EventHandler(examinerPaymentsChildClick));
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -612,19 +616,16 @@ namespace AlmeZa
             {
                 provisionalContext = new ContextMenu();
 
-                //ADD - Default
+                // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
+                // gets it again.
                 string s1 = "(Show All)";
-                System.Windows.Forms.ToolStripMenuItem ChildMenu1 = new System.Windows.Forms.ToolStripMenuItem(s1, null, new System.EventHandler(reportChildClick));
-                SubMenu(ChildMenu1, s1);
-                MnuItems.DropDownItems.Add(ChildMenu1);
                 provisionalContext.MenuItems.Add(s1, new System.EventHandler(reportChildClick));
 
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(reportChildClick));
-                    SubMenu(Child, po);
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -632,20 +633,16 @@ namespace AlmeZa
             {
                 finalContext = new ContextMenu();
 
-                //ADD - Default
+                // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
+                // gets it again.
                 string s1 = "(Show All)";
-                System.Windows.Forms.ToolStripMenuItem ChildMenu1 = new System.Windows.Forms.ToolStripMenuItem(s1, null, new System.EventHandler(finalListChildClick));
-                SubMenu(ChildMenu1, s1);
-                MnuItems.DropDownItems.Add(ChildMenu1);
                 finalContext.MenuItems.Add(s1, new System.EventHandler(finalListChildClick));
 
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(finalListChildClick));
-                    SubMenu(Child, po);
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
@@ -654,9 +651,8 @@ namespace AlmeZa
                 foreach (SubjectListing x in Periods)
                 {
                     string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(absentChildClick));
-
-                    MnuItems.DropDownItems.Remove(Child);
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                        MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
