@@ -26,8 +26,7 @@ namespace AlmeZa.Classes
         public long AddUpdateExaminerData(tempExaminer rec)
         {
             Int64 RetValue = 0;
-            // This stays 11 when a "Gate" status already exists, so the walk-in fallback below
-            // then uses 11 rather than that row's own id.
+            // Set below to the walk-in status id, found or created.
             Int32 lastStatusVal = 11;
             long maxexaminerId = 0;
             int gate_crasher_status_id = 0;
@@ -39,20 +38,21 @@ namespace AlmeZa.Classes
                     // such row exists, one is created at the line below.
                     Status statusId = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
                     // The next free id is computed before any insert, so two overlapping callers
-                    // could pick the same value. With stored ids up to 457, the next id is 458. An
-                    // empty TempExaminerMasters table makes Max throw, so this step expects at
-                    // least one row.
-                    maxexaminerId = context.TempExaminerMasters.Max(c => c.ExaminerID) + 1;
+                    // could pick the same value. With stored ids up to 457, the next id is 458; an
+                    // empty TempExaminerMasters table gives 1.
+                    maxexaminerId = (context.TempExaminerMasters.Max(c => (long?)c.ExaminerID) ?? 0) + 1;
                     TempExaminerMaster examinerObj = context.TempExaminerMasters.Where(t => t.ExaminerID == rec.ExaminerID).FirstOrDefault();
                     if (statusId == null)
                     {
                         // The new status takes the highest StatusId plus one. With ids 1 to 10 it
-                        // becomes 11. It is saved at once so the row exists before any examiner
-                        // points at it.
-                        lastStatusVal = Convert.ToInt32(context.Status.Max(c => c.StatusId) + 1);
+                        // becomes 11, with none 1. It is saved at once so the row exists before any
+                        // examiner points at it.
+                        lastStatusVal = Convert.ToInt32((context.Status.Max(c => (long?)c.StatusId) ?? 0) + 1);
                         context.Status.Add(new Status { StatusId = lastStatusVal, StatusName = "Gate Crasher" });
                         context.SaveChanges();
                     }
+                    else
+                        lastStatusVal = Convert.ToInt32(statusId.StatusId);
 
                     if (examinerObj != null)
                     {
@@ -206,14 +206,16 @@ namespace AlmeZa.Classes
                 using (COMESEntities context = new COMESEntities())
                 {
                     Status statusId = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
-                    maxexaminerId = context.TempExaminerMasters.Max(c => c.ExaminerID) + 1;
+                    maxexaminerId = (context.TempExaminerMasters.Max(c => (long?)c.ExaminerID) ?? 0) + 1;
                     TempExaminerMaster examinerObj = context.TempExaminerMasters.Where(t => t.ExaminerID == rec.ExaminerID).FirstOrDefault();
                     if (statusId == null)
                     {
-                        lastStatusVal = Convert.ToInt32(context.Status.Max(c => c.StatusId) + 1);
+                        lastStatusVal = Convert.ToInt32((context.Status.Max(c => (long?)c.StatusId) ?? 0) + 1);
                         context.Status.Add(new Status { StatusId = lastStatusVal, StatusName = "Gate Crasher" });
                         context.SaveChanges();
                     }
+                    else
+                        lastStatusVal = Convert.ToInt32(statusId.StatusId);
 
                     if (examinerObj != null)
                     {
@@ -617,8 +619,8 @@ namespace AlmeZa.Classes
             return SQLiteAccessor.ExecuteQuery(strQuery, paramArray);
         }
         /// <summary>
-        /// A name search takes precedence and ignores paper, status and venue. The other branches
-        /// need exact combinations: status alone, status with paper, or venue with paper.
+        /// A name search takes precedence and ignores paper, status and venue. Status alone, status
+        /// with paper, and venue with paper have their own queries; the last one takes the rest.
         /// </summary>
         public SQLiteDataReader GetInactiveExaminers(SQLiteConnection con, string Name,string PaperCode,int StatusId,int MvCode)
         {
@@ -656,6 +658,18 @@ namespace AlmeZa.Classes
                                new SQLiteParameter("@PaperCode", PaperCode),
                            };
                 strQuery = "Select ExaminerID, Uniquecode, Surname, FirstName, OtherName, ContactAddress, Telephone, RankCode, '' as RankName, JoinYear,MVCode, '' as MVName, PaperCode,EmailAddress, ContactTown,StatusId, '' as StatusName, NoOfMarking from ExaminerMaster as vwInactiveExaminers where MVCode =@MVCode AND PaperCode=@PaperCode ORDER BY NoOfMarking desc";
+            }
+            else
+            {
+                // Any other combination (a venue alone, status with venue, a paper alone, or no
+                // filter at all) applies the filters it was given.
+                paramArray = new SQLiteParameter[]
+                           {
+                               new SQLiteParameter("@StatusId", StatusId),
+                               new SQLiteParameter("@PaperCode", PaperCode ?? ""),
+                               new SQLiteParameter("@MVCode", MvCode),
+                           };
+                strQuery = "Select ExaminerID, Uniquecode, Surname, FirstName, OtherName, ContactAddress, Telephone, RankCode, '' as RankName, JoinYear,MVCode, '' as MVName, PaperCode,EmailAddress, ContactTown,StatusId, '' as StatusName, NoOfMarking from ExaminerMaster as vwInactiveExaminers where (@StatusId <= 0 OR StatusId = @StatusId) AND (@PaperCode = '' OR PaperCode = @PaperCode) AND (@MVCode <= 0 OR MVCode = @MVCode) ORDER BY MVCode, PaperCode, NoOfMarking desc";
             }
             return SQLiteAccessor.ExecuteQuery(con, strQuery, paramArray);
         }
@@ -791,11 +805,12 @@ namespace AlmeZa.Classes
                 using (COMESEntities context = new COMESEntities())
                 {
                     TempExaminerMaster Temp = context.TempExaminerMasters.Where(c => c.ExaminerID == rec.ExaminerId).FirstOrDefault();
-                    Team team = context.Teams.Where(c => c.ExaminerId == Temp.ExaminerID && c.PaperCode == Temp.PaperCode).FirstOrDefault();
+                    Team team = Temp == null ? null : context.Teams.Where(c => c.ExaminerId == Temp.ExaminerID && c.PaperCode == Temp.PaperCode).FirstOrDefault();
                     if (Temp != null)
                     {
                         Temp.RankCode = rec.ActingRankcode;
-                        team.RankCode = Temp.RankCode;
+                        if (team != null)
+                            team.RankCode = Temp.RankCode;
                         context.SaveChanges();
                     }
                 }

@@ -28,9 +28,9 @@ namespace AlmeZa.Classes
 
                 using (var dbContext = new COMESEntities())
                 {
-                    // The new id is taken as the current maximum plus one. Max throws on an empty
-                    // Teams table, and two writers running at once can compute the same id.
-                    Id = dbContext.Teams.Max(c => c.TeamId) + 1;
+                    // The new id is taken as the current maximum plus one (1 on an empty Teams
+                    // table), and two writers running at once can compute the same id.
+                    Id = (dbContext.Teams.Max(c => (long?)c.TeamId) ?? 0) + 1;
                     // The code is cut at its first space, so "ABC123 SB" is matched on "ABC123". A
                     // code with no space is used whole.
                     string sbExCode = rec.ExaminerCode.IndexOf(' ') > -1 ? rec.ExaminerCode.Substring(0, rec.ExaminerCode.IndexOf(' ')) : rec.ExaminerCode;
@@ -94,11 +94,10 @@ namespace AlmeZa.Classes
                 using (var dbContext = new COMESEntities())
                 {
 
-                    // Matches on the first 9 characters of the code. A code shorter than 9
-                    // characters throws here in memory, because rec.ExaminerCode.Substring runs
-                    // before the query is sent. The record is added only if no row with the same
-                    // venue and prefix exists.
-                    var ExistingTeam = dbContext.Teams.Where(t => (t.MVCode == rec.MVCode) && t.ExaminerCode.Substring(0, 9) == rec.ExaminerCode.Substring(0, 9)).FirstOrDefault();
+                    // Matches on the code up to its first space, as AddUpdateTeamData does. The
+                    // record is added only if no row with the same venue and prefix exists.
+                    string sbExCode = rec.ExaminerCode.IndexOf(' ') > -1 ? rec.ExaminerCode.Substring(0, rec.ExaminerCode.IndexOf(' ')) : rec.ExaminerCode;
+                    var ExistingTeam = dbContext.Teams.Where(t => (t.MVCode == rec.MVCode) && t.ExaminerCode.Substring(0, sbExCode.Length) == sbExCode).FirstOrDefault();
                     if (ExistingTeam == null)
                     {
                         // Nothing is written or audited when a match is found, so the call does
@@ -208,7 +207,7 @@ namespace AlmeZa.Classes
 
                     // The next id is computed before the existence check, even though it is used
                     // only on insert.
-                    var Id = dbContext.Teams.Max(c => c.TeamId) + 1;
+                    var Id = (dbContext.Teams.Max(c => (long?)c.TeamId) ?? 0) + 1;
                     if (ExistingTeam == null)
                     {
                         rec.TeamId = Id;
@@ -266,9 +265,8 @@ namespace AlmeZa.Classes
                 using (var dbContext = new COMESEntities())
                 {
 
-                    // Computed before the lookup, so Max on an empty table throws even when the
-                    // row exists.
-                    var Id = dbContext.Teams.Max(c => c.TeamId) + 1;
+                    // Computed before the lookup; an empty table gives 1.
+                    var Id = (dbContext.Teams.Max(c => (long?)c.TeamId) ?? 0) + 1;
                     var ExistingTeam = dbContext.Teams.Where(c => c.ExaminerId == rec.ExaminerId && c.MVCode == ContextDataProvider.MVCODE && c.PaperCode == rec.PaperCode).FirstOrDefault();
                     if (ExistingTeam != null)
                     {
@@ -283,7 +281,7 @@ namespace AlmeZa.Classes
 
                     // tempTeam ids are numbered separately from Team ids, so the same record can
                     // have different ids in each table.
-                    Id = dbContext.tempTeams.Max(c => c.TeamId) + 1;
+                    Id = (dbContext.tempTeams.Max(c => (long?)c.TeamId) ?? 0) + 1;
                     var ExistingTempTeam = dbContext.tempTeams.Where(c => c.ExaminerId == rec.ExaminerId && c.MVCode == (long)ContextDataProvider.MVCODE && c.PaperCode == rec.PaperCode).FirstOrDefault();
                     if (ExistingTempTeam != null)
                     {
@@ -332,9 +330,8 @@ namespace AlmeZa.Classes
             SQLiteParameter[] sqlParams ={
                                     new SQLiteParameter("@MVCode", (object)mvCode)
                                 };
-            // Deletes Team rows for every venue but refills it only with this venue's staging
-            // rows.
-            strQuery = "DELETE FROM [Team]; insert into [Team] select TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts, isReallocated, ReallocatedToExaminerId, HasExtraAllocation from [tempTeam] where MVCode = @MVCode;";
+            // Replaces this venue's Team rows with its staging rows; other venues keep theirs.
+            strQuery = "DELETE FROM [Team] where MVCode = @MVCode; insert into [Team] select TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts, isReallocated, ReallocatedToExaminerId, HasExtraAllocation from [tempTeam] where MVCode = @MVCode;";
             SQLiteAccessor.ExecuteQuery(strQuery, sqlParams);
         }
 

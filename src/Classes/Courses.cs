@@ -44,9 +44,9 @@ namespace AlmeZa.Classes
                         if (isMustUpdate)
                         {
                             dbContext.SaveChanges();
-                            // xRec is null when CourseID has no Courses row, and that throws here
-                            // after the save has already been committed.
-                            string auditmessage = string.Format("Added Course of Study: {0} for Examiner: {1}-{2}", xRec.CourseName, rec.ExaminerID, rec.ExaminerCode);
+                            // xRec is null when CourseID has no Courses row; the entry then names
+                            // the course by its id.
+                            string auditmessage = string.Format("Added Course of Study: {0} for Examiner: {1}-{2}", xRec == null ? rec.CourseID.ToString() : xRec.CourseName, rec.ExaminerID, rec.ExaminerCode);
                             SQLiteAccessor.AddAuditTrail(ContextDataProvider.login_staffid, "Add", auditmessage, DateTime.Now);
                         }
 

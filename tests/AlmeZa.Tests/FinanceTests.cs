@@ -168,6 +168,14 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
+        public void ANewSlotSharingNineLeadingCharactersWithAnotherIsAdded()
+        {
+            new ClsExaminerMaster().AddUpdateExaminerData(new tempExaminer { ExaminerID = 0, ExaminerCode = "1234010104", PaperCode = "123401", MVCode = MV,
+                Surname = "Eze", FirstName = "Obi", Telephone = "0804", RankCode = 2, StatusId = 1, iTeam = "01", Group = 1, NoOfScripts = 0 });
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM Team WHERE ExaminerCode = '1234010104' AND ExaminerId = 9"));
+        }
+
+        [Fact]
         public void PreloadCaptureAndComputeGiveFeeTaxLevyAndLumpSum()
         {
             SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentSetting(PaymentDate, VATRate, DevelopmentLevy) VALUES ('2026-12-01', 0.05, 0.01);" +

@@ -93,6 +93,71 @@ namespace AlmeZa.Tests
             Assert.Equal("001:11 002:12 003:13 004:-", Slots());
         }
 
+        private static tempExaminer Examiner(int id, string code, string phone, int course = 0)
+        {
+            return new tempExaminer { ExaminerID = id, ExaminerCode = code, PaperCode = "101101", MVCode = 5, Surname = "Bello", FirstName = "Ade", Telephone = phone,
+                RankCode = 2, StatusId = 0, iTeam = "T2", Group = 1, NoOfScripts = 0, CourseID = course };
+        }
+
+        [Fact]
+        public void ExaminersAndSlotsGoIntoAnEmptyRegisterAndEmptyTeams()
+        {
+            SQLiteAccessor.ExecuteNonQuery("DELETE FROM TempExaminerMaster; DELETE FROM Team; DELETE FROM tempTeam; DELETE FROM Status;");
+            new ClsExaminerMaster().AddUpdateExaminerData(Examiner(0, "101101001", "08021"));
+            Assert.Equal("001:1", Slots());
+            SQLiteAccessor.ExecuteNonQuery("DELETE FROM TempExaminerMaster; DELETE FROM Team;");
+            Assert.Equal(1, new ClsExaminerMaster().AddUpdateFinanceExaminer(Examiner(0, "101101002", "08022")).ExaminerID);
+            // The details form's new work code, then the save of Examiner Teams.
+            SQLiteAccessor.ExecuteNonQuery("DELETE FROM Team; DELETE FROM tempTeam;");
+            ClsExaminerMaster.AddExaminerRepository(Examiner(1, "101101003", "08022"), true);
+            ClsExaminerMaster.SaveExaminerRepository();
+            Assert.Equal("003:1", Slots());
+        }
+
+        [Fact]
+        public void UpdateWithoutStatusTakesTheWalkInStatusAndAnUnknownCourseIsAudited()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Status(StatusId, StatusName) VALUES(3, 'Gate Crasher')");
+            tempExaminer rec = Examiner(11, "101101001", "08091");
+            new ClsExaminerMaster().AddUpdateExaminerData(rec);
+            Assert.Equal(3, rec.StatusId);
+            Assert.Equal(3, new ClsExaminerMaster().AddUpdateFinanceExaminer(Examiner(12, "101101002", "08092")).StatusId);
+
+            new ClsExaminerMaster().AddUpdateExaminerData(Examiner(13, "101101003", "08013", 9));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM TempExaminerQualificationListing WHERE ExaminerID = 13 AND CourseID = 9"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM AuditTrail WHERE OperationDescription LIKE 'Added Course of Study%13-101101003'"));
+        }
+
+        [Fact]
+        public void RankUpdateGoesOnWithoutATeamRowOrARegisteredExaminer()
+        {
+            SQLiteAccessor.ExecuteNonQuery("DELETE FROM Team WHERE ExaminerId = 12");
+            ClsExaminerMaster.UpdateTempExaminerRank(new tempTeamFinal { ExaminerId = 12, ActingRankcode = 1 });
+            ClsExaminerMaster.UpdateTempExaminerRank(new tempTeamFinal { ExaminerId = 99, ActingRankcode = 1 });
+            Assert.Equal(1, Count("SELECT RankCode FROM TempExaminerMaster WHERE ExaminerID = 12"));
+        }
+
+        [Fact]
+        public void ReloadingOneVenuesTeamsKeepsTheOtherVenues()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Team(TeamId, MVCode, PaperCode, ExaminerCode, Team) VALUES (9, 6, '101101', '101101009', 'T9')");
+            new ClsTeams().LoadTeamsTable(5);
+            Assert.Equal("001:11 002:12 003:13 004:- 009:-", Slots());
+        }
+
+        [Fact]
+        public void InactiveSearchWithoutFiltersOrByVenueListsTheExaminers()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO ExaminerMaster(ExaminerID, Surname, MVCode, PaperCode) VALUES (14, 'Eze', 6, '101101')");
+            Assert.Equal(new[] { 4, 3 }, new[] { 0, 5 }.Select(venue =>
+            {
+                System.Data.DataTable table = new System.Data.DataTable();
+                using (System.Data.SQLite.SQLiteConnection con = new System.Data.SQLite.SQLiteConnection(SQLiteAccessor.SQLiteConString))
+                    table.Load(new ClsExaminerMaster().GetInactiveExaminers(con, "", "", 0, venue));
+                return table.Rows.Count;
+            }));
+        }
+
         [Theory]
         [InlineData(null, "001:11 002:12 003:13 004:-", 2)]
         [InlineData("T1", "001:11 002:12 003:- 004:-", 1)]
