@@ -88,8 +88,8 @@ namespace AlmeZa.Classes
                     {
                         _finBankBranches = context.finBankBranches.Where(t => t.ID == item.ID).FirstOrDefault();
 
-                        // An existing match with a blank name or a bank ID of zero or less is not
-                        // updated; it falls through and is inserted as a new row instead.
+                        // An existing match with a blank name or a bank ID of zero or less is
+                        // neither updated nor added again.
                         if (_finBankBranches != null && !String.IsNullOrEmpty(item.BranchName) && item.BankID > 0)
                         {
                             // BankID is never changed on update, so a branch cannot move to
@@ -98,7 +98,7 @@ namespace AlmeZa.Classes
                             _finBankBranches.SortCode = item.SortCode;
                             _finBankBranches.Address = item.Address;
                         }
-                        else
+                        else if (_finBankBranches == null)
                         {
                             // The incoming ID is not copied, so the database assigns a new one.
                             context.finBankBranches.Add(new finBankBranch()

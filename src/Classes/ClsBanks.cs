@@ -40,8 +40,7 @@ namespace AlmeZa.Classes
                 {
                     _finBank = context.finBanks.Where(t => t.ID == item.ID).FirstOrDefault();
 
-                    // A matched bank missing its name or code is added as a duplicate rather than
-                    // updated.
+                    // A matched bank missing its name or code is neither updated nor added again.
                     if (_finBank != null && !String.IsNullOrEmpty(item.BankName) && !String.IsNullOrEmpty(item.BankCode))
                     {
                         _finBank.BankName = item.BankName;
@@ -51,7 +50,7 @@ namespace AlmeZa.Classes
                         _finBank.HeadBranchAddress = item.HeadBranchAddress;
                         _finBank.HeadBranchOffice = item.HeadBranchOffice;
                     }
-                    else
+                    else if (_finBank == null)
                     {
                         // The incoming ID is dropped so the database assigns one.
                         context.finBanks.Add(new finBank()

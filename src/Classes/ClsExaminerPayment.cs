@@ -371,11 +371,13 @@ namespace AlmeZa.Classes
                                          from paytemp in db.finPaymentTemplates
                                              .Where<finPaymentTemplate>((Expression<Func<finPaymentTemplate, bool>>)(pt => team.ExaminerId == pt.ExaminerID))
                                              .DefaultIfEmpty<finPaymentTemplate>()
+                                         // A missing template row reads as one with no status or bank.
+                                         let paytempKeys = paytemp ?? new finPaymentTemplate()
                                          from mstatus in db.finMarkingStatus
-                                             .Where<finMarkingStatu>((Expression<Func<finMarkingStatu, bool>>)(ms => paytemp.MarkingStatusID == ms.ID))
+                                             .Where<finMarkingStatu>((Expression<Func<finMarkingStatu, bool>>)(ms => paytempKeys.MarkingStatusID == ms.ID))
                                              .DefaultIfEmpty<finMarkingStatu>()
                                          from bank in db.finBanks
-                                             .Where<finBank>((Expression<Func<finBank, bool>>)(b => paytemp.BankID == b.ID))
+                                             .Where<finBank>((Expression<Func<finBank, bool>>)(b => paytempKeys.BankID == b.ID))
                                              .DefaultIfEmpty<finBank>()
                                          where team.PaperCode == papercode && team.acMvCode == mvcode
                                          orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
@@ -432,13 +434,13 @@ namespace AlmeZa.Classes
                         string str15 = anon.team.StatusName;
                         paymentTemplate.StatusName = str15;
                         // group is reused here to hold the script count. Examiners with no
-                        // template row get 0.
-                        group = anon.paytemp.NoOfScripts;
+                        // template row (paytemp null) get 0.
+                        group = anon.paytemp?.NoOfScripts;
                         long? nullable1 = !group.HasValue ? new long?(0L) : anon.paytemp.NoOfScripts;
                         paymentTemplate.NoOfScripts = nullable1;
                         long? numOfScripts = anon.team.NoOfScripts;
                         paymentTemplate.AllocatedNoOfScripts = numOfScripts;
-                        decimal? markingAmount = anon.paytemp.MarkingAmount;
+                        decimal? markingAmount = anon.paytemp?.MarkingAmount;
                         tempFinPaymentTemplate paymentTemplate2 = paymentTemplate;
                         decimal? nullable2;
                         if (!markingAmount.HasValue)
@@ -449,7 +451,7 @@ namespace AlmeZa.Classes
                         else
                             nullable2 = anon.paytemp.MarkingAmount;
                         paymentTemplate2.MarkingAmount = nullable2;
-                        markingAmount = anon.paytemp.CalculatedTax;
+                        markingAmount = anon.paytemp?.CalculatedTax;
                         tempFinPaymentTemplate paymentTemplate3 = paymentTemplate;
                         decimal? nullable3;
                         if (!markingAmount.HasValue)
@@ -460,7 +462,7 @@ namespace AlmeZa.Classes
                         else
                             nullable3 = anon.paytemp.CalculatedTax;
                         paymentTemplate3.CalculatedTax = nullable3;
-                        markingAmount = anon.paytemp.LumpSum;
+                        markingAmount = anon.paytemp?.LumpSum;
                         tempFinPaymentTemplate paymentTemplate4 = paymentTemplate;
                         decimal? nullable4;
                         if (!markingAmount.HasValue)
@@ -471,33 +473,32 @@ namespace AlmeZa.Classes
                         else
                             nullable4 = anon.paytemp.LumpSum;
                         paymentTemplate4.LumpSum = nullable4;
-                        bool? vetted = anon.paytemp.Vetted;
+                        bool? vetted = anon.paytemp?.Vetted;
                         paymentTemplate.Vetted = !vetted.HasValue ? new bool?(false) : anon.paytemp.Vetted;
-                        vetted = anon.paytemp.Reported;
+                        vetted = anon.paytemp?.Reported;
                         paymentTemplate.Reported = !vetted.HasValue ? new bool?(false) : anon.paytemp.Reported;
-                        string str16 = anon.paytemp.AccountNo == null ? "" : anon.paytemp.AccountNo;
+                        string str16 = anon.paytemp?.AccountNo == null ? "" : anon.paytemp.AccountNo;
                         paymentTemplate.AccountNo = str16;
-                        string str17 = anon.paytemp.AccountName == null ? "" : anon.paytemp.AccountName;
+                        string str17 = anon.paytemp?.AccountName == null ? "" : anon.paytemp.AccountName;
                         paymentTemplate.AccountName = str17;
-                        group = anon.paytemp.MarkingStatusID;
+                        group = anon.paytemp?.MarkingStatusID;
                         long? nullable5 = !group.HasValue ? new long?(0L) : anon.paytemp.MarkingStatusID;
                         paymentTemplate.MarkingStatusID = nullable5;
-                        // Bank and status fields are read without a null check on bank or mstatus.
-                        // This relies on those joined objects being present for every row.
-                        string str18 = anon.bank.BankCode == null ? "" : anon.bank.BankCode;
+                        // A row without a bank or marking status shows "" for their fields.
+                        string str18 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
                         paymentTemplate.BankCode = str18;
-                        string str19 = anon.bank.BankName == null ? "" : anon.bank.BankName;
+                        string str19 = anon.bank?.BankName == null ? "" : anon.bank.BankName;
                         paymentTemplate.BankName = str19;
-                        string str20 = anon.bank.ShortName == null ? "" : anon.bank.ShortName;
+                        string str20 = anon.bank?.ShortName == null ? "" : anon.bank.ShortName;
                         paymentTemplate.ShortName = str20;
-                        string str21 = anon.bank.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
+                        string str21 = anon.bank?.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
                         paymentTemplate.HeadBranchOffice = str21;
-                        string str22 = anon.bank.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
+                        string str22 = anon.bank?.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
                         paymentTemplate.HeadBranchAddress = str22;
                         // SortCode is filled from BankCode, the same way as in the SQL version.
-                        string str23 = anon.bank.BankCode == null ? "" : anon.bank.BankCode;
+                        string str23 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
                         paymentTemplate.SortCode = str23;
-                        string str24 = anon.mstatus.Description == null ? "" : anon.mstatus.Description;
+                        string str24 = anon.mstatus?.Description == null ? "" : anon.mstatus.Description;
                         paymentTemplate.MarkingStatus = str24;
                         paymentTemplateList1.Add(paymentTemplate);
                     }
@@ -657,9 +658,10 @@ namespace AlmeZa.Classes
                         list.ForEach(payment =>
                         {
                             // Pairs each payment row with its examiner in this paper's team view.
-                            // When no examiner matches, curExaminer is null and the next line
-                            // throws.
+                            // A row whose examiner is no longer in the team is left as it is.
                             vwTeamFinal curExaminer = paperExaminers.Where<vwTeamFinal>(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault<vwTeamFinal>();
+                            if (curExaminer == null)
+                                return;
                             // Takes the LumpSum of the first rank whose RankCode matches this
                             // examiner. If no rank matches, or its LumpSum is null, .Value throws.
                             // That exception is rethrown and ends the run for every later paper.

@@ -84,6 +84,15 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
+        public void ABankOrBranchStoredUnderItsIdIsNotAddedAgainWithoutItsName()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finBankBranches(BankID, BranchName) VALUES (1, 'Marina')");
+            ClsBanks.addUpdateBanks(new List<finBank> { new finBank { ID = 1, BankName = "", BankCode = "011" } });
+            ClsBankBranches.addUpdateBankBranches(new List<finBankBranch> { new finBankBranch { ID = 1, BankID = 1, BranchName = "" } });
+            Assert.Equal("First Bank|Marina", Scalar("SELECT group_concat(BankName) || '|' || (SELECT group_concat(BranchName) FROM finBankBranches) FROM finBanks"));
+        }
+
+        [Fact]
         public void MarkingStatusesAreAddedButAnEmptyDescriptionIsRefused()
         {
             using (frmFinMarkingStatus form = new frmFinMarkingStatus())
@@ -173,6 +182,24 @@ namespace AlmeZa.Tests
             new ClsExaminerMaster().AddUpdateExaminerData(new tempExaminer { ExaminerID = 0, ExaminerCode = "1234010104", PaperCode = "123401", MVCode = MV,
                 Surname = "Eze", FirstName = "Obi", Telephone = "0804", RankCode = 2, StatusId = 1, iTeam = "01", Group = 1, NoOfScripts = 0 });
             Assert.Equal(1, Count("SELECT COUNT(*) FROM Team WHERE ExaminerCode = '1234010104' AND ExaminerId = 9"));
+        }
+
+        [Fact]
+        public void PaymentListingShowsMembersWithoutTemplateBankOrStatus()
+        {
+            Assert.Equal("0|0", string.Join(" ", ClsExaminerPayment.getPaymentTemplate("123401", MV).Where(c => c.ExaminerId == 8).Select(c => c.NoOfScripts + "|" + c.MarkingAmount)));
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplate(ExaminerID, PaperCode, NoOfScripts, MVCode) VALUES (7, '123401', 90, 12)");
+            Assert.Equal("90||", string.Join(" ", ClsExaminerPayment.getPaymentTemplate("123401", MV).Where(c => c.ExaminerId == 7).Select(c => c.NoOfScripts + "|" + c.BankName + "|" + c.MarkingStatus)));
+        }
+
+        [Fact]
+        public void ComputeGoesOnPastATemplateWhoseExaminerLeftTheTeam()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentSetting(VATRate, DevelopmentLevy) VALUES (0.05, 0);" +
+                "INSERT INTO finPaymentTemplate(ExaminerID, PaperCode, NoOfScripts, MVCode) VALUES (7, '123401', 100, 12), (8, '123401', 40, 12);" +
+                "UPDATE Team SET ExaminerId = NULL WHERE ExaminerId = 7;");
+            ClsExaminerPayment.processPaymentData();
+            Assert.Equal("100", Scalar("SELECT MarkingAmount FROM finPaymentTemplate WHERE ExaminerID = 8"));
         }
 
         [Fact]
