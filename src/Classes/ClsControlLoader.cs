@@ -223,7 +223,8 @@ namespace AlmeZa.Classes
 
         }
         /// <summary>
-        /// Adds one row per distinct Team, using the first row for that team in Team order.
+        /// Adds one row per distinct Team, using the first row with an ExaminerCode for that team in
+        /// Team order.
         /// </summary>
         public static void LoadTeams(List<tempTeamFinal> examinerList, ComboBox 
             comboBox)
@@ -236,13 +237,13 @@ namespace AlmeZa.Classes
             {
                 if (!list.Contains(item.Team))
                 {
-                    // The team is marked as seen even when that row is skipped for an empty
-                    // ExaminerCode. A team whose first row has no code never appears, even if
-                    // later rows have one.
+                    // A row with an empty ExaminerCode is skipped without marking the team as
+                    // seen, so the team's first row that has a code is the one added.
                     if (!string.IsNullOrEmpty(item.ExaminerCode))
+                    {
                         comboBox.Items.Add(item);
-
-                    list.Add(item.Team);
+                        list.Add(item.Team);
+                    }
                 }
             }
 

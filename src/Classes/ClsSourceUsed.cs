@@ -70,16 +70,15 @@ namespace AlmeZa.Classes
             using (var ncts = new COMESEntities())
             {
                 var malpSource = ncts.Setups.Where(t => t.MvCode == ContextDataProvider.MVCODE).FirstOrDefault();
-                // If no setup row exists for the venue nothing is saved, yet the method still
-                // returns true.
+                // If no setup row exists for the venue nothing is saved and false is returned.
                 if (malpSource != null)
                 {
                     malpSource.MalpSourceId = _obj.SourceId;
                     ContextDataProvider.MALPSOURCEID=malpSource.MalpSourceId;
                 }
                 ncts.SaveChanges();
+                return malpSource != null;
             }
-            return true;
         }
     }
 }

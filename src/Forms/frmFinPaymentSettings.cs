@@ -38,7 +38,11 @@ namespace AlmeZa.Forms
                     MessageBox.Show("Please select the source of malpractice", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                ClsSourceUsed.addUpdateSetupSourceUsed(source);
+                if (!ClsSourceUsed.addUpdateSetupSourceUsed(source))
+                {
+                    MessageBox.Show("The Malpractice Source could not be saved: this marking venue has no setup", "::Error::", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 MessageBox.Show("The Malpractice Source has been updated", "Update Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else if (!decimal.TryParse(txtVATRate.Text.Trim(), out value) || value < 0)
