@@ -230,14 +230,10 @@ namespace AlmeZa
                  return dsTable;                  
               }
 
-              catch (Exception ex)
+              catch (Exception)
               {
-                   Exception _ex = ex;
+                   throw;
               }
-            
-              // When Fill throws, the exception is discarded and the DataSet is returned with
-              // whatever it holds at that point.
-              return dsTable;
          }
 
 

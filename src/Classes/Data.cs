@@ -9,9 +9,8 @@ namespace AlmeZa.Classes
     public partial class Data
     {
         /// <summary>
-        /// Builds the final-list table for this venue. Returns null rather than throwing when the
-        /// query or the conversion fails. Callers that pass the result to DataTableCollection.Add
-        /// will then throw.
+        /// Builds the final-list table for this venue. When the query or the conversion fails, the
+        /// error is written to the console and thrown on to the export that called it.
         /// </summary>
         private static DataTable GetFinalListToExport()
         {
@@ -71,10 +70,8 @@ namespace AlmeZa.Classes
             }
             catch (Exception ex)
             {
-                // The error goes only to the console, and the null return is the sole signal to
-                // the caller.
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -120,7 +117,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -173,7 +170,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -211,7 +208,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -243,7 +240,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -277,13 +274,13 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
         /// <summary>
         /// Builds the single biometric table for this venue, with each image or template field as a
-        /// Base64 string. Returns null if any step throws, including the query itself.
+        /// Base64 string. Any step that throws, including the query itself, throws on.
         /// </summary>
         private static DataTable GetBiometricData()
         {
@@ -359,7 +356,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -394,7 +391,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -428,7 +425,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -461,7 +458,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -493,7 +490,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -525,7 +522,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -571,7 +568,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -614,7 +611,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -671,7 +668,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -709,7 +706,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -745,7 +742,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -778,7 +775,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -826,7 +823,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -867,7 +864,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -903,7 +900,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -967,7 +964,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -1028,7 +1025,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -1070,7 +1067,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -1162,7 +1159,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                throw;
             }
             return dt;
         }
@@ -1176,10 +1173,8 @@ namespace AlmeZa.Classes
             DataSet ds = new DataSet();
             try
             {
-                // DataTableCollection.Add throws when given null. A getter that failed therefore
-                // stops the run at that point, the catch swallows the error, and the caller
-                // receives only the tables added before it. Tables are added in the order written
-                // here, so their positions in ds.Tables follow this order.
+                // A getter that fails throws, and the error goes on to the caller. Tables are added
+                // in the order written here, so their positions in ds.Tables follow this order.
                 ds.Tables.Add(GetFinalListToExport());
                 ds.Tables.Add(GetFinalListTeamsToExport());
                 ds.Tables.Add(GetUploadedImages());
@@ -1198,17 +1193,14 @@ namespace AlmeZa.Classes
                 ds.Tables.Add(GetQualityControlSample());
                 ds.Tables.Add(GetTempExaminerChanges());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // The exception is kept only in a local, so nothing reports it. Callers must check
-                // the table count themselves to tell whether the set is complete.
-                var error = e;
+                throw;
             }
             return ds;
         }
         /// <summary>
-        /// Biometric data is exported as a set of its own. On failure the DataSet comes back with
-        /// no tables rather than null.
+        /// Biometric data is exported as a set of its own. A failure is thrown on to the caller.
         /// </summary>
         public DataSet ExportBiometricData()
         {
@@ -1217,15 +1209,15 @@ namespace AlmeZa.Classes
             {
                 ds.Tables.Add(GetBiometricData());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var error = e;
+                throw;
             }
             return ds;
         }
         /// <summary>
-        /// Builds the finance export set. As in ExportData, a null table from any getter ends the
-        /// adds at that point, and the set returned holds only the tables added before it.
+        /// Builds the finance export set. As in ExportData, a getter that fails throws on to the
+        /// caller.
         /// </summary>
         public DataSet ExportFinanceData()
         {
@@ -1240,15 +1232,15 @@ namespace AlmeZa.Classes
                 ds.Tables.Add(GetMarkingStatus());
                 ds.Tables.Add(GetPaymentSettings());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var error = e;
+                throw;
             }
             return ds;
         }
         /// <summary>
-        /// Builds the merger export set, paired with staff profiles. A failure leaves only the
-        /// tables added before it.
+        /// Builds the merger export set, paired with staff profiles. A failure is thrown on to the
+        /// caller.
         /// </summary>
         public DataSet ExportExaminerMergerData()
         {
@@ -1258,9 +1250,9 @@ namespace AlmeZa.Classes
                 ds.Tables.Add(GetAllTempExaminerMerger());
                 ds.Tables.Add(GetStaffProfile());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var error = e;
+                throw;
             }
             return ds;
         }
@@ -1278,9 +1270,9 @@ namespace AlmeZa.Classes
                 ds.Tables.Add(GetStaffSubjectHistories());
                 ds.Tables.Add(GetQualityControlSample());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var error = e;
+                throw;
             }
             return ds;
         }
@@ -1303,9 +1295,9 @@ namespace AlmeZa.Classes
                 ds.Tables.Add(GetBroadSheet());
                 ds.Tables.Add(GetQualityControlSample());
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var error = e;
+                throw;
             }
             return ds;
         }

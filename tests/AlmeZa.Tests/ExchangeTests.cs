@@ -157,6 +157,26 @@ namespace AlmeZa.Tests
         }
 
         [Fact]
+        public void ExportsShowWhyATableCouldNotBeRead()
+        {
+            SeedVenue(101, 1, 2);
+            SQLiteAccessor.ExecuteNonQuery("UPDATE StaffProfile SET Password = NULL");
+
+            Assert.Contains(RunCaption("Start Backup..."), t => t.StartsWith("Value cannot be null"));
+            foreach (Action export in new Action[] { () => BackUpFileManager.ExportFinanceData(), BackUpFileManager.ExportQualityControlData, BackUpFileManager.ExportMalpracticeData })
+            {
+                Dialogs.Answer(export, DialogResult.Yes);
+                Assert.StartsWith("Value cannot be null", ContextDataProvider.errorMessage);
+            }
+        }
+
+        [Fact]
+        public void SubsystemExportFailsWhenItsServerCannotBeReached()
+        {
+            Assert.ThrowsAny<Exception>(() => ContextDataProvider.ExportData("Data Source=127.0.0.1,1;Connect Timeout=2", "BackUpDataForCOMES"));
+        }
+
+        [Fact]
         public void FileOfAnotherKindIsRefused()
         {
             SeedVenue(101, 1, 2);
