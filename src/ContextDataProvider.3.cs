@@ -237,7 +237,7 @@ namespace AlmeZa
                     // Contains runs as a SQL LIKE, so the match is case sensitive or not depending
                     // on the database collation. An empty strSearch matches every surname.
                     exList = db.vwExaminerMasters.Where(e => e.Surname.ToString().Contains(strSearch) && e.PaperCode.ToString() == PaperCode)
-                         .Select(e => new vwTempExaminerMaster()
+                         .AsEnumerable().Select(e => new vwTempExaminerMaster()
                          {
                              ExaminerID = e.ExaminerID,
                              Uniquecode = e.Uniquecode,
@@ -285,7 +285,7 @@ namespace AlmeZa
                     // Same search as the overload above but across all papers, so one examiner can
                     // appear once for each paper they hold.
                     exList = db.vwExaminerMasters.Where(e => e.Surname.ToString().Contains(strSearch))
-                         .Select(e => new vwTempExaminerMaster()
+                         .AsEnumerable().Select(e => new vwTempExaminerMaster()
                          {
                              ExaminerID = e.ExaminerID,
                              Uniquecode = e.Uniquecode,

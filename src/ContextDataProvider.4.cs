@@ -13,7 +13,7 @@ namespace AlmeZa
     {
         /// <summary>
         /// Finds examiners whose surname contains the given text. The match follows the database's
-        /// LIKE rules for case. Duplicate projected rows are removed.
+        /// LIKE rules for case. Each examiner appears once, as ExaminerID is the table's key.
         /// </summary>
         public static List<vwTempExaminerMaster> GetTempExaminerMaster(string name)
         {
@@ -23,7 +23,7 @@ namespace AlmeZa
                 using (COMESEntities db = new COMESEntities())
                 {
                     // StatusName is left blank here and is not read from the examiner record.
-                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name)).Select(e => new vwTempExaminerMaster()
+                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name)).AsEnumerable().Select(e => new vwTempExaminerMaster()
                     {
                         ExaminerID = e.ExaminerID,
                         Uniquecode = e.Uniquecode,
@@ -70,7 +70,7 @@ namespace AlmeZa
             {
                 using (COMESEntities db = new COMESEntities())
                 {
-                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name) && e.PaperCode == paperCode).Select(e => new vwTempExaminerMaster()
+                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name) && e.PaperCode == paperCode).AsEnumerable().Select(e => new vwTempExaminerMaster()
                     {
                         ExaminerID = e.ExaminerID,
                         Uniquecode = e.Uniquecode,
@@ -139,14 +139,10 @@ namespace AlmeZa
                 swapExaminerRepository.Add(rec);
                 // Both slots are found by examiner code. If either code is missing, FirstOrDefault
                 // gives null and the first member access throws, which is rethrown as a plain
-                // Exception.
+                // Exception; the list is then left as it was.
                 var fromItem = examinerTeamReporsitory.Where(c => c.ExaminerCode == rec.ExaminerCodeOn).FirstOrDefault();
                 var toItem = examinerTeamReporsitory.Where(c => c.ExaminerCode == rec.ExaminerCodeTo).FirstOrDefault();
                 
-                // Both items come out of the list and go back in at the end, so after a swap they
-                // sit last and in from-then-to order.
-                examinerTeamReporsitory.Remove(fromItem);
-                examinerTeamReporsitory.Remove(toItem);
                 // Everything fromItem holds is copied out before it is overwritten below, because
                 // toItem must then receive fromItem's old values.
                 var teamNameFrom = fromItem.Team;
@@ -209,6 +205,10 @@ namespace AlmeZa
                                                 "{3} {4}", rec.TeamTo, rec.ExaminerCodeTo, surname,
                                                 firstname, othername);
 
+                // Both items come out of the list and go back in at the end, so after a swap they
+                // sit last and in from-then-to order.
+                examinerTeamReporsitory.Remove(fromItem);
+                examinerTeamReporsitory.Remove(toItem);
                 examinerTeamReporsitory.Add(fromItem);
                 examinerTeamReporsitory.Add(toItem);
                
@@ -233,9 +233,6 @@ namespace AlmeZa
                 var fromItem = examinerTeamReporsitory.Where(c => c.ExaminerCode == rec.ExaminerCodeOn).FirstOrDefault();
                 var toItem = examinerTeamReporsitory.Where(c => c.ExaminerCode == rec.ExaminerCodeTo).FirstOrDefault();
 
-                examinerTeamReporsitory.Remove(fromItem);
-                examinerTeamReporsitory.Remove(toItem);
-             
                 // toItem is filled from fromItem before fromItem is cleared below. Reversing these
                 // two blocks would copy empty values into the target.
                 toItem.Team = rec.TeamTo;
@@ -275,6 +272,8 @@ namespace AlmeZa
                 
 
                 // As with a swap, both items are re-added at the end of the list.
+                examinerTeamReporsitory.Remove(fromItem);
+                examinerTeamReporsitory.Remove(toItem);
                 examinerTeamReporsitory.Add(fromItem);
                 examinerTeamReporsitory.Add(toItem);
                 
@@ -366,7 +365,7 @@ namespace AlmeZa
                 using (COMESEntities db = new COMESEntities())
                 {
                     // MVName and StatusName are returned blank.
-                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name) || e.StatusId == statusId).
+                    ex = db.ExaminerMasters.Where(e => e.Surname.ToString().Contains(name) || e.StatusId == statusId).AsEnumerable().
                         Select(e => new vwInactiveExaminer()
                         {
                             ExaminerID = e.ExaminerID,

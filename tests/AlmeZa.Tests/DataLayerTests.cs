@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
@@ -33,6 +34,29 @@ namespace AlmeZa.Tests
             ClsBanks.addUpdateBanks(new List<finBank> { new finBank { ID = zenith.ID, BankName = "Zenith Bank", BankCode = "057" } });
 
             Assert.Equal(new[] { "Access", "Zenith Bank" }, ClsBanks.get().Select(b => b.BankName));
+        }
+
+        [Fact]
+        public void SurnameSearchesReturnTheMatchingExaminers()
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO ExaminerMaster(ExaminerID, Surname, PaperCode, StatusId) VALUES(1, 'Okafor', '101', 1), (2, 'Okoro', '102', 1), (3, 'Bello', '101', 1)");
+
+            Assert.Equal(new long[] { 1 }, ContextDataProvider.LoadGridSearch("Oka", "101").Select(e => e.ExaminerID));
+            Assert.Equal(new long[] { 1, 2 }, ContextDataProvider.LoadGridSearch("Ok").Select(e => e.ExaminerID).OrderBy(id => id));
+            Assert.Equal(new long[] { 2 }, ContextDataProvider.GetTempExaminerMaster("Ok", "102").Select(e => e.ExaminerID));
+            Assert.Equal(new long[] { 1, 2 }, ContextDataProvider.GetTempExaminerMaster("Ok").Select(e => e.ExaminerID).OrderBy(id => id));
+            Assert.Equal(new long[] { 3 }, ContextDataProvider.GetInactiveExaminersStatusOrName("Bel", 9).Select(e => e.ExaminerID));
+        }
+
+        [Fact]
+        public void SwapThatFailsLeavesBothSlotsInTheTeamList()
+        {
+            // The from slot's examiner has no marking count.
+            ContextDataProvider.examinerTeamReporsitory = new List<tempTeamFinal> { new tempTeamFinal { ExaminerCode = "E1", ExaminerId = 1, ActingRankcode = 2 }, new tempTeamFinal { ExaminerCode = "E2", ExaminerId = 2, ActingRankcode = 2, NoOfMarking = 3 } };
+
+            Assert.ThrowsAny<Exception>(() => ContextDataProvider.SwapExaminersRepository(new MoveSwapClass { ExaminerCodeOn = "E1", ExaminerCodeTo = "E2", TeamOn = "T1", TeamTo = "T1" }));
+            Assert.ThrowsAny<Exception>(() => ContextDataProvider.MoveExaminersRepository(new MoveSwapClass { ExaminerCodeOn = "E1", ExaminerCodeTo = "E9", TeamOn = "T1", TeamTo = "T1" }));
+            Assert.Equal(new[] { "E1", "E2" }, ContextDataProvider.examinerTeamReporsitory.Select(s => s.ExaminerCode));
         }
 
         [Fact]
