@@ -194,7 +194,7 @@ namespace AlmeZa
             }
         }
 
-        public static bool Login(string p, bool remember)
+        public static bool Login(string p, bool remember, string p_2)
         {
             var msg = "";
             try
@@ -202,7 +202,7 @@ namespace AlmeZa
                 using (var db = new COMESEntities())
                 {
                     var user = db.StaffProfiles.Where(u => u.Username == p && u.rememberPassword == true).FirstOrDefault();
-                    if (user != null)
+                    if (user != null && Convert.ToBase64String(user.Password) == Convert.ToBase64String(EncryptPassword(p_2)))
                     {
                         login_staffid = (int)user.StaffId;
                         staff_phoneNo = user.Phone;
@@ -322,6 +322,9 @@ namespace AlmeZa
                                 updateSetup(db, user);
 
                                 db.SaveChanges();
+                                // The signed-in user keeps their own role and ids for the session.
+                                var signedIn = db.StaffProfiles.Where(u => u.StaffId == login_staffid).FirstOrDefault();
+                                if (signedIn != null) updateSetup(db, signedIn);
                                 
                                 isUserRegistered = true;
                             }
@@ -348,7 +351,8 @@ namespace AlmeZa
                 {
                     var curUserID = db.StaffProfiles.Any() ? login_staffid : 1;
                     var enw1 = db.StaffProfiles.Where(u => u.Username == username || u.Phone == phone || u.EmailAddress == email);
-                    if (enw1.Any())
+                    var exists = enw1.Any();
+                    if (exists)
                     {
                         if (MessageBox.Show("Staff Profile already exists.\nOnly the list of subjects would be added.\nDo you wnt to continue?", "Contact the Administrator!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                             return false;
@@ -374,36 +378,41 @@ namespace AlmeZa
 
                     var usr = db.StaffProfiles.Where(u => u.Username == username || u.EmailAddress == email).FirstOrDefault();
                     var enw = db.Setups.Where(c => c.MvCode == MVCODE).FirstOrDefault();
-                    if(isHeadofvenue)
+                    // For an existing profile only the subjects are added; the role flags are then
+                    // the signed-in user's, not this profile's.
+                    if (!exists)
                     {
-                        VENUEHEADID = (int)usr.StaffId;
-                        enw.HeadofVenueId = (int)usr.StaffId;
-                    }
-                    if (isSecretary)
-                    {
-                        OPERATORID = (int)usr.StaffId;
-                        enw.OperatorId = (int)usr.StaffId;                        
-                    }
+                        if(isHeadofvenue)
+                        {
+                            VENUEHEADID = (int)usr.StaffId;
+                            enw.HeadofVenueId = (int)usr.StaffId;
+                        }
+                        if (isSecretary)
+                        {
+                            OPERATORID = (int)usr.StaffId;
+                            enw.OperatorId = (int)usr.StaffId;                        
+                        }
 
-                    if(isSubjectOfficer)
-                    {
-                        SUBJECTOFFICERID = (int)usr.StaffId;
-                        enw.SubjectOfficerId = (int)usr.StaffId;
-                    }
-                    if(isMalpracticeOfficer)
-                    {
-                        MALPOFFICERID = (int)usr.StaffId;
-                        enw.MalpOfficerId = (int)usr.StaffId;
-                    }
-                    if (isMalpracticeReceiver)
-                    {
-                        MALPRECEIVERID = (int)usr.StaffId;
-                        enw.MalpReceiverId = (int)usr.StaffId;
-                    }
-                    if (isAccountOfficer)
-                    {
-                        ACCOUNTOFFICERID = (int)usr.StaffId;
-                        enw.AccountOfficerId = (int)usr.StaffId;
+                        if(isSubjectOfficer)
+                        {
+                            SUBJECTOFFICERID = (int)usr.StaffId;
+                            enw.SubjectOfficerId = (int)usr.StaffId;
+                        }
+                        if(isMalpracticeOfficer)
+                        {
+                            MALPOFFICERID = (int)usr.StaffId;
+                            enw.MalpOfficerId = (int)usr.StaffId;
+                        }
+                        if (isMalpracticeReceiver)
+                        {
+                            MALPRECEIVERID = (int)usr.StaffId;
+                            enw.MalpReceiverId = (int)usr.StaffId;
+                        }
+                        if (isAccountOfficer)
+                        {
+                            ACCOUNTOFFICERID = (int)usr.StaffId;
+                            enw.AccountOfficerId = (int)usr.StaffId;
+                        }
                     }
                     var enwCount = subjectList.Count();
                     foreach (string paper in subjectList)
@@ -453,6 +462,8 @@ namespace AlmeZa
                     }
 
                     db.SaveChanges();
+                    var signedIn = db.StaffProfiles.Where(u => u.StaffId == login_staffid).FirstOrDefault();
+                    if (signedIn != null) updateSetup(db, signedIn);
                     subjectOfficerSaveStatus = true;
                     return true;
                 }

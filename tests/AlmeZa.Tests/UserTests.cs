@@ -36,6 +36,34 @@ INSERT INTO Paper(PaperCode, PaperName) VALUES('101', 'Mathematics');");
         }
 
         [Fact]
+        public void RegisteringStaffKeepsTheSignedInHeadOfVenue()
+        {
+            ContextDataProvider.AddLogin("Ade Bola", "Head", "Venue", "0800", "ade@venue", 1, "ade", "pw0", true, "LP0");
+            Assert.True(ContextDataProvider.Login("ade", "pw0", false));
+            int head = ContextDataProvider.login_staffid;
+
+            Assert.True(ContextDataProvider.AddLogin("Ada Obi", "Clerk", "Exams", "0801", "ada@venue", 2, "ada", "pw1", true, "LP1"));
+
+            Assert.True(ContextDataProvider.isHeadofvenue);
+            Assert.False(ContextDataProvider.isSecretary);
+            Assert.Equal(head, ContextDataProvider.VENUEHEADID);
+        }
+
+        [Fact]
+        public void AddingPapersToAnExistingOfficerLeavesTheVenueSetup()
+        {
+            ContextDataProvider.AddLogin("Ade Bola", "Head", "Venue", "0800", "ade@venue", 1, "ade", "pw0", true, "LP0");
+            ContextDataProvider.AddLogin("Sam Eze", "Officer", "Exams", "0802", "sam@venue", 3, "sam", "pw2", true, "LP2", new List<string> { "101" });
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO Paper(PaperCode, PaperName) VALUES('102', 'English')");
+            Assert.True(ContextDataProvider.Login("ade", "pw0", false));
+
+            Dialogs.Answer(() => Assert.True(ContextDataProvider.AddLogin("Sam Eze", "Officer", "Exams", "0802", "sam@venue", 3, "sam", "pw2", true, "LP2", new List<string> { "102" })), DialogResult.Yes);
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM StaffSubjects WHERE PaperCode = '102'"));
+            Assert.Equal(ContextDataProvider.login_staffid, Count("SELECT HeadofVenueId FROM Setup"));
+        }
+
+        [Fact]
         public void RegisterUserRefusesAnEmptyEmail()
         {
             using (frmUserSetupExpanded form = new frmUserSetupExpanded { headOfVenueRegistered = true })
