@@ -2,6 +2,7 @@ using AlmeZa.Classes;
 using AlmeZa.Models;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -34,7 +35,7 @@ namespace AlmeZa
         public static List<string> lstOfficerSubjects = new List<string>();
         public static List<string> lstVenueSubjects = new List<string>();
         #region Variables for examinerSubsystem
-        public static string conStrExSubsystem = "Data Source=examdb.example;Initial Catalog=ExaminerSubsystem;Persist Security Info=True;User ID=<db-user>;Password=<db-password>";
+        public static string conStrExSubsystem = ConfigurationManager.ConnectionStrings["ExaminerSubsystem"]?.ConnectionString;
         #endregion
 
         #region Centre Setup Global Variables
@@ -165,7 +166,7 @@ namespace AlmeZa
 
         #region BIOMETRIC DEVICE MANAGER
         public static string FINGER_SCANNER_DB = "FingerprintDB.Examiners.dat";
-        public static string FINGER_SCANNER_DB_PASSWORD = "<fingerprint-db-password>";
+        public static string FINGER_SCANNER_DB_PASSWORD = ConfigurationManager.AppSettings["FingerScannerDbPassword"];
         public static string FINGER_SCANNER_USER_FILE = "UserDB.Examiners.xml";
         public static bool isBiometricDeviceConnected = false;
        
