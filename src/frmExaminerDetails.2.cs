@@ -40,7 +40,7 @@ namespace AlmeZa
                             OtherName = dr.Field<string>("OtherName"),
                             TitleId = dr.Field<int>("TitleId"),
                             RankCode = dr.Field<int>("RankCode"),
-                            DOB = dr.Field<DateTime>("DOB"),
+                            DOB = dr.Field<DateTime?>("DOB"),
                             ContactState = dr.Field<int>("ContactState"),
                             ContactAddress = dr.Field<string>("ContactAddress"),
                             Telephone = dr.Field<string>("Telephone"),

@@ -284,7 +284,9 @@ namespace AlmeZa
                 cboBankName.ValueMember = "BANKCODE";
                 cboBankName.EndUpdate();
             }
-            int courseIndex = currentExaminer.CourseID > 0 ? lstBankNames.IndexOf(currentExaminer.CourseID.ToString()) + 1 : 0;
+            // The examiner's bank is the one of their bank account.
+            Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
+            int courseIndex = bank != null ? lstBankNames.IndexOf(bank.BANKCODE) + 1 : 0;
 
             cboBankName.SelectedIndex = courseIndex;
         }
@@ -307,11 +309,12 @@ namespace AlmeZa
                     }
                 }
 
-                cboBankBranch.DisplayMember = "BANKNAME";
+                cboBankBranch.DisplayMember = "BRANCHNAME";
                 cboBankBranch.ValueMember = "ID";
                 cboBankBranch.EndUpdate();
             }
-            int courseIndex = currentExaminer.CourseID > 0 ? lstBankBranches.IndexOf(currentExaminer.CourseID.ToString()) + 1 : 0;
+            Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
+            int courseIndex = bank != null ? lstBankBranches.IndexOf(bank.BRANCHSORTCODE) + 1 : 0;
 
             cboBankBranch.SelectedIndex = courseIndex;
         }
