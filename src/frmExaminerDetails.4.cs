@@ -36,8 +36,9 @@ namespace AlmeZa
                                                 new SQLiteParameter("@PhoneNumber", phoneNumber)
                                                 };
                             // A telephone number can match several rows. The loop below keeps only
-                            // the first one that maps and checks without error.
-                            SQLiteDataReader reader = objClsExaminerMaster.GetExaminerMasterByTelephone(parameters);
+                            // the first one that maps and checks without error. Disposing the
+                            // reader closes its connection.
+                            using (SQLiteDataReader reader = objClsExaminerMaster.GetExaminerMasterByTelephone(parameters))
                             //Verify that data was ctually retrieved
                             if (reader.HasRows)
                             {
@@ -249,14 +250,15 @@ namespace AlmeZa
                                             }
                                         }
                                     }
-                                    catch (Exception)
+                                    catch (Exception ex)
                                     {
                                         // Taking one off here cancels the increment below, so a
                                         // failed row leaves rowCount at 1 and the loop reads the
                                         // next row. Mapping errors, a missing status or paper
-                                        // lookup, and too-short paper codes all land here with no
-                                        // message.
-                                        rowCount = rowCount - 1;//capture error without displaying
+                                        // lookup, and too-short paper codes all land here and are
+                                        // shown.
+                                        rowCount = rowCount - 1;
+                                        MessageBox.Show("Error: " + ex.Message);
                                     }
                                     rowCount += 1;
                                 }

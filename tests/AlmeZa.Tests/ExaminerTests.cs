@@ -115,8 +115,12 @@ namespace AlmeZa.Tests
         [Theory]
         [InlineData("0803222", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
         [InlineData("0803333", null, "Okafor")]
-        public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname)
+        [InlineData("0803", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
+        [InlineData("0803333", "Error: Specified cast is not valid.", "", "UPDATE ExaminerMaster SET QualCode = NULL")]
+        public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname, string update = null)
         {
+            if (update != null)
+                SQLiteAccessor.ExecuteNonQuery(update);
             using (frmExaminerDetails form = new frmExaminerDetails())
             {
                 form.PaperCode = "112101";
@@ -131,6 +135,8 @@ namespace AlmeZa.Tests
                 Assert.Equal(message != null, texts.Contains(message));
                 Assert.Equal(surname, Dialogs.Find<TextBox>(form, "txtSurname").Text);
             }
+            // The search leaves no reader holding the database, so it can be written at once.
+            Assert.Equal(3, SQLiteAccessor.ExecuteNonQuery("UPDATE ExaminerMaster SET ContactTown = 'Ikeja'"));
         }
 
         [Fact]
