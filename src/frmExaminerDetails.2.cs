@@ -163,9 +163,9 @@ namespace AlmeZa
                     txtAddress.Text = currentExaminer.ContactAddress;
                     txtTown.Text = currentExaminer.ContactTown;
                     txtEmail.Text = currentExaminer.EmailAddress;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : currentExaminerTeam2.ExaminerCode;
+                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
                     nudNoOfMarking.Value = Convert.ToInt32(currentExaminer.NoOfMarking.ToString());
-                    nudNumberOfScripts.Value = !currentExaminerTeam2.NoOfScripts.HasValue ? 0 : Convert.ToInt32(currentExaminerTeam2.NoOfScripts.ToString());
+                    nudNumberOfScripts.Value = currentExaminerTeam2?.NoOfScripts == null ? 0 : Convert.ToInt32(currentExaminerTeam2.NoOfScripts.ToString());
 
                     // A missing date of birth shows today's date, since the date picker cannot
                     // show an empty value.
@@ -188,7 +188,7 @@ namespace AlmeZa
                     //clean examiner properties
                     txtAddress.Text = txtEmail.Text = txtCourseOfStudy.Text = txtPhone.Text = txtSurname.Text = txtFirstName.Text = txtOthernames.Text = "";
                     nudNoOfMarking.Value = 0;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : currentExaminerTeam2.ExaminerCode;
+                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
                 }
 
                 //check validity of workcode
@@ -242,7 +242,7 @@ namespace AlmeZa
                 txtCourseOfStudy.Text = currentExaminer.MVCode > 0 ? ContextDataProvider.GetCourseOfStudy((int)currentExaminer.ExaminerID) : "";
                 cboCourseOfStudy.SelectedIndex = currentExaminer.CourseID > 0 ? lstCourses.IndexOf(currentExaminer.CourseID.ToString()) + 1 : 0;
                
-                currentExaminerGroup =  currentExaminerTeam2 == null ? currentExaminerTeam == null ? (int)currentExaminerTeam.Group : (int)currentExaminerTeam.Group : (int)currentExaminerTeam2.Group;
+                currentExaminerGroup =  currentExaminerTeam2 == null ? currentExaminerTeam == null ? 0 : (int)currentExaminerTeam.Group.GetValueOrDefault() : (int)currentExaminerTeam2.Group.GetValueOrDefault();
                 
 
 
@@ -250,7 +250,7 @@ namespace AlmeZa
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -501,8 +501,7 @@ namespace AlmeZa
                 // finds no photo.
                 vwExaminerBiometricTemplate bios = cls.GetExaminerBiometric(currentExaminer.Uniquecode);
 
-                // When no biometric record is found, the picture box keeps whatever image it
-                // already shows.
+                // When no biometric record is found, the "nopix" placeholder is shown.
                 if (bios != null)
                 {
                     // A record without a front image shows the "nopix" placeholder.
@@ -514,6 +513,8 @@ namespace AlmeZa
                     else
                         picPhoto.Image = AlmeZa.Properties.Resources.nopix;
                 }
+                else
+                    picPhoto.Image = AlmeZa.Properties.Resources.nopix;
             }
             catch (Exception ex)
             {

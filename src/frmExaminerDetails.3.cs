@@ -352,8 +352,8 @@ namespace AlmeZa
             currentExaminer2 = currentExaminer;
             currentExaminerTeam2 = currentExaminerTeam;
 
-            // .Value throws if the team has no acting rank code, which stops the form loading.
-            actingRankCode = currentExaminerTeam2.ActingRankcode.Value;
+            // A team without an acting rank code gives 0.
+            actingRankCode = currentExaminerTeam2?.ActingRankcode ?? 0;
 
 
             LoadData(ContextDataProvider.LoadGridSearch(currentExaminer));
@@ -517,12 +517,10 @@ namespace AlmeZa
 
                     {
                         // x is null when LoadTeam finds no team. The fallbacks below cover that
-                        // case, but the status check after this block still reads
-                        // currentExaminerTeam.StatusId and would fail on null if no search is
-                        // active.
-                        if (isSearchEnabled && currentExaminer != null)
+                        // case, so the team is built here then too, with or without a search.
+                        if ((isSearchEnabled || x == null) && currentExaminer != null)
                         {
-                            // With a search active the loaded team is replaced by a new one. It
+                            // With a search active, or no team loaded, a new team is built. It
                             // keeps the Team of the earlier selection and takes the examiner code
                             // typed on the form, not the selected examiner's own code.
                             currentExaminerTeam = new tempTeamFinal();
@@ -539,7 +537,7 @@ namespace AlmeZa
                             currentExaminerTeam.FirstName = currentExaminer.FirstName;
                             currentExaminerTeam.OtherName = currentExaminer.OtherName;
 
-                            currentExaminerTeam.Team = currentExaminerTeam3.Team;
+                            currentExaminerTeam.Team = currentExaminerTeam3?.Team;
                             currentExaminerTeam.NoOfMarking = currentExaminer.NoOfMarking;
                             currentExaminerTeam.StatusId = (long)currentExaminer.StatusId;
 
@@ -831,10 +829,12 @@ namespace AlmeZa
             LoadExaminerProfile();
             LoadOtherProfileDetails();
 
+            // The flag stays set while the columns are still cleared, so Cancel rebuilds them.
             if (blnColumnCleared && !string.IsNullOrEmpty(txtSurname.Text))
+            {
                 AddGridColumns();
-
-            blnColumnCleared = false;
+                blnColumnCleared = false;
+            }
 
             DisableGrid();
             HideColumns();

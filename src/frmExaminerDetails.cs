@@ -469,15 +469,14 @@ namespace AlmeZa
                 cboMarkingVenue.Items.Add(new MarkingVenue { MVName = "(select)", MVCode = 0, MTownCode = 0, SN = 0, acMVCode = 0 });
                 cboUseMarkingVenue.Items.Add(new MarkingVenue { MVName = "(select)", MVCode = 0, MTownCode = 0, SN = 0, acMVCode = 0 });
 
-                // Venues are de-duplicated by MVName, so only the first venue with a given name is
-                // listed, and lstMv holds names, not codes.
+                // lstMv holds the venue codes, like the other loaders' keys.
                 foreach (var item in db.MarkingVenues.OrderBy(c => c.MVName))
                 {
-                    if (!lstMv.Contains(item.MVName))
+                    if (!lstMv.Contains(item.MVCode.ToString()))
                     {
                         cboMarkingVenue.Items.Add(item);
                         cboUseMarkingVenue.Items.Add(item);
-                        lstMv.Add(item.MVName.ToString());
+                        lstMv.Add(item.MVCode.ToString());
                     }
                 }
 

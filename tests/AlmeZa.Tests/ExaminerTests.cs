@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlmeZa.Classes;
 using AlmeZa.Models;
@@ -137,6 +139,58 @@ namespace AlmeZa.Tests
             }
             // The search leaves no reader holding the database, so it can be written at once.
             Assert.Equal(3, SQLiteAccessor.ExecuteNonQuery("UPDATE ExaminerMaster SET ContactTown = 'Ikeja'"));
+        }
+
+        /// <summary>Opens examiner 1's slot of paper 112101 as Examiner Teams does.</summary>
+        private static frmExaminerDetails OpenSlot()
+        {
+            ContextDataProvider.examinerTeamReporsitory = ContextDataProvider.GetTeamsListByPaperMvCode("112101", 5);
+            frmExaminerDetails form = new frmExaminerDetails { PaperCode = "112101" };
+            form.currentExaminerTeam = ContextDataProvider.examinerTeamReporsitory.Single();
+            form.currentExaminer = ContextDataProvider.LoadExaminer(1, "112101", false);
+            form.currentExaminerList = new List<vwTempExaminerMaster> { form.currentExaminer };
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void DetailsShowTheSlotsVenueFollowTheSelectionAndSurviveCancel()
+        {
+            byte[] png;
+            using (Bitmap bmp = new Bitmap(8, 8))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                png = ms.ToArray();
+            }
+            // A slot with no acting rank; examiner 1 has a photo, examiner 3 none.
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO MarkingVenue (MVCode, MVName) VALUES (4, 'Agege'), (5, 'Ikeja'); UPDATE Team SET RankCode = NULL;" +
+                "INSERT INTO ExaminerBiometricTemplates (UniqueCode, ExaminerID, FrontImg) VALUES ('U1', 1, X'" + BitConverter.ToString(png).Replace("-", "") + "')");
+            using (frmExaminerDetails form = OpenSlot())
+            {
+                Assert.Equal("Ikeja", Dialogs.Find<ComboBox>(form, "cboMarkingVenue").Text);
+                PictureBox photo = Dialogs.Find<PictureBox>(form, "picPhoto");
+                Assert.Equal(8, photo.Image.Width);
+
+                Dialogs.Find<TextBox>(form, "txtSearch").Text = "Okafor";
+                Button search = Dialogs.Find<Button>(form, "btnSearch");
+                search.PerformClick();
+                while (!search.Enabled)
+                    Application.DoEvents();
+                DataGridView grid = Dialogs.Find<DataGridView>(form, "dgData");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                List<string> texts = Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) }));
+                Assert.Equal("Okafor", Dialogs.Find<TextBox>(form, "txtSurname").Text);
+                Assert.NotEqual(8, photo.Image.Width);
+
+                // New with Re-Allocated, then Cancel, brings the slot's examiner back into the grid.
+                Dialogs.Find<CheckBox>(form, "chkReAllocated").Checked = true;
+                Button btnNew = Dialogs.Find<Button>(form, "btnNew");
+                texts.AddRange(Dialogs.Answer(() => { btnNew.PerformClick(); btnNew.PerformClick(); }));
+                Assert.Empty(texts);
+                Assert.Equal("Adeyemi", grid.Rows[0].Cells["Surname"].Value);
+            }
         }
 
         [Fact]
