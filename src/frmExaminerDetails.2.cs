@@ -371,7 +371,7 @@ namespace AlmeZa
                 IEnumerable<TempExaminerMaster> activeExaminersMV = ClsExaminerMaster.TotalExaminersInMV(ContextDataProvider.MVCODE);
                 // The highest ExaminerID in this marking venue plus one widens the random range so
                 // generated ids spread past the ids already in the venue.
-                long maxExaminerId = activeExaminersMV.Max(c => c.ExaminerID) + 1;
+                long maxExaminerId = activeExaminersMV.Select(c => c.ExaminerID).DefaultIfEmpty().Max() + 1;
                 // Random.Next excludes its upper bound, so the id lies from the current ExaminerID
                 // up to ExaminerID + maxExaminerId + MVCODE - 1. For example, ExaminerID 10,
                 // highest venue id 50 (so maxExaminerId 51) and MVCODE 3 call Next(10, 64), which

@@ -193,6 +193,49 @@ namespace AlmeZa.Tests
             }
         }
 
+        /// <summary>Opens examiner 1's slot, clicks Edit or New (a gate crasher of an unknown phone),
+        /// makes the change, certifies and submits it.</summary>
+        private static List<string> Submit(string button, Action<frmExaminerDetails> change)
+        {
+            using (frmExaminerDetails form = OpenSlot())
+            {
+                Dialogs.Find<TextBox>(form, "txtExaminerCodePrefix").Text = "07";
+                List<string> texts = Dialogs.Answer(() => { Dialogs.Find<Button>(form, button).PerformClick(); change(form); }, DialogResult.OK,
+                    f => ((frmExaminerSearch)f).tbUserName.Text = "0809999", t => t.StartsWith("Are you sure") ? DialogResult.Yes : DialogResult.OK);
+                Dialogs.Find<CheckBox>(form, "chkAgree").Checked = true;
+                texts.AddRange(Dialogs.Answer(() => Dialogs.Find<Button>(form, "btnSubmit").PerformClick()));
+                return texts;
+            }
+        }
+
+        [Fact]
+        public void SavingChecksEveryFieldAndStoresTheFirstExaminerOfAVenue()
+        {
+            // An existing examiner with no rank chosen still has the phone checked.
+            Assert.Equal(new[] { "Please enter a valid Phone Number of the Examiner" }, Submit("btnEdit", f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cboRank").SelectedIndex = 0;
+                Dialogs.Find<TextBox>(f, "txtPhone").Text = "";
+            }));
+            // A new gate crasher of an ordinary rank needs a team.
+            List<string> texts = Submit("btnNew", f =>
+            {
+                Dialogs.Find<TextBox>(f, "txtSurname").Text = "Bako";
+                Dialogs.Find<TextBox>(f, "txtFirstName").Text = "Idris";
+                Dialogs.Find<TextBox>(f, "txtAddress").Text = "7 Market Road";
+                Dialogs.Find<TextBox>(f, "txtPhone").Text = "0809999";
+                Dialogs.Find<ComboBox>(f, "cboRank").SelectedIndex = 1;
+                Dialogs.Find<ComboBox>(f, "cboTeam").SelectedIndex = 0;
+            });
+            Assert.Equal("Please select the Team of the Examiner", texts.Last());
+            Assert.Empty(ContextDataProvider.examinerReporsitory);
+
+            // The venue's first examiner is stored.
+            SQLiteAccessor.ExecuteNonQuery("UPDATE TempExaminerMaster SET acMVCode = 4");
+            Assert.Empty(Submit("btnEdit", f => { }));
+            Assert.Equal("0803111", ContextDataProvider.examinerReporsitory.Single().Telephone);
+        }
+
         [Fact]
         public void QualityControlSampleIsStoredAndAnEmptyOneRefused()
         {
