@@ -625,12 +625,12 @@ namespace AlmeZa
                                             }
                                             else
                                             {
-                                                // If either paper code is missing from globalPaper,
+                                                // If either paper code is missing from Papers,
                                                 // FirstOrDefault returns null and .PaperName throws
                                                 // before the message can be shown.
-                                                string ExaminerPaper = ContextDataProvider.globalPaper.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault().PaperName;
+                                                string ExaminerPaper = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault().PaperName;
 
-                                                string SelectedPaper = ContextDataProvider.globalPaper.Where(p => p.PaperCode == PaperCode).FirstOrDefault().PaperName;
+                                                string SelectedPaper = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault().PaperName;
                                                 {
                                                     MessageBox.Show(string.Format(
                                                    "The Examiner is an/a {0} Examiner and cannot mark the selected paper ({1})",

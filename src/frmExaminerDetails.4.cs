@@ -201,11 +201,11 @@ namespace AlmeZa
                                             {
                                                 //Close Connection
                                                 if (SQLCon != null) SQLCon.Close();
-                                                // If either paper code is missing from globalPaper,
-                                                // reading PaperName on the next lines throws and the
-                                                // row is skipped without a prompt.
-                                                var pp = ContextDataProvider.globalPaper.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
-                                                var pp1 = ContextDataProvider.globalPaper.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
+                                                // If either paper code is missing from Papers,
+                                                // reading PaperName on the next lines throws; the
+                                                // error is shown and the next row is tried.
+                                                var pp = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
+                                                var pp1 = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
                                                 var ppName = pp.PaperName;
                                                 var pp1Name = pp1.PaperName;
                                                 string err = "The Examiner is an/a {0} Examiner and should not mark the selected paper ({1}).\n\nDo you want to move the Examiner to {2}.\n\nEnsure that Examiners' Records is notified of this movement.";

@@ -119,6 +119,8 @@ namespace AlmeZa.Tests
         [InlineData("0803333", null, "Okafor")]
         [InlineData("0803", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
         [InlineData("0803333", "Error: Specified cast is not valid.", "", "UPDATE ExaminerMaster SET QualCode = NULL")]
+        [InlineData("0803333", "The Examiner is an/a Physics 1 Examiner and should not mark the selected paper (Mathematics 1).\n\nDo you want to move the Examiner to Mathematics 1.\n\nEnsure that Examiners' Records is notified of this movement.", "",
+            "INSERT INTO Paper (PaperCode, PaperName) VALUES ('113101', 'Physics 1'); UPDATE ExaminerMaster SET PaperCode = '113101'")]
         public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname, string update = null)
         {
             if (update != null)
