@@ -45,7 +45,8 @@ namespace AlmeZa
 
                 // When no rank is picked, index of "2" in lstRank plus one is tried first. If "2"
                 // is absent, IndexOf gives -1 and the index becomes 0, which is again rank zero,
-                // so the message shows.
+                // so the message shows. The address, phone and other checks below run for every
+                // rank.
                 if (((Rank)cboRank.SelectedItem).RankCode == 0 && !blnNewExaminerState)
                 {
                     cboRank.SelectedIndex = lstRank.IndexOf("2") + 1;
@@ -56,75 +57,78 @@ namespace AlmeZa
                     }
                 }
 
-                if (string.IsNullOrEmpty(txtAddress.Text.Trim()))
                 {
-                    MessageBox.Show("Please enter a valid Contact Address of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return false;
-                }
-
-                if (string.IsNullOrEmpty(txtPhone.Text.Trim()) ||
-                    txtPhone.Text.Trim().Contains(".") ||
-                    !COMESClasses.CheckPhoneNumber(txtPhone.Text.Trim()))
-                {
-                    MessageBox.Show("Please enter a valid Phone Number of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return false;
-                }
-
-                // The later checks form one else-if chain. Once the team check is reached with
-                // a team chosen, a non-empty email stops the course and qualification checks
-                // from running.
-                if (string.IsNullOrEmpty(txtExaminerCode.Text.Trim()) && string.IsNullOrEmpty(txtExaminerCodePrefix.Text.Trim()))
-                {
-                    MessageBox.Show("Please enter the Examiner Code", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return false;
-                }
-                else
-                    // Index 0 is the "(select)" placeholder, which is no team.
-                    if (cboTeam.SelectedIndex <= 0 || string.IsNullOrEmpty(((vwAvailableTeam)cboTeam.SelectedItem).Team))
+                    if (string.IsNullOrEmpty(txtAddress.Text.Trim()))
                     {
-                        // Ranks or acting ranks whose name contains "Charge" or "Chief" may be
-                        // saved without a team.
-                        if (!((Rank)cboRank.SelectedItem).RankName.Contains("Charge") &&
-                            !(currentExaminerTeam.ActingRankName ?? "").Contains("Charge")
-                            )
-                        {
-                            if (!((Rank)cboRank.SelectedItem).RankName.Contains("Chief") &&
-                               !(currentExaminerTeam.ActingRankName ?? "").Contains("Chief")
-                               )
-                            {
-                                MessageBox.Show("Please select the Team of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                return false;
-                            }
-                        }
+                        MessageBox.Show("Please enter a valid Contact Address of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return false;
+                    }
+
+                    if (string.IsNullOrEmpty(txtPhone.Text.Trim()) ||
+                        txtPhone.Text.Trim().Contains(".") ||
+                        !COMESClasses.CheckPhoneNumber(txtPhone.Text.Trim()))
+                    {
+                        MessageBox.Show("Please enter a valid Phone Number of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return false;
+                    }
+
+                    // The later checks form one else-if chain. Once the team check is reached with
+                    // a team chosen, a non-empty email stops the course and qualification checks
+                    // from running.
+                    if (string.IsNullOrEmpty(txtExaminerCode.Text.Trim()) && string.IsNullOrEmpty(txtExaminerCodePrefix.Text.Trim()))
+                    {
+                        MessageBox.Show("Please enter the Examiner Code", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return false;
                     }
                     else
-                        if (!string.IsNullOrEmpty(txtEmail.Text.Trim()))
+                        // Index 0 is the "(select)" placeholder, which is no team.
+                        if (cboTeam.SelectedIndex <= 0 || string.IsNullOrEmpty(((vwAvailableTeam)cboTeam.SelectedItem).Team))
                         {
-                            if (!COMESClasses.CheckEmail(txtEmail.Text.Trim()))
+                            // Ranks or acting ranks whose name contains "Charge" or "Chief" may be
+                            // saved without a team.
+                            if (!((Rank)cboRank.SelectedItem).RankName.Contains("Charge") &&
+                                !(currentExaminerTeam.ActingRankName ?? "").Contains("Charge")
+                                )
                             {
-                                MessageBox.Show("Please enter a valid Email Address of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                return false;
+                                if (!((Rank)cboRank.SelectedItem).RankName.Contains("Chief") &&
+                                   !(currentExaminerTeam.ActingRankName ?? "").Contains("Chief")
+                                   )
+                                {
+                                    MessageBox.Show("Please select the Team of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    return false;
+                                }
                             }
                         }
                         else
-                            if (((Cours)cboCourseOfStudy.SelectedItem).ID > 0)
+                            if (!string.IsNullOrEmpty(txtEmail.Text.Trim()))
                             {
-                                if (!(((Qualification)cboQualification.SelectedItem).QualCode > 0))
+                                if (!COMESClasses.CheckEmail(txtEmail.Text.Trim()))
                                 {
-                                    MessageBox.Show(string.Format("Please select the highest qualification of the examiner for {0}:", txtCourseOfStudy.Text.Trim().ToUpper()),
-                                        "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    MessageBox.Show("Please enter a valid Email Address of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     return false;
                                 }
                             }
                             else
-                                if (((Qualification)cboQualification.SelectedItem).QualCode > 0)
+                                if (((Cours)cboCourseOfStudy.SelectedItem).ID > 0)
                                 {
-                                    if (!(((Cours)cboCourseOfStudy.SelectedItem).ID > 0))
+                                    if (!(((Qualification)cboQualification.SelectedItem).QualCode > 0))
                                     {
-                                        MessageBox.Show("Please enter the Examiner Course of study", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                        MessageBox.Show(string.Format("Please select the highest qualification of the examiner for {0}:", txtCourseOfStudy.Text.Trim().ToUpper()),
+                                            "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         return false;
                                     }
                                 }
+                                else
+                                    if (((Qualification)cboQualification.SelectedItem).QualCode > 0)
+                                    {
+                                        if (!(((Cours)cboCourseOfStudy.SelectedItem).ID > 0))
+                                        {
+                                            MessageBox.Show("Please enter the Examiner Course of study", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                            return false;
+                                        }
+                                    }
+
+                }
             }
             return true;
         }
