@@ -45,8 +45,8 @@ namespace AlmeZa
 
                 // When no rank is picked, index of "2" in lstRank plus one is tried first. If "2"
                 // is absent, IndexOf gives -1 and the index becomes 0, which is again rank zero,
-                // so the message shows. With an auto-picked rank, the address, phone and other
-                // checks below are skipped.
+                // so the message shows. The address, phone and other checks below run for every
+                // rank.
                 if (((Rank)cboRank.SelectedItem).RankCode == 0 && !blnNewExaminerState)
                 {
                     cboRank.SelectedIndex = lstRank.IndexOf("2") + 1;
@@ -56,7 +56,7 @@ namespace AlmeZa
                         return false;
                     }
                 }
-                else
+
                 {
                     if (string.IsNullOrEmpty(txtAddress.Text.Trim()))
                     {
@@ -81,16 +81,17 @@ namespace AlmeZa
                         return false;
                     }
                     else
-                        if (string.IsNullOrEmpty(((vwAvailableTeam)cboTeam.SelectedItem).Team))
+                        // Index 0 is the "(select)" placeholder, which is no team.
+                        if (cboTeam.SelectedIndex <= 0 || string.IsNullOrEmpty(((vwAvailableTeam)cboTeam.SelectedItem).Team))
                         {
                             // Ranks or acting ranks whose name contains "Charge" or "Chief" may be
                             // saved without a team.
                             if (!((Rank)cboRank.SelectedItem).RankName.Contains("Charge") &&
-                                !currentExaminerTeam.ActingRankName.Contains("Charge")
+                                !(currentExaminerTeam.ActingRankName ?? "").Contains("Charge")
                                 )
                             {
                                 if (!((Rank)cboRank.SelectedItem).RankName.Contains("Chief") &&
-                                   !currentExaminerTeam.ActingRankName.Contains("Chief")
+                                   !(currentExaminerTeam.ActingRankName ?? "").Contains("Chief")
                                    )
                                 {
                                     MessageBox.Show("Please select the Team of the Examiner", "::Validation::", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -352,8 +353,8 @@ namespace AlmeZa
             currentExaminer2 = currentExaminer;
             currentExaminerTeam2 = currentExaminerTeam;
 
-            // .Value throws if the team has no acting rank code, which stops the form loading.
-            actingRankCode = currentExaminerTeam2.ActingRankcode.Value;
+            // A team without an acting rank code gives 0.
+            actingRankCode = currentExaminerTeam2?.ActingRankcode ?? 0;
 
 
             LoadData(ContextDataProvider.LoadGridSearch(currentExaminer));
@@ -517,12 +518,10 @@ namespace AlmeZa
 
                     {
                         // x is null when LoadTeam finds no team. The fallbacks below cover that
-                        // case, but the status check after this block still reads
-                        // currentExaminerTeam.StatusId and would fail on null if no search is
-                        // active.
-                        if (isSearchEnabled && currentExaminer != null)
+                        // case, so the team is built here then too, with or without a search.
+                        if ((isSearchEnabled || x == null) && currentExaminer != null)
                         {
-                            // With a search active the loaded team is replaced by a new one. It
+                            // With a search active, or no team loaded, a new team is built. It
                             // keeps the Team of the earlier selection and takes the examiner code
                             // typed on the form, not the selected examiner's own code.
                             currentExaminerTeam = new tempTeamFinal();
@@ -539,7 +538,7 @@ namespace AlmeZa
                             currentExaminerTeam.FirstName = currentExaminer.FirstName;
                             currentExaminerTeam.OtherName = currentExaminer.OtherName;
 
-                            currentExaminerTeam.Team = currentExaminerTeam3.Team;
+                            currentExaminerTeam.Team = currentExaminerTeam3?.Team;
                             currentExaminerTeam.NoOfMarking = currentExaminer.NoOfMarking;
                             currentExaminerTeam.StatusId = (long)currentExaminer.StatusId;
 
@@ -630,12 +629,12 @@ namespace AlmeZa
                                             }
                                             else
                                             {
-                                                // If either paper code is missing from globalPaper,
+                                                // If either paper code is missing from Papers,
                                                 // FirstOrDefault returns null and .PaperName throws
                                                 // before the message can be shown.
-                                                string ExaminerPaper = ContextDataProvider.globalPaper.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault().PaperName;
+                                                string ExaminerPaper = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault().PaperName;
 
-                                                string SelectedPaper = ContextDataProvider.globalPaper.Where(p => p.PaperCode == PaperCode).FirstOrDefault().PaperName;
+                                                string SelectedPaper = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault().PaperName;
                                                 {
                                                     MessageBox.Show(string.Format(
                                                    "The Examiner is an/a {0} Examiner and cannot mark the selected paper ({1})",
@@ -831,10 +830,12 @@ namespace AlmeZa
             LoadExaminerProfile();
             LoadOtherProfileDetails();
 
+            // The flag stays set while the columns are still cleared, so Cancel rebuilds them.
             if (blnColumnCleared && !string.IsNullOrEmpty(txtSurname.Text))
+            {
                 AddGridColumns();
-
-            blnColumnCleared = false;
+                blnColumnCleared = false;
+            }
 
             DisableGrid();
             HideColumns();

@@ -36,8 +36,9 @@ namespace AlmeZa
                                                 new SQLiteParameter("@PhoneNumber", phoneNumber)
                                                 };
                             // A telephone number can match several rows. The loop below keeps only
-                            // the first one that maps and checks without error.
-                            SQLiteDataReader reader = objClsExaminerMaster.GetExaminerMasterByTelephone(parameters);
+                            // the first one that maps and checks without error. Disposing the
+                            // reader closes its connection.
+                            using (SQLiteDataReader reader = objClsExaminerMaster.GetExaminerMasterByTelephone(parameters))
                             //Verify that data was ctually retrieved
                             if (reader.HasRows)
                             {
@@ -200,11 +201,11 @@ namespace AlmeZa
                                             {
                                                 //Close Connection
                                                 if (SQLCon != null) SQLCon.Close();
-                                                // If either paper code is missing from globalPaper,
-                                                // reading PaperName on the next lines throws and the
-                                                // row is skipped without a prompt.
-                                                var pp = ContextDataProvider.globalPaper.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
-                                                var pp1 = ContextDataProvider.globalPaper.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
+                                                // If either paper code is missing from Papers,
+                                                // reading PaperName on the next lines throws; the
+                                                // error is shown and the next row is tried.
+                                                var pp = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
+                                                var pp1 = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
                                                 var ppName = pp.PaperName;
                                                 var pp1Name = pp1.PaperName;
                                                 string err = "The Examiner is an/a {0} Examiner and should not mark the selected paper ({1}).\n\nDo you want to move the Examiner to {2}.\n\nEnsure that Examiners' Records is notified of this movement.";
@@ -249,14 +250,15 @@ namespace AlmeZa
                                             }
                                         }
                                     }
-                                    catch (Exception)
+                                    catch (Exception ex)
                                     {
                                         // Taking one off here cancels the increment below, so a
                                         // failed row leaves rowCount at 1 and the loop reads the
                                         // next row. Mapping errors, a missing status or paper
-                                        // lookup, and too-short paper codes all land here with no
-                                        // message.
-                                        rowCount = rowCount - 1;//capture error without displaying
+                                        // lookup, and too-short paper codes all land here and are
+                                        // shown.
+                                        rowCount = rowCount - 1;
+                                        MessageBox.Show("Error: " + ex.Message);
                                     }
                                     rowCount += 1;
                                 }

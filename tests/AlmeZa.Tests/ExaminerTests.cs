@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlmeZa.Classes;
 using AlmeZa.Models;
@@ -115,8 +117,14 @@ namespace AlmeZa.Tests
         [Theory]
         [InlineData("0803222", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
         [InlineData("0803333", null, "Okafor")]
-        public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname)
+        [InlineData("0803", "The Examiner is blacklisted. You cannot gate crash or add a blacklisted examiner", "")]
+        [InlineData("0803333", "Error: Specified cast is not valid.", "", "UPDATE ExaminerMaster SET QualCode = NULL")]
+        [InlineData("0803333", "The Examiner is an/a Physics 1 Examiner and should not mark the selected paper (Mathematics 1).\n\nDo you want to move the Examiner to Mathematics 1.\n\nEnsure that Examiners' Records is notified of this movement.", "",
+            "INSERT INTO Paper (PaperCode, PaperName) VALUES ('113101', 'Physics 1'); UPDATE ExaminerMaster SET PaperCode = '113101'")]
+        public void GateCrasherPhoneLookupRefusesBlacklistedExaminers(string phone, string message, string surname, string update = null)
         {
+            if (update != null)
+                SQLiteAccessor.ExecuteNonQuery(update);
             using (frmExaminerDetails form = new frmExaminerDetails())
             {
                 form.PaperCode = "112101";
@@ -131,6 +139,103 @@ namespace AlmeZa.Tests
                 Assert.Equal(message != null, texts.Contains(message));
                 Assert.Equal(surname, Dialogs.Find<TextBox>(form, "txtSurname").Text);
             }
+            // The search leaves no reader holding the database, so it can be written at once.
+            Assert.Equal(3, SQLiteAccessor.ExecuteNonQuery("UPDATE ExaminerMaster SET ContactTown = 'Ikeja'"));
+        }
+
+        /// <summary>Opens examiner 1's slot of paper 112101 as Examiner Teams does.</summary>
+        private static frmExaminerDetails OpenSlot()
+        {
+            ContextDataProvider.examinerTeamReporsitory = ContextDataProvider.GetTeamsListByPaperMvCode("112101", 5);
+            frmExaminerDetails form = new frmExaminerDetails { PaperCode = "112101" };
+            form.currentExaminerTeam = ContextDataProvider.examinerTeamReporsitory.Single();
+            form.currentExaminer = ContextDataProvider.LoadExaminer(1, "112101", false);
+            form.currentExaminerList = new List<vwTempExaminerMaster> { form.currentExaminer };
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void DetailsShowTheSlotsVenueFollowTheSelectionAndSurviveCancel()
+        {
+            byte[] png;
+            using (Bitmap bmp = new Bitmap(8, 8))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                png = ms.ToArray();
+            }
+            // A slot with no acting rank; examiner 1 has a photo, examiner 3 none.
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO MarkingVenue (MVCode, MVName) VALUES (4, 'Agege'), (5, 'Ikeja'); UPDATE Team SET RankCode = NULL;" +
+                "INSERT INTO ExaminerBiometricTemplates (UniqueCode, ExaminerID, FrontImg) VALUES ('U1', 1, X'" + BitConverter.ToString(png).Replace("-", "") + "')");
+            using (frmExaminerDetails form = OpenSlot())
+            {
+                Assert.Equal("Ikeja", Dialogs.Find<ComboBox>(form, "cboMarkingVenue").Text);
+                PictureBox photo = Dialogs.Find<PictureBox>(form, "picPhoto");
+                Assert.Equal(8, photo.Image.Width);
+
+                Dialogs.Find<TextBox>(form, "txtSearch").Text = "Okafor";
+                Button search = Dialogs.Find<Button>(form, "btnSearch");
+                search.PerformClick();
+                while (!search.Enabled)
+                    Application.DoEvents();
+                DataGridView grid = Dialogs.Find<DataGridView>(form, "dgData");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                List<string> texts = Dialogs.Answer(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) }));
+                Assert.Equal("Okafor", Dialogs.Find<TextBox>(form, "txtSurname").Text);
+                Assert.NotEqual(8, photo.Image.Width);
+
+                // New with Re-Allocated, then Cancel, brings the slot's examiner back into the grid.
+                Dialogs.Find<CheckBox>(form, "chkReAllocated").Checked = true;
+                Button btnNew = Dialogs.Find<Button>(form, "btnNew");
+                texts.AddRange(Dialogs.Answer(() => { btnNew.PerformClick(); btnNew.PerformClick(); }));
+                Assert.Empty(texts);
+                Assert.Equal("Adeyemi", grid.Rows[0].Cells["Surname"].Value);
+            }
+        }
+
+        /// <summary>Opens examiner 1's slot, clicks Edit or New (a gate crasher of an unknown phone),
+        /// makes the change, certifies and submits it.</summary>
+        private static List<string> Submit(string button, Action<frmExaminerDetails> change)
+        {
+            using (frmExaminerDetails form = OpenSlot())
+            {
+                Dialogs.Find<TextBox>(form, "txtExaminerCodePrefix").Text = "07";
+                List<string> texts = Dialogs.Answer(() => { Dialogs.Find<Button>(form, button).PerformClick(); change(form); }, DialogResult.OK,
+                    f => ((frmExaminerSearch)f).tbUserName.Text = "0809999", t => t.StartsWith("Are you sure") ? DialogResult.Yes : DialogResult.OK);
+                Dialogs.Find<CheckBox>(form, "chkAgree").Checked = true;
+                texts.AddRange(Dialogs.Answer(() => Dialogs.Find<Button>(form, "btnSubmit").PerformClick()));
+                return texts;
+            }
+        }
+
+        [Fact]
+        public void SavingChecksEveryFieldAndStoresTheFirstExaminerOfAVenue()
+        {
+            // An existing examiner with no rank chosen still has the phone checked.
+            Assert.Equal(new[] { "Please enter a valid Phone Number of the Examiner" }, Submit("btnEdit", f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cboRank").SelectedIndex = 0;
+                Dialogs.Find<TextBox>(f, "txtPhone").Text = "";
+            }));
+            // A new gate crasher of an ordinary rank needs a team.
+            List<string> texts = Submit("btnNew", f =>
+            {
+                Dialogs.Find<TextBox>(f, "txtSurname").Text = "Bako";
+                Dialogs.Find<TextBox>(f, "txtFirstName").Text = "Idris";
+                Dialogs.Find<TextBox>(f, "txtAddress").Text = "7 Market Road";
+                Dialogs.Find<TextBox>(f, "txtPhone").Text = "0809999";
+                Dialogs.Find<ComboBox>(f, "cboRank").SelectedIndex = 1;
+                Dialogs.Find<ComboBox>(f, "cboTeam").SelectedIndex = 0;
+            });
+            Assert.Equal("Please select the Team of the Examiner", texts.Last());
+            Assert.Empty(ContextDataProvider.examinerReporsitory);
+
+            // The venue's first examiner is stored.
+            SQLiteAccessor.ExecuteNonQuery("UPDATE TempExaminerMaster SET acMVCode = 4");
+            Assert.Empty(Submit("btnEdit", f => { }));
+            Assert.Equal("0803111", ContextDataProvider.examinerReporsitory.Single().Telephone);
         }
 
         [Fact]
