@@ -19,7 +19,7 @@ namespace AlmeZa
                 if ((File.GetAttributes(fi.FullName) & FileAttributes.Hidden) != FileAttributes.Hidden & fi.Extension.ToLower() != extention)
                 {
                     // Create the compressed file.
-                    using (FileStream outFile = File.Create(fi.FullName.Replace(fi.Extension, extention)))
+                    using (FileStream outFile = File.Create(Path.ChangeExtension(fi.FullName, extention)))
                     {
                         // Create compressor
                         using (DeflateStream Compress = new DeflateStream(outFile, CompressionMode.Compress))

@@ -19,5 +19,18 @@ namespace AlmeZa.Tests
 
             Assert.Equal("<NewDataSet><Team>A1</Team></NewDataSet>", File.ReadAllText(source));
         }
+
+        [Fact]
+        public void CompressWritesBesideTheFileWhenItsFolderNameHoldsTheExtension()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "almeza-backups.xml");
+            Directory.CreateDirectory(folder);
+            string source = Path.Combine(folder, "data.xml");
+            File.WriteAllText(source, "<NewDataSet />");
+
+            clsCompression.Compress(new FileInfo(source), ".emn");
+
+            Assert.True(File.Exists(Path.Combine(folder, "data.emn")));
+        }
     }
 }
