@@ -245,10 +245,10 @@ namespace AlmeZa
                     frm.tbUserName.Text = ContextDataProvider.userToUpload[0].MvCode.ToString();
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        // A blank entry keeps the MvCode read from the file. Otherwise the entry
-                        // must parse as Int32, and it is normalised by the round trip, e.g. "0042"
+                        // A blank entry, or one that is no Int32, keeps the MvCode read from the
+                        // file. Otherwise the entry is normalised by the round trip, e.g. "0042"
                         // becomes "42".
-                        inputValue = string.IsNullOrEmpty(frm.ResultValue) ? ContextDataProvider.userToUpload[0].MvCode.ToString() : Convert.ToInt32(frm.ResultValue).ToString();
+                        inputValue = int.TryParse(frm.ResultValue, out int mvCode) ? mvCode.ToString() : ContextDataProvider.userToUpload[0].MvCode.ToString();
                         strmsg = string.Format("Uploading a data from Staff: {0} for MVCode {1}", ContextDataProvider.userToUpload[0].FullName, inputValue);
                         ChangeDisplayButton("Please wait...", strmsg);
                         if (MessageBox.Show("Do you want to continue with the upload?", "::Confirm Upload::", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -351,7 +351,7 @@ namespace AlmeZa
             {
                 ContextDataProvider.DataUploadStarted = true;
                 // Both buttons stay disabled during the upload until ReturnDefaultButton
-                // re-enables Close.
+                // re-enables Close, or until it turns out no online session was started.
                 btnClose.Enabled = false; btnUpload.Enabled = false;
                 if (ContextDataProvider.isOnlineConnectionStatrted)
                 {
@@ -381,6 +381,10 @@ namespace AlmeZa
                             this.Close();
                         }
                     }
+                }
+                else
+                {
+                    btnClose.Enabled = true; btnUpload.Enabled = true;
                 }
             }
             else

@@ -1552,9 +1552,8 @@ namespace AlmeZa.Classes
                         catch (Exception ex)
                         {
                             string luxe = ex.Message;
-                            // This message from the catch block is overwritten two lines below, so
-                            // after a failure only the empty response message is left.
-                            ContextDataProvider.displayMessage = (fileUpdateRetMsg.ResponseMessage) + "\n\n" + luxe;
+                            // The failure goes to errorMessage, which the caller shows as an error.
+                            ContextDataProvider.errorMessage = luxe;
                         }
                         ContextDataProvider.displayMessage = fileUpdateRetMsg.ResponseMessage;
                         context.Close();

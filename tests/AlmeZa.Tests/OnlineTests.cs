@@ -121,6 +121,83 @@ namespace AlmeZa.Tests
             Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(OnlineServer.Root, "received", "305", remoteName)));
         }
 
+        /// <summary>
+        /// As after the sign-in: a head of venue (staff 17) with one examiner placed on a paper
+        /// opens the upload dialog, confirms and clicks Upload; the MV code question gets mvCode.
+        /// </summary>
+        System.Collections.Generic.List<string> UploadFinalList(string mvCode)
+        {
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO MarkingVenue(MVCode, MVName) VALUES(305, 'Eastgate'); INSERT INTO Setup VALUES(305, 0, 1, 2026, 17, 1, 0, 0, 0, 0, 0, '12'); " +
+                "INSERT INTO StaffProfile(StaffId, FullName, EmailAddress, Username, Password, RoleID, MvCode) VALUES(17, 'Ada Okafor', 'hov@venue.example', 'AdaOkafor', X'00', 1, 305); INSERT INTO CurrentExam VALUES(1, 1, 2026); " +
+                "INSERT INTO Paper(PaperCode, PaperName) VALUES('101101', 'English'); INSERT INTO Team VALUES(1, 305, '101101', 1, 'E1', 'T1', 2, 1, 40, 0, 0, 0); " +
+                "INSERT INTO TempExaminerMaster(ExaminerID, Uniquecode, Surname, FirstName, TitleId, RankCode, Telephone, MVCode, acMVCode, PaperCode, StatusId, CourseID) VALUES(1, 'U1', 'Eze', 'Obi', 1, 2, '0801', 305, 305, '101101', 1, 0)");
+            ContextDataProvider.isOnlineConnectionStatrted = ContextDataProvider.isHeadofvenue = true;
+            ContextDataProvider.errorMessage = "";
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.CheckPort, true);
+            frmWaitUpload form = null;
+            try
+            {
+                return Dialogs.Answer(() =>
+                {
+                    form = new frmWaitUpload { isUploadOperation = true };
+                    form.Show();
+                    Dialogs.Find<CheckBox>(form, "chkVerify").Checked = true;
+                    form.btnUpload.PerformClick();
+                }, fill: f => ((frmExaminerSearch)f).tbUserName.Text = mvCode, answerTo: t => t == "Confirm Marking Venue Code" ? DialogResult.OK : DialogResult.Yes);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                ContextDataProvider.isOnlineConnectionStatrted = false;
+                form?.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FinalListUploadTakesTheFilesCodeForAnEntryThatIsNoNumber()
+        {
+            string received = Path.Combine(OnlineServer.Root, "received", "305", "ExaminersData_ADAOKAFOR.emn");
+            if (File.Exists(received)) File.Delete(received);
+
+            var texts = UploadFinalList("3O5");
+
+            Assert.Contains(texts, t => t.Contains("ExaminersData_ADAOKAFOR.emn) was received") && t.EndsWith("marking venue 305."));
+            Assert.True(File.Exists(received));
+        }
+
+        [Fact]
+        public void FinalListUploadRefusedByTheServerShowsItsError()
+        {
+            string venue = Path.Combine(OnlineServer.Root, "received", "305");
+            if (Directory.Exists(venue)) Directory.Delete(venue, true);
+            // A file where the server keeps the venue's folder makes it fail the upload.
+            File.WriteAllText(venue, "");
+            try
+            {
+                var texts = UploadFinalList("");
+                Assert.Contains(texts, t => t.Contains(venue));
+            }
+            finally
+            {
+                File.Delete(venue);
+            }
+        }
+
+        [Fact]
+        public void UploadBeforeTheSignInLeavesTheDialogClosable()
+        {
+            ContextDataProvider.isOnlineConnectionStatrted = false;
+            ContextDataProvider.isHeadofvenue = true;
+            using (frmWaitUpload form = new frmWaitUpload())
+            {
+                form.Show();
+                Dialogs.Find<CheckBox>(form, "chkVerify").Checked = true;
+                Dialogs.Answer(form.btnUpload.PerformClick);
+                Assert.True(Dialogs.Find<Button>(form, "btnClose").Enabled);
+            }
+        }
+
         [Fact]
         public void SignInIsRefusedForEmptyFieldsWrongPasswordAndAnotherVenue()
         {
