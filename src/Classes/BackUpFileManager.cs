@@ -1011,8 +1011,8 @@ namespace AlmeZa.Classes
                 List<TempExaminerMaster> existingTempExaminerMaster = dr.TempExaminerMasters.Where(c => c.acMVCode == ContextDataProvider.MVCODE).ToList();
                 // New IDs continue from the highest temp examiner ID for this venue, or from the
                 // master table if this venue has none. For example, a highest ID of 4520 gives
-                // 4521. Max throws when both lists are empty.
-                long maxExaminerId = ((existingTempExaminerMaster.Count() > 0 ? existingTempExaminerMaster.Max(c => c.ExaminerID) : existingExaminerMaster.Max(c => c.ExaminerID)) + 1);
+                // 4521. With both lists empty they start at 1.
+                long maxExaminerId = ((existingTempExaminerMaster.Count() > 0 ? existingTempExaminerMaster.Max(c => c.ExaminerID) : existingExaminerMaster.Select(c => c.ExaminerID).DefaultIfEmpty().Max()) + 1);
                 foreach (TempExaminerMaster examiner in lstExaminer)
                 {
                     // After truncation the tables are empty, so each examiner is added with the
@@ -1047,12 +1047,11 @@ namespace AlmeZa.Classes
                         }
                         else if (exx == null && ex != null)
                         {
-                            examiner.ExaminerID = maxExaminerId;
-                            updateImportedExaminer(examiner, exx);
-                            // The team lookup uses the examiner's ID after it was reassigned, so
-                            // it matches the file's team only if that team already carries the new
-                            // ID.
-                            Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
+                            // The examiner is added under the next free ID; the file's team is
+                            // found by the ID it had in the file, which ex carries.
+                            examiner.ExaminerID = maxExaminerId++;
+                            dr.TempExaminerMasters.Add(examiner);
+                            Team tem = lstTeam.Where(c => c.ExaminerId == ex.ExaminerID).FirstOrDefault();
                             if (tem != null)
                             {
                                 tem.ExaminerId = examiner.ExaminerID;
@@ -1073,10 +1072,10 @@ namespace AlmeZa.Classes
                         }
                         else if (exz == null && exx == null && exs != null)
                         {
+                            Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
                             examiner.ExaminerID = exs.ExaminerID;
                             examiner.StatusId = exs.StatusId;
                             dr.TempExaminerMasters.Add(examiner);
-                            Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
                             if (tem != null)
                             {
                                 tem.ExaminerId = examiner.ExaminerID;
@@ -1327,7 +1326,7 @@ namespace AlmeZa.Classes
             }
             String xStr = "User Action(s) Performed:";
             // A finance export has 7 tables, and Tables[3] is read below as examiner rows.
-            if (ds.Tables.Count < 3 || ds.Tables.Count > 7)
+            if (ds.Tables.Count < 4 || ds.Tables.Count > 7)
             {
                 MessageBox.Show("The Backup Folder Selected is Invalid. Invalid fnance exported data", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -1861,21 +1860,20 @@ namespace AlmeZa.Classes
                 MessageBox.Show("No Item is Found In the Backup", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // The file is checked to be a final list before any data is reset.
+            if (!ds.Tables[0].TableName.Contains("vwFinalListForE"))
+            {
+                MessageBox.Show("The selected file is not a Final List File.?\n\nPlease select a final list file before you proceed.", "::Final List Import File Validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                return;
+            }
             if (MessageBox.Show("This process will delete all existing Examiner Final List Data and restore the backed up data.\nDo you want to continue the operation?", "Delete Previous Data...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                // The data is reset before the final-list name check below. A rejected file
-                // therefore leaves the reset data in place.
                 ContextDataProvider.InitializeForRestore();
 
             }
             else
             {
                 MessageBox.Show("You have to initiaze the Data in order to resolve any data inconsistency.\nThe restore process could not continue.", "Restore Cancelled...", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-            if (!ds.Tables[0].TableName.Contains("vwFinalListForE"))
-            {
-                MessageBox.Show("The selected file is not a Final List File.?\n\nPlease select a final list file before you proceed.", "::Final List Import File Validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 return;
             }
             // Only the tables the file holds are emptied before the insert; the reference tables
@@ -1946,7 +1944,7 @@ namespace AlmeZa.Classes
             {
                 SQLiteAccessor sqlDb = new SQLiteAccessor();
                 // Truncation and insert are separate steps. An insert failure after truncation is
-                // only logged to the console and leaves empty tables.
+                // shown to the user and leaves the emptied tables empty.
                 sqlDb.TruncateTables();
                 SQLiteAccessor.InsertDatasetToDatabase(ds);
                 MessageBox.Show("Restore is Successfully Completed", "::Database Restore...", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1954,6 +1952,7 @@ namespace AlmeZa.Classes
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -2265,9 +2264,9 @@ namespace AlmeZa.Classes
             {
                 clsCompression.Decompress(fi);
             }
-            // Every .xml file in the folder is read into the same DataSet and then deleted,
-            // including .xml files that did not come from the .emn files.
-            foreach (FileInfo fi in dir.GetFiles("*.xml", SearchOption.TopDirectoryOnly))
+            // Only the .xml files decompressed from the .emn files are read into the DataSet and
+            // then deleted; other .xml files in the folder stay.
+            foreach (FileInfo fi in Files_.Select(e => new FileInfo(Path.ChangeExtension(e.FullName, ".xml"))))
             {
                 ds.ReadXml(fi.FullName);
                 fi.Delete();

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AlmeZa.Classes;
 using ClosedXML.Excel;
@@ -167,6 +169,90 @@ namespace AlmeZa.Tests
             Assert.Contains("The Backup Folder Selected is Invalid...", Import(BackUpFileManager.ImportMergeExaminerData, "ExaminersData_EXCHANGETESTER.emn"));
             Assert.Contains("The Backup Folder Selected is Invalid. Invalid fnance exported data", Import(BackUpFileManager.ImportFinanceData, "ExaminersData_EXCHANGETESTER.emn"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster"));
+        }
+
+        [Fact]
+        public void FinalListImportIntoAnEmptyDatabaseAddsTheExaminers()
+        {
+            SeedVenue(101, 1, 2);
+            Dialogs.Answer(BackUpFileManager.ExportData, DialogResult.Yes);
+            NewDatabase();
+            ContextDataProvider.MVCODE = 101;
+
+            Import(BackUpFileManager.ImportFinalListData, "ExaminersData_EXCHANGETESTER.emn");
+
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster t JOIN Team m ON m.ExaminerId = t.ExaminerID"));
+        }
+
+        [Fact]
+        public void FinalListImportAddsExaminersKnownOnlyToTheMasterWithTheirTeams()
+        {
+            SeedVenue(101, 1, 3);
+            Dialogs.Answer(BackUpFileManager.ExportData, DialogResult.Yes);
+            NewDatabase();
+            SeedVenue(101, 50, 1);
+            // Examiners 1 and 2 are in this PC's master under their ids, examiner 3 under id 70 with the same phone.
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO ExaminerMaster(ExaminerID, Surname, Telephone, StatusId) VALUES(1, 'Surname1', NULL, 1), (2, 'Surname2', NULL, 1), (70, 'Surname3', '0803', 1)");
+
+            ContextDataProvider.fileToImport = Path.Combine(DataFolder, "ExaminersData_EXCHANGETESTER.emn");
+            Dialogs.Answer(BackUpFileManager.ImportFinalListData, answerTo: t => t.StartsWith("Do you Still") ? DialogResult.Yes : DialogResult.No);
+
+            // 1 and 2 take new ids after the venue's highest (50); each keeps its team from the file.
+            foreach (string pair in new[] { "51, 'Surname1', 'E1'", "52, 'Surname2', 'E2'", "70, 'Surname3', 'E3'" })
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM TempExaminerMaster t JOIN Team m ON m.ExaminerId = t.ExaminerID WHERE (t.ExaminerID, t.Surname, m.ExaminerCode) = (" + pair + ")"));
+        }
+
+        [Fact]
+        public void RestoreOfAFileThatIsNoFinalListKeepsTheData()
+        {
+            SeedVenue(101, 1, 2);
+            SQLiteAccessor.ExecuteNonQuery("INSERT INTO finPaymentTemplate(ExaminerID, PaperCode, NoOfScripts, MarkingAmount, CalculatedTax, Vetted, Reported, MVCode, BankID, BankBranchID, AccountNo, AccountName, MarkingStatusID, LumpSum) " +
+                "VALUES(1, 'ENG001', 40, 8000, 400, 1, 0, 101, 3, 4, '0011', 'Surname1 First', 1, 0);" +
+                "INSERT INTO finPaymentTemplateHistory(ExaminerCode, ExaminerID, NoOfScripts, DateCaptured, MVCode, isReallocated, AccountNo) VALUES('E1', 1, 40, '2026-06-01', 101, 0, '0011');");
+            Dialogs.Answer(() => BackUpFileManager.ExportFinanceData(), DialogResult.Yes);
+            File.Copy(Path.Combine(DataFolder, "ExaminersFinanceData_EXCHANGETESTER.emn"), Path.Combine(DataFolder, "ExaminersData_EXCHANGETESTER.emn"));
+
+            Assert.Contains("The selected file is not a Final List File.?\n\nPlease select a final list file before you proceed.", RunCaption("Start Restore..."));
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM TempExaminerMaster t JOIN Team m ON m.ExaminerId = t.ExaminerID"));
+        }
+
+        [Fact]
+        public void DocumentsRestoreReadsOnlyTheDocumentFiles()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "almeza-mvdocs");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            DataSet ds = new DataSet("MVDocuments");
+            ds.Tables.Add("UploadGroup").Columns.AddRange(new[] { new DataColumn("UploadGroupID", typeof(int)), new DataColumn("UploadGroups") });
+            ds.Tables.Add("UploadDocumentTypes").Columns.AddRange(new[] { new DataColumn("UploadDocTypeID", typeof(int)), new DataColumn("UploadDocumentTypes"), new DataColumn("UploadGroupID", typeof(int)) });
+            ds.Tables.Add("AvailableDocuments").Columns.AddRange(new[] { new DataColumn("ID", typeof(int)), new DataColumn("FileName"), new DataColumn("FileType"), new DataColumn("FileContent", typeof(byte[])) });
+            ds.Tables[0].Rows.Add(1, "Head of Venue");
+            ds.Tables[1].Rows.Add(1, "Lost Scripts", 1);
+            ds.Tables[2].Rows.Add(1, "lost.pdf", ".pdf", new byte[] { 1, 2 });
+            ds.WriteXml(Path.Combine(folder, "MVDocuments.xml"), XmlWriteMode.WriteSchema);
+            clsCompression.Compress(new FileInfo(Path.Combine(folder, "MVDocuments.xml")), ".emn");
+            File.Delete(Path.Combine(folder, "MVDocuments.xml"));
+            File.WriteAllText(Path.Combine(folder, "notes.xml"), "<notes><note>keep</note></notes>");
+
+            try
+            {
+                // The folder browser is led to the folder under Personal (the home folder).
+                Dialogs.Answer(BackUpFileManager.RestoreMVDocuments, fill: f =>
+                {
+                    TreeView tree = f.Controls.OfType<TreeView>().Single();
+                    TreeNode home = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Personal");
+                    home.Expand();
+                    tree.SelectedNode = home.Nodes.Cast<TreeNode>().Single(n => n.Text == "almeza-mvdocs");
+                    f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                }, answerTo: t => t == "Browse For Folder" ? DialogResult.OK : DialogResult.Yes);
+
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM AvailableDocuments WHERE FileName = 'lost.pdf'"));
+                Assert.Equal("<notes><note>keep</note></notes>", File.ReadAllText(Path.Combine(folder, "notes.xml")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
