@@ -470,7 +470,7 @@ namespace AlmeZa
             Bitmap bit = new Bitmap(filname);
             // The limits are strict: at most 299 by 349 pixels and under 65360 bytes. A file of
             // exactly 65360 bytes is refused.
-            if (bit.Width < 300 && bit.Height < 350 && fi.Length < 65360)
+            if (bit.Width < Program.PASSPORT_MAX_WIDTH && bit.Height < Program.PASSPORT_MAX_HEIGHT && fi.Length < Program.PASSPORT_MAX_SIZE)
                 return true;
             else
                 return false;
@@ -480,7 +480,7 @@ namespace AlmeZa
             FileInfo fi = new FileInfo(filname);
             Bitmap bit = new Bitmap(filname);
             // At most 599 by 899 pixels and under 512000 bytes, which is 500 × 1024.
-            if (bit.Width < 600 && bit.Height < 900 && fi.Length < 512000)
+            if (bit.Width < Program.CERT_MAX_WIDTH && bit.Height < Program.CERT_MAX_HEIGHT && fi.Length < Program.CERT_MAX_SIZE)
                 return true;
             else
                 return false;
