@@ -25,93 +25,93 @@ namespace AlmeZa
                 try
                 {
                     List<vwTempExaminerMaster> ee = new List<vwTempExaminerMaster>();
-                    vwTempExaminerMaster exxV = new vwTempExaminerMaster();
-                    TempExaminerMaster exSearch = new TempExaminerMaster();
-                    ExaminerMaster exSearch2 = new ExaminerMaster();
+                    vwTempExaminerMaster examiner = new vwTempExaminerMaster();
+                    TempExaminerMaster tempRecord = new TempExaminerMaster();
+                    ExaminerMaster masterRecord = new ExaminerMaster();
 
                     // The temporary record is tried first; the master table is queried only when
                     // no temporary row exists, so a temporary row always wins over the master row
                     // for the same examiner.
-                    exSearch = db.TempExaminerMasters.Where(e => e.ExaminerID == intExaminerID).FirstOrDefault();
-                    if (exSearch == null)
-                        exSearch2 = db.ExaminerMasters.Where(e => e.ExaminerID == intExaminerID).FirstOrDefault();
+                    tempRecord = db.TempExaminerMasters.Where(e => e.ExaminerID == intExaminerID).FirstOrDefault();
+                    if (tempRecord == null)
+                        masterRecord = db.ExaminerMasters.Where(e => e.ExaminerID == intExaminerID).FirstOrDefault();
 
-                    if(exSearch != null )
+                    if(tempRecord != null )
                     {
                         // The status name comes from the cached globalStatus list, not the
                         // database; an unknown StatusId yields an empty StatusName.
-                        Status sts = globalStatus.Where(c => c.StatusId == exSearch.StatusId).FirstOrDefault();
-                        exxV = new vwTempExaminerMaster();
-                        exxV.ExaminerID = exSearch.ExaminerID;
-                        exxV.Uniquecode = exSearch.Uniquecode;
-                        exxV.Surname = exSearch.Surname;
-                        exxV.FirstName = exSearch.FirstName;
-                        exxV.OtherName = exSearch.OtherName;
-                        exxV.TitleId = exSearch.TitleId == null ? 0 : exSearch.TitleId;
-                        exxV.RankCode = exSearch.RankCode;
+                        Status sts = globalStatus.Where(c => c.StatusId == tempRecord.StatusId).FirstOrDefault();
+                        examiner = new vwTempExaminerMaster();
+                        examiner.ExaminerID = tempRecord.ExaminerID;
+                        examiner.Uniquecode = tempRecord.Uniquecode;
+                        examiner.Surname = tempRecord.Surname;
+                        examiner.FirstName = tempRecord.FirstName;
+                        examiner.OtherName = tempRecord.OtherName;
+                        examiner.TitleId = tempRecord.TitleId == null ? 0 : tempRecord.TitleId;
+                        examiner.RankCode = tempRecord.RankCode;
                         // A missing date of birth is filled with the current time, so a DOB equal
                         // to today means "unknown", not a real date.
-                        exxV.DOB = exSearch.DOB == null ? DateTime.Now : exSearch.DOB;
-                        exxV.ContactState = exSearch.ContactState == null ? 0 : (long)exSearch.ContactState;
-                        exxV.ContactAddress = exSearch.ContactAddress;
-                        exxV.Telephone = exSearch.Telephone;
-                        exxV.QualCode = exSearch.QualCode == null ? 0 : (long)exSearch.QualCode;
-                        exxV.JoinExamType = exSearch.JoinExamType;
-                        exxV.JoinYear = exSearch.JoinYear == null ? 0 : (long)exSearch.JoinYear;
-                        exxV.NoOfMarking = exSearch.NoOfMarking == null ? 0 : (long)exSearch.NoOfMarking;
-                        exxV.MVCode = exSearch.MVCode;
-                        exxV.PaperCode = exSearch.PaperCode;
-                        exxV.FirstPromoExamType = exSearch.FirstPromoExamType == null ? 0 : (long)exSearch.FirstPromoExamType;
-                        exxV.FirstPromoYear = exSearch.FirstPromoYear == null ? 0 : (long)exSearch.FirstPromoYear;
-                        exxV.AllocateSW = exSearch.AllocateSW == null ? false : (bool)exSearch.AllocateSW;
-                        exxV.MarkedPrevious = exSearch.MarkedPrevious == null ? false : (bool)exSearch.MarkedPrevious;
-                        exxV.EmailAddress = exSearch.EmailAddress;
-                        exxV.ContactTown = exSearch.ContactTown;
+                        examiner.DOB = tempRecord.DOB == null ? DateTime.Now : tempRecord.DOB;
+                        examiner.ContactState = tempRecord.ContactState == null ? 0 : (long)tempRecord.ContactState;
+                        examiner.ContactAddress = tempRecord.ContactAddress;
+                        examiner.Telephone = tempRecord.Telephone;
+                        examiner.QualCode = tempRecord.QualCode == null ? 0 : (long)tempRecord.QualCode;
+                        examiner.JoinExamType = tempRecord.JoinExamType;
+                        examiner.JoinYear = tempRecord.JoinYear == null ? 0 : (long)tempRecord.JoinYear;
+                        examiner.NoOfMarking = tempRecord.NoOfMarking == null ? 0 : (long)tempRecord.NoOfMarking;
+                        examiner.MVCode = tempRecord.MVCode;
+                        examiner.PaperCode = tempRecord.PaperCode;
+                        examiner.FirstPromoExamType = tempRecord.FirstPromoExamType == null ? 0 : (long)tempRecord.FirstPromoExamType;
+                        examiner.FirstPromoYear = tempRecord.FirstPromoYear == null ? 0 : (long)tempRecord.FirstPromoYear;
+                        examiner.AllocateSW = tempRecord.AllocateSW == null ? false : (bool)tempRecord.AllocateSW;
+                        examiner.MarkedPrevious = tempRecord.MarkedPrevious == null ? false : (bool)tempRecord.MarkedPrevious;
+                        examiner.EmailAddress = tempRecord.EmailAddress;
+                        examiner.ContactTown = tempRecord.ContactTown;
                         // StatusId is cast without a null check, unlike the other nullable fields,
                         // so a row with no status makes this cast throw.
-                        exxV.StatusId = (long)exSearch.StatusId;
-                        exxV.StatusName = sts != null ? sts.StatusName : "";
-                        exxV.CourseID = (long)(exSearch.CourseID == null ? 0 : exSearch.CourseID);
+                        examiner.StatusId = (long)tempRecord.StatusId;
+                        examiner.StatusName = sts != null ? sts.StatusName : "";
+                        examiner.CourseID = (long)(tempRecord.CourseID == null ? 0 : tempRecord.CourseID);
 
                     }
-                    else if (exSearch2 != null)
+                    else if (masterRecord != null)
                     {
-                        Status sts = globalStatus.Where(c => c.StatusId == exSearch2.StatusId).FirstOrDefault();
-                        exxV = new vwTempExaminerMaster();
-                        exxV.ExaminerID = exSearch2.ExaminerID;
-                        exxV.Uniquecode = exSearch2.Uniquecode;
-                        exxV.Surname = exSearch2.Surname;
-                        exxV.FirstName = exSearch2.FirstName;
-                        exxV.OtherName = exSearch2.OtherName;
-                        exxV.TitleId = exSearch2.TitleId == null ? 0 : exSearch2.TitleId;
-                        exxV.RankCode = exSearch2.RankCode;
+                        Status sts = globalStatus.Where(c => c.StatusId == masterRecord.StatusId).FirstOrDefault();
+                        examiner = new vwTempExaminerMaster();
+                        examiner.ExaminerID = masterRecord.ExaminerID;
+                        examiner.Uniquecode = masterRecord.Uniquecode;
+                        examiner.Surname = masterRecord.Surname;
+                        examiner.FirstName = masterRecord.FirstName;
+                        examiner.OtherName = masterRecord.OtherName;
+                        examiner.TitleId = masterRecord.TitleId == null ? 0 : masterRecord.TitleId;
+                        examiner.RankCode = masterRecord.RankCode;
                         // Same defaults as the temporary branch: null numbers become 0, null flags
                         // become false and a null DOB becomes now.
-                        exxV.DOB = exSearch2.DOB == null ? DateTime.Now : exSearch2.DOB;
-                        exxV.ContactState = exSearch2.ContactState == null ? 0 : (long)exSearch2.ContactState;
-                        exxV.ContactAddress = exSearch2.ContactAddress;
-                        exxV.Telephone = exSearch2.Telephone;
-                        exxV.QualCode = exSearch2.QualCode == null ? 0 : (long)exSearch2.QualCode;
-                        exxV.JoinExamType = exSearch2.JoinExamType;
-                        exxV.JoinYear = exSearch2.JoinYear == null ? 0 : (long)exSearch2.JoinYear;
-                        exxV.NoOfMarking = exSearch2.NoOfMarking == null ? 0 : (long)exSearch2.NoOfMarking;
-                        exxV.MVCode = exSearch2.MVCode;
-                        exxV.PaperCode = exSearch2.PaperCode;
-                        exxV.FirstPromoExamType = exSearch2.FirstPromoExamType == null ? 0 : (long)exSearch2.FirstPromoExamType;
-                        exxV.FirstPromoYear = exSearch2.FirstPromoYear == null ? 0 : (long)exSearch2.FirstPromoYear;
-                        exxV.AllocateSW = exSearch2.AllocateSW == null ? false : (bool)exSearch2.AllocateSW;
-                        exxV.MarkedPrevious = exSearch2.MarkedPrevious == null ? false : (bool)exSearch2.MarkedPrevious;
-                        exxV.EmailAddress = exSearch2.EmailAddress;
-                        exxV.ContactTown = exSearch2.ContactTown;
-                        exxV.StatusId = (long)exSearch2.StatusId;
-                        exxV.StatusName = sts != null ? sts.StatusName : "";
-                        exxV.CourseID = (long)(exSearch2.CourseID == null ? 0 : exSearch2.CourseID);
+                        examiner.DOB = masterRecord.DOB == null ? DateTime.Now : masterRecord.DOB;
+                        examiner.ContactState = masterRecord.ContactState == null ? 0 : (long)masterRecord.ContactState;
+                        examiner.ContactAddress = masterRecord.ContactAddress;
+                        examiner.Telephone = masterRecord.Telephone;
+                        examiner.QualCode = masterRecord.QualCode == null ? 0 : (long)masterRecord.QualCode;
+                        examiner.JoinExamType = masterRecord.JoinExamType;
+                        examiner.JoinYear = masterRecord.JoinYear == null ? 0 : (long)masterRecord.JoinYear;
+                        examiner.NoOfMarking = masterRecord.NoOfMarking == null ? 0 : (long)masterRecord.NoOfMarking;
+                        examiner.MVCode = masterRecord.MVCode;
+                        examiner.PaperCode = masterRecord.PaperCode;
+                        examiner.FirstPromoExamType = masterRecord.FirstPromoExamType == null ? 0 : (long)masterRecord.FirstPromoExamType;
+                        examiner.FirstPromoYear = masterRecord.FirstPromoYear == null ? 0 : (long)masterRecord.FirstPromoYear;
+                        examiner.AllocateSW = masterRecord.AllocateSW == null ? false : (bool)masterRecord.AllocateSW;
+                        examiner.MarkedPrevious = masterRecord.MarkedPrevious == null ? false : (bool)masterRecord.MarkedPrevious;
+                        examiner.EmailAddress = masterRecord.EmailAddress;
+                        examiner.ContactTown = masterRecord.ContactTown;
+                        examiner.StatusId = (long)masterRecord.StatusId;
+                        examiner.StatusName = sts != null ? sts.StatusName : "";
+                        examiner.CourseID = (long)(masterRecord.CourseID == null ? 0 : masterRecord.CourseID);
 
                     }
                     // When neither table holds the examiner, this returns a fresh empty view
                     // object rather than null, so callers cannot test for null to detect a missing
                     // examiner.
-                    return exxV;
+                    return examiner;
                 }
                 catch (Exception e)
                 {

@@ -124,21 +124,21 @@ namespace AlmeZa
                         AlmeZa.Models.StaffSubject staffSubject = context.StaffSubjects.Where(u=>u.PaperCode == strPaper).FirstOrDefault();
                         if (uploadPaper == null)
                         {
-                            AlmeZa.Models.UploadPaper newInert = new AlmeZa.Models.UploadPaper()
+                            AlmeZa.Models.UploadPaper newUploadPaper = new AlmeZa.Models.UploadPaper()
                             {
                                 PaperCode = strPaper
                             };
-                            context.UploadPapers.Add(newInert);
+                            context.UploadPapers.Add(newUploadPaper);
                         }
                         if (staffSubject == null)
                         {
-                            AlmeZa.Models.StaffSubject newInert = new AlmeZa.Models.StaffSubject()
+                            AlmeZa.Models.StaffSubject newStaffSubject = new AlmeZa.Models.StaffSubject()
                             {
                                 StaffId = login_staffid,
                                 PaperCode = strPaper,
                                 MarkingYear = MARKINGYEAR.ToString()
                             };
-                            context.StaffSubjects.Add(newInert);
+                            context.StaffSubjects.Add(newStaffSubject);
                         }
                     }
                     // Any failure here discards every pending row in this call and the method

@@ -84,18 +84,18 @@ namespace AlmeZa
             return md5.ComputeHash(data);
         }
 
-        public static bool Login(string p, string p_2, bool remember)
+        public static bool Login(string username, string password, bool remember)
         {
             var msg = "";
             try
             {
                 using (var db = new COMESEntities())
                 {
-                    var user = db.StaffProfiles.Where(u => u.Username == p).FirstOrDefault();
+                    var user = db.StaffProfiles.Where(u => u.Username == username).FirstOrDefault();
                     if (user != null)
                     {
                         var key = Convert.ToBase64String(user.Password);
-                        var orgKey = Convert.ToBase64String(EncryptPassword(p_2));
+                        var orgKey = Convert.ToBase64String(EncryptPassword(password));
                         if (key == orgKey)
                         {
                             login_staffid = (int)user.StaffId;
@@ -150,20 +150,20 @@ namespace AlmeZa
             var role = db.Roles.Where(u => u.RoleID == user.RoleID).FirstOrDefault();
             if (role != null)
             {
-                var enw = db.Setups.Where(u => u.MvCode == MVCODE).FirstOrDefault();
-                if (enw != null)
+                var setup = db.Setups.Where(u => u.MvCode == MVCODE).FirstOrDefault();
+                if (setup != null)
                 {
                     if (role.RoleName.ToLower().Contains("head") || role.RoleName.ToLower().Contains("sec"))
                     {
                         if (role.RoleName.ToLower().Contains("head"))
                         {
-                            enw.HeadofVenueId = user.StaffId;
+                            setup.HeadofVenueId = user.StaffId;
                             VENUEHEADID = Convert.ToInt32(user.StaffId);
                             isHeadofvenue = true;
                         }
                         else
                         {
-                            enw.OperatorId = user.StaffId;
+                            setup.OperatorId = user.StaffId;
                             OPERATORID = Convert.ToInt32(user.StaffId);
                             isSecretary = true;
                         }
@@ -172,20 +172,20 @@ namespace AlmeZa
                     {
                         if (role.RoleName.ToLower().Contains("subject"))
                         {
-                            enw.SubjectOfficerId = (int)user.StaffId;
+                            setup.SubjectOfficerId = (int)user.StaffId;
                             SUBJECTOFFICERID = Convert.ToInt32(user.StaffId);
                             isSubjectOfficer = true;
                         }
                         if (role.RoleName.ToLower().Contains("malp"))
                         {
-                            enw.MalpOfficerId = user.StaffId;
+                            setup.MalpOfficerId = user.StaffId;
                             MALPOFFICERID = Convert.ToInt32(user.StaffId);
                             isMalpracticeOfficer = true;
-                            MALPSOURCEID = enw.MalpSourceId == null ? "" : enw.MalpSourceId;
+                            MALPSOURCEID = setup.MalpSourceId == null ? "" : setup.MalpSourceId;
                         }
                         if (role.RoleName.ToLower().Contains("accou"))
                         {
-                            enw.AccountOfficerId = user.StaffId;
+                            setup.AccountOfficerId = user.StaffId;
                             ACCOUNTOFFICERID = Convert.ToInt32(user.StaffId);
                             isAccountOfficer = true;
                         }
@@ -194,15 +194,15 @@ namespace AlmeZa
             }
         }
 
-        public static bool Login(string p, bool remember, string p_2)
+        public static bool Login(string username, bool remember, string password)
         {
             var msg = "";
             try
             {
                 using (var db = new COMESEntities())
                 {
-                    var user = db.StaffProfiles.Where(u => u.Username == p && u.rememberPassword == true).FirstOrDefault();
-                    if (user != null && Convert.ToBase64String(user.Password) == Convert.ToBase64String(EncryptPassword(p_2)))
+                    var user = db.StaffProfiles.Where(u => u.Username == username && u.rememberPassword == true).FirstOrDefault();
+                    if (user != null && Convert.ToBase64String(user.Password) == Convert.ToBase64String(EncryptPassword(password)))
                     {
                         login_staffid = (int)user.StaffId;
                         staff_phoneNo = user.Phone;
@@ -298,8 +298,8 @@ namespace AlmeZa
                 try
                 {
                     var curUserID = db.StaffProfiles.Any()? login_staffid:1;
-                    var enw1 = db.StaffProfiles.Where(u => u.Username == username || u.Phone == phone || u.EmailAddress == email);
-                    if (enw1.Any())
+                    var existingProfiles = db.StaffProfiles.Where(u => u.Username == username || u.Phone == phone || u.EmailAddress == email);
+                    if (existingProfiles.Any())
                     {
                         MessageBox.Show("Staff Profile already exists.", "Contact the Administrator!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
@@ -350,8 +350,8 @@ namespace AlmeZa
                 try
                 {
                     var curUserID = db.StaffProfiles.Any() ? login_staffid : 1;
-                    var enw1 = db.StaffProfiles.Where(u => u.Username == username || u.Phone == phone || u.EmailAddress == email);
-                    var exists = enw1.Any();
+                    var existingProfiles = db.StaffProfiles.Where(u => u.Username == username || u.Phone == phone || u.EmailAddress == email);
+                    var exists = existingProfiles.Any();
                     if (exists)
                     {
                         if (MessageBox.Show("Staff Profile already exists.\nOnly the list of subjects would be added.\nDo you wnt to continue?", "Contact the Administrator!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -377,7 +377,7 @@ namespace AlmeZa
                     }
 
                     var usr = db.StaffProfiles.Where(u => u.Username == username || u.EmailAddress == email).FirstOrDefault();
-                    var enw = db.Setups.Where(c => c.MvCode == MVCODE).FirstOrDefault();
+                    var setup = db.Setups.Where(c => c.MvCode == MVCODE).FirstOrDefault();
                     // For an existing profile only the subjects are added; the role flags are then
                     // the signed-in user's, not this profile's.
                     if (!exists)
@@ -385,36 +385,36 @@ namespace AlmeZa
                         if(isHeadofvenue)
                         {
                             VENUEHEADID = (int)usr.StaffId;
-                            enw.HeadofVenueId = (int)usr.StaffId;
+                            setup.HeadofVenueId = (int)usr.StaffId;
                         }
                         if (isSecretary)
                         {
                             OPERATORID = (int)usr.StaffId;
-                            enw.OperatorId = (int)usr.StaffId;                        
+                            setup.OperatorId = (int)usr.StaffId;                        
                         }
 
                         if(isSubjectOfficer)
                         {
                             SUBJECTOFFICERID = (int)usr.StaffId;
-                            enw.SubjectOfficerId = (int)usr.StaffId;
+                            setup.SubjectOfficerId = (int)usr.StaffId;
                         }
                         if(isMalpracticeOfficer)
                         {
                             MALPOFFICERID = (int)usr.StaffId;
-                            enw.MalpOfficerId = (int)usr.StaffId;
+                            setup.MalpOfficerId = (int)usr.StaffId;
                         }
                         if (isMalpracticeReceiver)
                         {
                             MALPRECEIVERID = (int)usr.StaffId;
-                            enw.MalpReceiverId = (int)usr.StaffId;
+                            setup.MalpReceiverId = (int)usr.StaffId;
                         }
                         if (isAccountOfficer)
                         {
                             ACCOUNTOFFICERID = (int)usr.StaffId;
-                            enw.AccountOfficerId = (int)usr.StaffId;
+                            setup.AccountOfficerId = (int)usr.StaffId;
                         }
                     }
-                    var enwCount = subjectList.Count();
+                    var subjectCount = subjectList.Count();
                     foreach (string paper in subjectList)
                     {
                         var dr = db.StaffSubjects.Where(u => u.PaperCode == paper).FirstOrDefault();
@@ -691,7 +691,7 @@ namespace AlmeZa
                         return false;
                     }
 
-                    var obj = new Role
+                    var newRole = new Role
                     {
                         RoleName = rolname
                     };
@@ -704,7 +704,7 @@ namespace AlmeZa
                         OperationDate = DateTime.Now
                     };
 
-                    db.Roles.Add(obj);
+                    db.Roles.Add(newRole);
                     db.AuditTrails.Add(audit);
 
                     db.SaveChanges();

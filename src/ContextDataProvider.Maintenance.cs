@@ -692,8 +692,8 @@ namespace AlmeZa
                      List<AlmeZa.Models.vwMalpracticeCode> MCode = new List<vwMalpracticeCode>();
                      // Distinct runs on the full view rows, so two codes that differ in any column
                      // both remain.
-                     var tmp = context.vwMalpracticeCodes.OrderBy(ex => ex.MalpracticeCode).Distinct().ToList();
-                     foreach(var m in tmp)
+                     var malpracticeCodes = context.vwMalpracticeCodes.OrderBy(ex => ex.MalpracticeCode).Distinct().ToList();
+                     foreach(var m in malpracticeCodes)
                      {
                         // Only codes whose SourceCode text begins with an upper-case "M" are kept.
                         // MalpracticeDescription is rebuilt as code, hyphen, description, for

@@ -96,8 +96,8 @@ namespace AlmeZa
                     List<vwCentre> centreList = new List<vwCentre>();
                     // Each centre is copied with only CentreNo and a combined "number-name" text,
                     // e.g. "1234-Central School"; other fields are left at their defaults.
-                    var centreMalp = (context.vwCentres.OrderBy(ex => ex.CentreNo)).ToList();
-                    foreach (var item in centreMalp)
+                    var centres = (context.vwCentres.OrderBy(ex => ex.CentreNo)).ToList();
+                    foreach (var item in centres)
                     {
                         centreList.Add(new vwCentre()
                         {
@@ -139,8 +139,8 @@ namespace AlmeZa
                     List<vwPaper> paperList = new List<vwPaper>();
                     // Papers are copied with only PaperCode and a combined "code-name" text, e.g.
                     // "P1-Maths".
-                    var centreMalp = (context.vwPapers.OrderBy(ex => ex.PaperCode)).ToList();
-                    foreach (var item in centreMalp)
+                    var papers = (context.vwPapers.OrderBy(ex => ex.PaperCode)).ToList();
+                    foreach (var item in papers)
                     {
                         paperList.Add(new vwPaper()
                         {

@@ -73,7 +73,7 @@ namespace AlmeZa
         /// Callers must treat 0 as "not found". If several profiles match, the first one the
         /// database yields wins, since no order is given.
         /// </summary>
-        public static int GetStaffId(string p, string p_2)
+        public static int GetStaffId(string username, string phone)
         {
             using (COMESEntities db = new COMESEntities())
             {
@@ -82,7 +82,7 @@ namespace AlmeZa
                 try
                 {
                     var sp = from s in db.StaffProfiles
-                             where s.Username == p && s.Phone == p_2
+                             where s.Username == username && s.Phone == phone
                              select s;
                     if (sp.Any())
                         nID = (int)sp.First().StaffId;
@@ -107,25 +107,25 @@ namespace AlmeZa
             using (COMESEntities db = new COMESEntities())
             {
                 string msg = "";
-                string ch = "Others";
+                string roleName = "Others";
                 try
                 {
-                    var sp = (from r in db.Roles
+                    var role = (from r in db.Roles
                               join s in db.StaffProfiles on r.RoleID equals s.RoleID
                               where s.StaffId == StaffId
                               select r).FirstOrDefault();
 
-                    if (sp != null)
-                        ch = sp.RoleName;
+                    if (role != null)
+                        roleName = role.RoleName;
                     else
-                        ch = "Others";
+                        roleName = "Others";
                 }
                 catch (Exception exp)
                 {
                     msg = exp.Message;
                     MessageBox.Show(msg);
                 }
-                return ch;
+                return roleName;
             }
         }
 
@@ -310,12 +310,12 @@ namespace AlmeZa
                 string msg = "";
                 try
                 {
-                    List<vwVenuePaper> l = new List<vwVenuePaper>();
+                    List<vwVenuePaper> venuePapers = new List<vwVenuePaper>();
                     if (isSubjectOfficer)
                     {
                         // Subject officers see only the papers linked to them through
                         // StaffSubjects. Everyone else sees every venue paper.
-                        l = (from c in db.vwVenuePapers
+                        venuePapers = (from c in db.vwVenuePapers
                              join d in db.StaffSubjects on c.PaperCode equals d.PaperCode
                              where d.StaffId == ContextDataProvider.login_staffid
                              orderby c.PaperCode
@@ -323,10 +323,10 @@ namespace AlmeZa
                     }
                     else
                     {
-                        l = db.vwVenuePapers.OrderBy(c => c.PaperCode).ToList();
+                        venuePapers = db.vwVenuePapers.OrderBy(c => c.PaperCode).ToList();
                     }
 
-                    foreach (vwVenuePaper c in l)
+                    foreach (vwVenuePaper c in venuePapers)
                     {
                         // The display name is built as code-name, e.g. code "101" and name
                         // "Biology" give "101-Biology".
@@ -355,10 +355,10 @@ namespace AlmeZa
                     {
                         // AsEnumerable loads all setups into memory before filtering on MVCODE.
                         // The match is against the static MVCODE, not the mv argument.
-                        var grid = db.Setups.AsEnumerable().Where<Setup>(s => s.MvCode == ContextDataProvider.MVCODE).FirstOrDefault();
-                        if (grid != null)
+                        var setup = db.Setups.AsEnumerable().Where<Setup>(s => s.MvCode == ContextDataProvider.MVCODE).FirstOrDefault();
+                        if (setup != null)
                         {
-                            grid.BackupCreated = true;
+                            setup.BackupCreated = true;
                             db.SaveChanges();
                             // The static flag is set only after the save succeeds, so memory never
                             // claims a backup the database lacks.
@@ -383,33 +383,33 @@ namespace AlmeZa
                 {
                     // Takes the first setup with a positive MvCode, with no ordering, so the tool
                     // assumes a single venue setup.
-                    var grid = db.Setups.Where(u => u.MvCode > 0).FirstOrDefault();
-                    if (grid != null)
+                    var setup = db.Setups.Where(u => u.MvCode > 0).FirstOrDefault();
+                    if (setup != null)
                     {
                         //ADD DETAILS TO CONTEXT PROVIDER
-                        var PROFILE              = db.vwStaffProfiles.Where(j => j.StaffId == nUser).FirstOrDefault();
+                        var profile              = db.vwStaffProfiles.Where(j => j.StaffId == nUser).FirstOrDefault();
                         // If no acting venue row or no staff profile matches, the MVName or
-                        // PROFILE accesses below throw. The exception is rethrown with only its
+                        // profile accesses below throw. The exception is rethrown with only its
                         // message.
-                        var MARKINGVENUE         = db.vwActingMarkingVenues.Where(c => c.acMVCode == grid.MvCode).FirstOrDefault();
+                        var actingVenue          = db.vwActingMarkingVenues.Where(c => c.acMVCode == setup.MvCode).FirstOrDefault();
 
-                        ContextDataProvider.MVCODE          = (int)grid.MvCode;
-                        ContextDataProvider.EXAMTYPEID      = (int)grid.ExamTypeId;
-                        ContextDataProvider.MARKINGYEAR     = (int)grid.MarkingYear;
-                        ContextDataProvider.isDATAIMPORTED  = grid.ImportedVenueData;
-                        ContextDataProvider.isBACKUPCREATED = grid.BackupCreated;
-                        ContextDataProvider.MARKINGVENUE    = MARKINGVENUE.MVName.ToUpper();
+                        ContextDataProvider.MVCODE          = (int)setup.MvCode;
+                        ContextDataProvider.EXAMTYPEID      = (int)setup.ExamTypeId;
+                        ContextDataProvider.MARKINGYEAR     = (int)setup.MarkingYear;
+                        ContextDataProvider.isDATAIMPORTED  = setup.ImportedVenueData;
+                        ContextDataProvider.isBACKUPCREATED = setup.BackupCreated;
+                        ContextDataProvider.MARKINGVENUE    = actingVenue.MVName.ToUpper();
 
                         // The title includes totalExaminers as it stands at this point, so it is
                         // not refreshed if that value changes later.
                         ContextDataProvider.strAppTitle = "WELCOME TO " + ContextDataProvider.MARKINGVENUE + " MARKING VENUE @ " + db.ExamTypes.Where(x => x.ExamTypeId == ContextDataProvider.EXAMTYPEID).FirstOrDefault().ExamTypeName
-                            + " " + ContextDataProvider.MARKINGYEAR + " [ " + PROFILE.RoleName + ": " + PROFILE.FullName + " ]" + ". TOTAL EX. " + ContextDataProvider.totalExaminers;
+                            + " " + ContextDataProvider.MARKINGYEAR + " [ " + profile.RoleName + ": " + profile.FullName + " ]" + ". TOTAL EX. " + ContextDataProvider.totalExaminers;
 
                         // Requires exactly one usable default document type. If none is marked
                         // default, FirstOrDefault yields null and this line throws.
                         ContextDataProvider.pictureID = (int)db.DocumentTypes.Where(c => c.isDefault == true).FirstOrDefault().ID;
-                        ContextDataProvider.MARKINGEXAM = grid.ExamType.ExamTypeName.ToUpper();
-                        ContextDataProvider.ALLCENTRES = GetAllCentres((int)grid.ExamTypeId);
+                        ContextDataProvider.MARKINGEXAM = setup.ExamType.ExamTypeName.ToUpper();
+                        ContextDataProvider.ALLCENTRES = GetAllCentres((int)setup.ExamTypeId);
                         ContextDataProvider.AllPapers = GetVenueSubjectPapersInTemp();
                     }
                 }

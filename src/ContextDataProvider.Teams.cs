@@ -161,7 +161,7 @@ namespace AlmeZa
                 // Casting to int throws if the source value has no value, so both slots need a
                 // marking count and acting rank before a swap.
                 int actRankCodeFrom = (int)fromItem.ActingRankcode;
-                int noOfMarkingForm = (int)fromItem.NoOfMarking;
+                int noOfMarkingFrom = (int)fromItem.NoOfMarking;
                 var actRankNameFrom = fromItem.ActingRankName;
 
                // The slot takes its team and code from the request, not from the other item, so
@@ -193,7 +193,7 @@ namespace AlmeZa
                 toItem.ActingRankcode = toItem.ActingRankcode;
                 toItem.ActingRankName = toItem.ActingRankName;
                 toItem.ExaminerId = examinerIdFrom;
-                toItem.NoOfMarking = noOfMarkingForm;
+                toItem.NoOfMarking = noOfMarkingFrom;
                 toItem.Surname = surname;
                 toItem.FirstName = firstname;
                 toItem.OtherName = othername;
