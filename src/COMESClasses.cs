@@ -432,9 +432,9 @@ namespace AlmeZa
                     {
                         using (System.IO.BinaryReader reader = new BinaryReader(System.IO.File.Open(filename, FileMode.Open)))
                         {
-                            var bmp = reader.ReadUInt16();
-                            var jpeg = reader.ReadUInt16();
-                            return bmp == 55551 && (jpeg == 57599 || jpeg == 57855);
+                            var startMarker = reader.ReadUInt16();
+                            var appMarker = reader.ReadUInt16();
+                            return startMarker == 55551 && (appMarker == 57599 || appMarker == 57855);
                         }
                     }
                     else

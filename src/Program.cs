@@ -44,10 +44,10 @@ namespace AlmeZa
                     return;
                 }
 
-                string[] agrs = Environment.GetCommandLineArgs();
+                string[] args = Environment.GetCommandLineArgs();
 
                 SingleInstanceController controller = new SingleInstanceController();
-                controller.Run(agrs);
+                controller.Run(args);
             }
             catch (Exception e)
             {
