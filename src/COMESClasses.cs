@@ -115,8 +115,7 @@ namespace AlmeZa
             // its lifetime.
             MemoryStream memStream = new MemoryStream();
 
-            byte[] data = blob;
-            memStream.Write(data, 0, Convert.ToInt32(data.Length));
+            memStream.Write(blob, 0, blob.Length);
             memStream.Position = 0;
             Bitmap bmpReturnImage = new Bitmap(memStream, false);
 

@@ -346,7 +346,7 @@ namespace AlmeZa
                     if (string.IsNullOrEmpty(PaperCode))
                     {
                         exList = db.vwTempExaminerMasters.Where(
-                       t => t.MVCode == (long)MVCODE
+                       t => t.MVCode == MVCODE
                        && t.ExaminerID > 0).OrderBy(t => t.Surname).Distinct().ToList();
                     }
                 
@@ -369,7 +369,7 @@ namespace AlmeZa
                 {
                     // Rows with an empty or null Team name are dropped, so only named teams at the
                     // current venue are listed.
-                    var list = _db.vwAvailableTeams.Where(t => t.MVCode == (long)MVCODE && !string.IsNullOrEmpty(t.Team)).OrderBy( t => t.Team).ToList();
+                    var list = _db.vwAvailableTeams.Where(t => t.MVCode == MVCODE && !string.IsNullOrEmpty(t.Team)).OrderBy( t => t.Team).ToList();
                     return list;
                     
                 }            

@@ -254,7 +254,7 @@ namespace AlmeZa
 
                 fromItem.Team = rec.TeamOn;
                 fromItem.ExaminerCode = rec.ExaminerCodeOn;
-                fromItem.ExaminerId = (int)rec.ExaminerIDTo;
+                fromItem.ExaminerId = rec.ExaminerIDTo;
                 // An empty slot has blank names and contact fields, zero markings and a Uniquecode
                 // of "0".
                 fromItem.Surname =string.Empty;

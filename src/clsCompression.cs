@@ -54,8 +54,8 @@ namespace AlmeZa
                 string curfile = fi.FullName;
                 // Remove cuts only the trailing extension. For "data.cmp" this gives "data.xml"; a
                 // name without extension just gains ".xml".
-                object origname = curfile.Remove(curfile.Length - fi.Extension.Length) + ".xml";
-                using (FileStream outFile = File.Create(origname.ToString()))
+                string origname = curfile.Remove(curfile.Length - fi.Extension.Length) + ".xml";
+                using (FileStream outFile = File.Create(origname))
                 {
                     // Create decompressor
                     using (DeflateStream Decompress = new DeflateStream(inFile, CompressionMode.Decompress))
