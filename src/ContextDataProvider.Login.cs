@@ -79,9 +79,9 @@ namespace AlmeZa
         {
             var enc = new UnicodeEncoding();
             var data = enc.GetBytes(password);
-            var md5 = new SHA1CryptoServiceProvider();
+            var sha1 = new SHA1CryptoServiceProvider();
 
-            return md5.ComputeHash(data);
+            return sha1.ComputeHash(data);
         }
 
         public static bool Login(string username, string password, bool remember)
