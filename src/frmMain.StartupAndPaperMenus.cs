@@ -23,7 +23,7 @@ namespace AlmeZa
             try
             {
                 // The main form stays hidden while the splash form reports progress. It is shown
-                // again at 306, only once login and role checks have passed.
+                // again further down, only once login and role checks have passed.
                 this.Hide();
                 frmIntro frm = new frmIntro();
                 frm.Show();
@@ -110,7 +110,7 @@ namespace AlmeZa
                 frm.lblDisplayInfo.Refresh();
 
                 // The import status is read for whatever MVCODE holds at this point. MVCODE is
-                // only replaced with the default code at 116.
+                // only replaced with the default code below.
                 ContextDataProvider.isDATAIMPORTED = ContextDataProvider.GetDataImport(ContextDataProvider.MVCODE);
 
                 // If the examiner data is still not imported, frmSetup opens again. Closing it
@@ -179,7 +179,7 @@ namespace AlmeZa
                     /* ADD START PAPERS FOR MARKING*/
                     ClsPapers.AddDefault();
                     // The setup row is read again because the setup dialogs and login above may
-                    // have written to it since 53.
+                    // have written to it since it was first read.
                     sup = db.Setups.AsNoTracking().Select(d => d).FirstOrDefault();
 
                     /*************************************************************************/
