@@ -69,25 +69,25 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmReports newTeams = new frmReports();
+            frmReports newReport = new frmReports();
             String cleanText = sender.ToString();
             int pos = cleanText.LastIndexOf(':');
             if (cleanText.StartsWith("System."))
-                newTeams.PaperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
+                newReport.PaperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
             else
-                newTeams.PaperCode = sender.ToString().Substring(0, 6);
+                newReport.PaperCode = sender.ToString().Substring(0, 6);
 
             // Only the six-character code is tested, so "show" selects controller 2 only when it
             // appears within the first six characters of the item text. Any other text selects
             // controller 1.
-            if (newTeams.PaperCode.ToLower().Contains("show"))
-                newTeams.reportController = 2;
+            if (newReport.PaperCode.ToLower().Contains("show"))
+                newReport.reportController = 2;
             else
-                newTeams.reportController = 1;
+                newReport.reportController = 1;
 
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         /// <summary>
@@ -98,22 +98,22 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmReports newTeams = new frmReports();
+            frmReports newReport = new frmReports();
             String cleanText = sender.ToString();
             int pos = cleanText.LastIndexOf(':');
             if (cleanText.StartsWith("System."))
-                newTeams.PaperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
+                newReport.PaperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
             else
-                newTeams.PaperCode = sender.ToString().Substring(0, 6);
+                newReport.PaperCode = sender.ToString().Substring(0, 6);
 
-            if (newTeams.PaperCode.ToLower().Contains("show"))
-                newTeams.reportController = 4;
+            if (newReport.PaperCode.ToLower().Contains("show"))
+                newReport.reportController = 4;
             else
-                newTeams.reportController = 3;
+                newReport.reportController = 3;
 
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         /// <summary>
@@ -139,25 +139,25 @@ namespace AlmeZa
 
             // The parsing rules match absentChildClick: the code is the first six characters, and
             // the title is the whole trimmed text.
-            frmFinExaminerPayments newTeams = new frmFinExaminerPayments();
+            frmFinExaminerPayments newPayments = new frmFinExaminerPayments();
             if (cleanText.StartsWith("System."))
             {
-                newTeams.paperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
-                newTeams.paperTitle = cleanText.Substring(pos + 1).Trim();
+                newPayments.paperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
+                newPayments.paperTitle = cleanText.Substring(pos + 1).Trim();
 
                 ContextDataProvider.sessionPaperCode = cleanText.Substring(pos + 1).Trim().Substring(0, 6);
             }
             else
             {
-                newTeams.paperCode = sender.ToString().Substring(0, 6);
-                newTeams.paperTitle = sender.ToString();
+                newPayments.paperCode = sender.ToString().Substring(0, 6);
+                newPayments.paperTitle = sender.ToString();
 
                 ContextDataProvider.sessionPaperCode = sender.ToString().Substring(0, 6);
             }
 
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            newPayments.MdiParent = this;
+            newPayments.WindowState = FormWindowState.Maximized;
+            newPayments.Show();
 
         }
 
@@ -226,21 +226,21 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmRoles newExport = new frmRoles();
-            newExport.MdiParent = this;
-            newExport.WindowState = FormWindowState.Normal;
-            newExport.StartPosition = FormStartPosition.CenterScreen;
-            newExport.Show();
+            frmRoles newRoles = new frmRoles();
+            newRoles.MdiParent = this;
+            newRoles.WindowState = FormWindowState.Normal;
+            newRoles.StartPosition = FormStartPosition.CenterScreen;
+            newRoles.Show();
         }
 
         private void uploadDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CloseActiveForms();
 
-            frmDocumentUpload newExport = new frmDocumentUpload();
-            newExport.MdiParent = this;
-            newExport.StartPosition = FormStartPosition.CenterScreen;
-            newExport.Show();
+            frmDocumentUpload newUpload = new frmDocumentUpload();
+            newUpload.MdiParent = this;
+            newUpload.StartPosition = FormStartPosition.CenterScreen;
+            newUpload.Show();
         }
 
         /// <summary>
@@ -317,22 +317,22 @@ namespace AlmeZa
         /// </summary>
         private void gateCrashersListToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmReports newTeams = new frmReports();
-            newTeams.PaperCode = "";
-            newTeams.reportController = 5;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.PaperCode = "";
+            newReport.reportController = 5;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         private void auditTrailToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmReports newTeams = new frmReports();
-            newTeams.PaperCode = "";
-            newTeams.reportController = 6;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.PaperCode = "";
+            newReport.reportController = 6;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         /// <summary>
@@ -362,11 +362,11 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmMalpracticeCapture newTeams = new frmMalpracticeCapture();
-            newTeams.PaperCode = "";
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmMalpracticeCapture newCapture = new frmMalpracticeCapture();
+            newCapture.PaperCode = "";
+            newCapture.MdiParent = this;
+            newCapture.WindowState = FormWindowState.Maximized;
+            newCapture.Show();
         }
 
         /// <summary>
@@ -396,12 +396,12 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmReports newTeams = new frmReports();
-            newTeams.PaperCode = "";
-            newTeams.reportController = 7;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.PaperCode = "";
+            newReport.reportController = 7;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         private void generateBroadSheetToolStripMenuItem_Click(object sender, EventArgs e)
@@ -560,11 +560,11 @@ namespace AlmeZa
         /// </summary>
         private void markingVenueStaffListToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmReports newTeams = new frmReports();
-            newTeams.reportController = 8;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.reportController = 8;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         private void removeAbsentExaminersToolStripMenuItem_Click(object sender, EventArgs e)
@@ -732,22 +732,22 @@ namespace AlmeZa
         {
             CloseActiveForms();
 
-            frmReports newTeams = new frmReports();
-            newTeams.PaperCode = "";
-            newTeams.reportController = 10;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.PaperCode = "";
+            newReport.reportController = 10;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         private void centresForScrutinyToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            frmReports newTeams = new frmReports();
-            newTeams.PaperCode = "";
-            newTeams.reportController = 10;
-            newTeams.MdiParent = this;
-            newTeams.WindowState = FormWindowState.Maximized;
-            newTeams.Show();
+            frmReports newReport = new frmReports();
+            newReport.PaperCode = "";
+            newReport.reportController = 10;
+            newReport.MdiParent = this;
+            newReport.WindowState = FormWindowState.Maximized;
+            newReport.Show();
         }
 
         /// <summary>

@@ -487,43 +487,43 @@ namespace AlmeZa
         }
 
         //get subject from database
-        public void SubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
+        public void SubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string menuGroup)
         { 
-            List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
+            List<SubjectListing> subjectPapers = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
-            if (var == "Examiner Teams")
+            if (menuGroup == "Examiner Teams")
             {
                 // The context menu for the group is replaced, not appended to, so it holds only
                 // this call's subjects.
                 teamsContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(ChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(ChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
-                    teamsContext.MenuItems.Add(po, new System.EventHandler(ChildClick));
+                    teamsContext.MenuItems.Add(subjectName, new System.EventHandler(ChildClick));
                 }
             }
 
-            if (var == "Examiner Payments")
+            if (menuGroup == "Examiner Payments")
             {
                 examinerPaymentContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(examinerPaymentsChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(examinerPaymentsChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
-                    examinerPaymentContext.MenuItems.Add(po, new System.EventHandler(examinerPaymentsChildClick));
+                    examinerPaymentContext.MenuItems.Add(subjectName, new System.EventHandler(examinerPaymentsChildClick));
                 }
             }
 
-            if (var == "Provisional List")
+            if (menuGroup == "Provisional List")
             {
                 provisionalContext = new ContextMenu();
 
@@ -534,18 +534,18 @@ namespace AlmeZa
                 MnuItems.DropDownItems.Add(Child);
                 provisionalContext.MenuItems.Add(s, new System.EventHandler(reportChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(reportChildClick));
-                    SubMenu(ChildMenu, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(reportChildClick));
+                    SubMenu(ChildMenu, subjectName);
 
                     MnuItems.DropDownItems.Add(ChildMenu);
-                    provisionalContext.MenuItems.Add(po, new System.EventHandler(reportChildClick));
+                    provisionalContext.MenuItems.Add(subjectName, new System.EventHandler(reportChildClick));
                 }
             }
 
-            if (var == "Final List")
+            if (menuGroup == "Final List")
             {
                 finalContext = new ContextMenu();
 
@@ -556,25 +556,25 @@ namespace AlmeZa
                 MnuItems.DropDownItems.Add(Child);
                 finalContext.MenuItems.Add(s, new System.EventHandler(finalListChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(finalListChildClick));
-                    SubMenu(ChildMenu, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(finalListChildClick));
+                    SubMenu(ChildMenu, subjectName);
 
                     MnuItems.DropDownItems.Add(ChildMenu);
-                    finalContext.MenuItems.Add(po, new System.EventHandler(finalListChildClick));
+                    finalContext.MenuItems.Add(subjectName, new System.EventHandler(finalListChildClick));
                 }
             }
 
             // This group has no context menu counterpart.
-            if (var == "Remove Absent Examiners")
+            if (menuGroup == "Remove Absent Examiners")
             {
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(absentChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(absentChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
                 }
@@ -582,37 +582,37 @@ namespace AlmeZa
         }
 
         //remove subject menu items
-        public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
+        public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string menuGroup)
         {
             // Reads the same subject list as SubMenu, so it matches the entries that SubMenu
             // added; each entry is found by its text.
-            List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
+            List<SubjectListing> subjectPapers = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
-            if (var == "Examiner Teams")
+            if (menuGroup == "Examiner Teams")
             {
                 teamsContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Examiner Payments")
+            if (menuGroup == "Examiner Payments")
             {
                 examinerPaymentContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Provisional List")
+            if (menuGroup == "Provisional List")
             {
                 provisionalContext = new ContextMenu();
 
@@ -621,15 +621,15 @@ namespace AlmeZa
                 string s1 = "(Show All)";
                 provisionalContext.MenuItems.Add(s1, new System.EventHandler(reportChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Final List")
+            if (menuGroup == "Final List")
             {
                 finalContext = new ContextMenu();
 
@@ -638,20 +638,20 @@ namespace AlmeZa
                 string s1 = "(Show All)";
                 finalContext.MenuItems.Add(s1, new System.EventHandler(finalListChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Remove Absent Examiners")
+            if (menuGroup == "Remove Absent Examiners")
             {
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
