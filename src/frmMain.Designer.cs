@@ -100,7 +100,7 @@ namespace AlmeZa {
             exportFinalListForMergingToolStripMenuItem_Click(sender, e);
         }
 
-        private void ribbonButton6_Click(object sender, System.EventArgs e) {
+        private void rbtnSEAPDCReports_Click(object sender, System.EventArgs e) {
             sEAPDCReportsToolStripMenuItem_Click(sender, e);
         }
 

@@ -166,7 +166,7 @@ namespace AlmeZa
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.tblQualityControlSample = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.tblUploadToOnlineServer = new System.Windows.Forms.ToolStripButton();
             this.oFile = new System.Windows.Forms.OpenFileDialog();
             this.ribbon1 = new System.Windows.Forms.Ribbon();
             this.rbtExaminers = new System.Windows.Forms.RibbonTab();
@@ -232,7 +232,7 @@ namespace AlmeZa
             this.ribbonPanel12 = new System.Windows.Forms.RibbonPanel();
             this.rbtnOffenceCapture = new System.Windows.Forms.RibbonButton();
             this.ribbonPanel18 = new System.Windows.Forms.RibbonPanel();
-            this.ribbonButton6 = new System.Windows.Forms.RibbonButton();
+            this.rbtnSEAPDCReports = new System.Windows.Forms.RibbonButton();
             this.ribbonButton7 = new System.Windows.Forms.RibbonButton();
             this.ribbonSeparator3 = new System.Windows.Forms.RibbonSeparator();
             this.ribbonSeparator4 = new System.Windows.Forms.RibbonSeparator();
@@ -1323,7 +1323,7 @@ namespace AlmeZa
             this.toolStripSeparator7,
             this.tblQualityControlSample,
             this.toolStripSeparator8,
-            this.toolStripButton2});
+            this.tblUploadToOnlineServer});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(957, 62);
@@ -1427,23 +1427,23 @@ namespace AlmeZa
             this.tblQualityControlSample.Size = new System.Drawing.Size(134, 59);
             this.tblQualityControlSample.Text = "Quality Control Sample";
             this.tblQualityControlSample.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tblQualityControlSample.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tblQualityControlSample.Click += new System.EventHandler(this.tblQualityControlSample_Click);
             // 
             // toolStripSeparator8
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 62);
             // 
-            // toolStripButton2
+            // tblUploadToOnlineServer
             // 
-            this.toolStripButton2.Image = global::AlmeZa.Properties.Resources.upload;
-            this.toolStripButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(136, 59);
-            this.toolStripButton2.Text = "Upload to Online Server";
-            this.toolStripButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.tblUploadToOnlineServer.Image = global::AlmeZa.Properties.Resources.upload;
+            this.tblUploadToOnlineServer.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tblUploadToOnlineServer.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tblUploadToOnlineServer.Name = "tblUploadToOnlineServer";
+            this.tblUploadToOnlineServer.Size = new System.Drawing.Size(136, 59);
+            this.tblUploadToOnlineServer.Text = "Upload to Online Server";
+            this.tblUploadToOnlineServer.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tblUploadToOnlineServer.Click += new System.EventHandler(this.tblUploadToOnlineServer_Click);
             // 
             // ribbon1
             // 
@@ -1613,7 +1613,7 @@ namespace AlmeZa
             this.rbtnQualityControl.LargeImage = global::AlmeZa.Properties.Resources.QualityControlPnG;
             this.rbtnQualityControl.Name = "rbtnQualityControl";
             this.rbtnQualityControl.SmallImage = global::AlmeZa.Properties.Resources.QualityControlPnG;
-            this.rbtnQualityControl.Click += new System.EventHandler(this.ribbonButton1_Click);
+            this.rbtnQualityControl.Click += new System.EventHandler(this.rbtnQualityControl_Click);
             // 
             // ribbonPanel6
             // 
@@ -1952,17 +1952,17 @@ namespace AlmeZa
             // 
             // ribbonPanel18
             // 
-            this.ribbonPanel18.Items.Add(this.ribbonButton6);
+            this.ribbonPanel18.Items.Add(this.rbtnSEAPDCReports);
             this.ribbonPanel18.Name = "ribbonPanel18";
             this.ribbonPanel18.Text = "SEAPDC Reports";
             // 
-            // ribbonButton6
+            // rbtnSEAPDCReports
             // 
-            this.ribbonButton6.Image = global::AlmeZa.Properties.Resources.reportPic;
-            this.ribbonButton6.LargeImage = global::AlmeZa.Properties.Resources.reportPic;
-            this.ribbonButton6.Name = "ribbonButton6";
-            this.ribbonButton6.SmallImage = global::AlmeZa.Properties.Resources.reportPic;
-            this.ribbonButton6.Click += new System.EventHandler(this.ribbonButton6_Click);
+            this.rbtnSEAPDCReports.Image = global::AlmeZa.Properties.Resources.reportPic;
+            this.rbtnSEAPDCReports.LargeImage = global::AlmeZa.Properties.Resources.reportPic;
+            this.rbtnSEAPDCReports.Name = "rbtnSEAPDCReports";
+            this.rbtnSEAPDCReports.SmallImage = global::AlmeZa.Properties.Resources.reportPic;
+            this.rbtnSEAPDCReports.Click += new System.EventHandler(this.rbtnSEAPDCReports_Click);
             // 
             // ribbonButton7
             // 

@@ -589,12 +589,12 @@ namespace AlmeZa
             newForm.Show();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tblQualityControlSample_Click(object sender, EventArgs e)
         {
             captureQualityControlSampleToolStripMenuItem_Click(sender, e);
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void tblUploadToOnlineServer_Click(object sender, EventArgs e)
         {
             uploadToOnlineServerToolStripMenuItem_Click(sender, e);
         }
@@ -892,7 +892,7 @@ namespace AlmeZa
             exportFinalListToolStripMenuItem_Click(sender, e);
         }
 
-        private void ribbonButton1_Click(object sender, EventArgs e)
+        private void rbtnQualityControl_Click(object sender, EventArgs e)
         {
 
         }

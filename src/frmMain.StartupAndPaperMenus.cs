@@ -192,7 +192,7 @@ namespace AlmeZa
 
                         malpracticeToolStripMenuItem.Visible = true;
                         financeToolStripMenuItem.Visible = true;
-                        toolStripButton2.Visible = true;
+                        tblUploadToOnlineServer.Visible = true;
                         financeToolStripMenuItem1.Visible = true;
                         rbtFinance.Visible = true;
                         recoverSubjectPaperToolStripMenuItem.Visible = true;
@@ -207,7 +207,7 @@ namespace AlmeZa
                         ContextDataProvider.OPERATORID = (int)sup.OperatorId;
 
                         financeToolStripMenuItem.Visible = false;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
                         financeToolStripMenuItem1.Visible = false;
                         malpracticeToolStripMenuItem.Visible = false;
                         // Kept hidden for every role except the SEAPDC manager.
@@ -231,7 +231,7 @@ namespace AlmeZa
                         importCentresToolStripMenuItem.Visible = false;
                         financeToolStripMenuItem.Visible = false;
                         recoverSubjectPaperToolStripMenuItem.Visible = true;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
                         financeToolStripMenuItem1.Visible = false;
                         malpracticeToolStripMenuItem.Visible = false;
                         sEAPDCReportsToolStripMenuItem.Visible = false;
@@ -286,7 +286,7 @@ namespace AlmeZa
                         tblBackUpMVData.Visible = false;
                         tblExaminerLookUp.Visible = false;
                         tblQualityControlSample.Visible = false;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
 
                         rbtExaminers.Visible = false;
                         rbtPED.Visible = false;
@@ -445,7 +445,7 @@ namespace AlmeZa
             hOVDocumentsToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? false : false;
             exportMalpracticeDataToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? true : false;
             importCentresToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? true : false;
-            toolStripButton2.Visible = ContextDataProvider.isHeadofvenue ? true : false;
+            tblUploadToOnlineServer.Visible = ContextDataProvider.isHeadofvenue ? true : false;
 
 
             // Malpractice menus are shown only to the head of venue and the malpractice officer.

@@ -153,7 +153,7 @@ namespace AlmeZa
         private ToolStripMenuItem qualityControlSampleToolStripMenuItem;
         private ToolStripButton tblQualityControlSample;
         private ToolStripSeparator toolStripSeparator7;
-        private ToolStripButton toolStripButton2;
+        private ToolStripButton tblUploadToOnlineServer;
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripMenuItem exportMalpracticeDataToolStripMenuItem;
         private ToolStripMenuItem financeToolStripMenuItem;
@@ -233,7 +233,7 @@ namespace AlmeZa
         private RibbonPanel ribbonPanel17;
         private RibbonButton ribbonButton5;
         private RibbonPanel ribbonPanel18;
-        private RibbonButton ribbonButton6;
+        private RibbonButton rbtnSEAPDCReports;
         private RibbonButton ribbonButton7;
         private RibbonPanel ribbonPanel19;
         private RibbonButton ribbonButton8;
