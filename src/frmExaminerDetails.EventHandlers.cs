@@ -193,14 +193,14 @@ namespace AlmeZa
 
             if (!bgWorker.IsBusy)
             {
-                vwTempExaminerMaster II = new vwTempExaminerMaster();
+                vwTempExaminerMaster workerArgument = new vwTempExaminerMaster();
                 dgData.Rows.Clear();
-                bgWorker.RunWorkerAsync(II);
+                bgWorker.RunWorkerAsync(workerArgument);
                 btnSearch.Enabled = false;
             }
         }
 
-        private void LoadData(IEnumerable<vwTempExaminerMaster> obj)
+        private void LoadData(IEnumerable<vwTempExaminerMaster> examiners)
         {
             try
             {
@@ -208,41 +208,41 @@ namespace AlmeZa
                 // never fill the grid at once.
                 if (!bgWorker.IsBusy)
                 {
-                    foreach (var obj1 in obj)
+                    foreach (var examiner in examiners)
                     {
-                        if (obj1 != null)
+                        if (examiner != null)
                         {
                             // Only the first examiner is added. Once row 0 holds a non-null
                             // ExaminerID, every later item is skipped. Surname, FirstName,
                             // OtherName, Uniquecode and StatusName are dereferenced, so a null in
                             // any of them reaches the catch.
-                            object i = dgData.Rows.Count == 0 ? null : dgData.Rows[0].Cells["ExaminerID"].Value;//examiner id
-                            if (i == null) //-- add the first row into the datagridview 
-                                dgData.Rows.Add(obj1.ExaminerID,
-                                        obj1.Uniquecode.ToString(),
-                                        obj1.Surname.ToString(),
-                                        obj1.FirstName.ToString(),
-                                        obj1.OtherName.ToString(),
-                                        obj1.TitleId,
-                                        obj1.RankCode,
-                                        obj1.DOB,
-                                        obj1.ContactState,
-                                        obj1.ContactAddress,
-                                        obj1.Telephone,
-                                        obj1.QualCode,
-                                        obj1.JoinExamType,
-                                        obj1.JoinYear,
-                                        obj1.NoOfMarking,
-                                        obj1.MVCode,
-                                        obj1.PaperCode,
-                                        obj1.FirstPromoExamType,
-                                        obj1.FirstPromoYear,
-                                        obj1.AllocateSW,
-                                        obj1.MarkedPrevious,
-                                        obj1.EmailAddress,
-                                        obj1.ContactTown,
-                                        obj1.StatusId,
-                                        obj1.StatusName.ToString());
+                            object firstExaminerId = dgData.Rows.Count == 0 ? null : dgData.Rows[0].Cells["ExaminerID"].Value;//examiner id
+                            if (firstExaminerId == null) //-- add the first row into the datagridview 
+                                dgData.Rows.Add(examiner.ExaminerID,
+                                        examiner.Uniquecode.ToString(),
+                                        examiner.Surname.ToString(),
+                                        examiner.FirstName.ToString(),
+                                        examiner.OtherName.ToString(),
+                                        examiner.TitleId,
+                                        examiner.RankCode,
+                                        examiner.DOB,
+                                        examiner.ContactState,
+                                        examiner.ContactAddress,
+                                        examiner.Telephone,
+                                        examiner.QualCode,
+                                        examiner.JoinExamType,
+                                        examiner.JoinYear,
+                                        examiner.NoOfMarking,
+                                        examiner.MVCode,
+                                        examiner.PaperCode,
+                                        examiner.FirstPromoExamType,
+                                        examiner.FirstPromoYear,
+                                        examiner.AllocateSW,
+                                        examiner.MarkedPrevious,
+                                        examiner.EmailAddress,
+                                        examiner.ContactTown,
+                                        examiner.StatusId,
+                                        examiner.StatusName.ToString());
                         }
                     }
 
@@ -262,20 +262,19 @@ namespace AlmeZa
             {
                 DisplayStatus("Executing...");
 
-                DataTable d = new DataTable();
+                DataTable listing = new DataTable();
                 if (chkUsePaperCode.Checked)
                 {
-                    d = ClsExaminerMaster.GetTempTableListing(searchName, PaperCode);
+                    listing = ClsExaminerMaster.GetTempTableListing(searchName, PaperCode);
                 }
                 else
                 {
-                    d = ClsExaminerMaster.GetTempTableListing(searchName);
+                    listing = ClsExaminerMaster.GetTempTableListing(searchName);
                 }
 
-                if (d.Rows.Count > 0)
+                if (listing.Rows.Count > 0)
                 {
-                    long RowCount = d.Rows.Count;
-                    dgData.DataSource = d;
+                    dgData.DataSource = listing;
                 }
                 else
                     dgData.DataSource = null;
@@ -299,9 +298,9 @@ namespace AlmeZa
 
                 if (!bgWorker.IsBusy)
                 {
-                    vwTempExaminerMaster II = new vwTempExaminerMaster();
+                    vwTempExaminerMaster workerArgument = new vwTempExaminerMaster();
                     dgData.Rows.Clear();
-                    bgWorker.RunWorkerAsync(II);
+                    bgWorker.RunWorkerAsync(workerArgument);
                     btnSearch.Enabled = false;
                     btnCancel.Text = "Cancel";
                     btnSearch.Text = "Please Wait";
@@ -409,16 +408,16 @@ namespace AlmeZa
             {
                 SetEditDetails();
 
-                frmExaminerSearch F4s = new frmExaminerSearch();
-                F4s.label1.Text = "Please enter the Gate Crasher's Telephone Number";
+                frmExaminerSearch phoneSearch = new frmExaminerSearch();
+                phoneSearch.label1.Text = "Please enter the Gate Crasher's Telephone Number";
 
                 // For a new examiner the phone dialog repeats until a value is returned or the
                 // user cancels. An OK with an empty value asks again.
-                while (string.IsNullOrEmpty(F4s.ResultValue) && !F4s.isCancelled)
+                while (string.IsNullOrEmpty(phoneSearch.ResultValue) && !phoneSearch.isCancelled)
                 {
-                    if (F4s.ShowDialog() == DialogResult.OK)
+                    if (phoneSearch.ShowDialog() == DialogResult.OK)
                     {
-                        searchPhone = F4s.ResultValue;
+                        searchPhone = phoneSearch.ResultValue;
                         if (searchPhone.Length > 0)
                         {
                             performSearch(searchPhone);
@@ -513,13 +512,12 @@ namespace AlmeZa
 
                     searchExaminerSelected = false;
 
-                    tempTeamFinal x = new tempTeamFinal();
-                    x = currentExaminerTeam;
+                    tempTeamFinal loadedTeam = currentExaminerTeam;
 
                     {
-                        // x is null when LoadTeam finds no team. The fallbacks below cover that
+                        // loadedTeam is null when LoadTeam finds no team. The fallbacks below cover that
                         // case, so the team is built here then too, with or without a search.
-                        if ((isSearchEnabled || x == null) && currentExaminer != null)
+                        if ((isSearchEnabled || loadedTeam == null) && currentExaminer != null)
                         {
                             // With a search active, or no team loaded, a new team is built. It
                             // keeps the Team of the earlier selection and takes the examiner code
@@ -542,25 +540,25 @@ namespace AlmeZa
                             currentExaminerTeam.NoOfMarking = currentExaminer.NoOfMarking;
                             currentExaminerTeam.StatusId = (long)currentExaminer.StatusId;
 
-                            // Each team field takes the team loaded for the clicked examiner (x)
+                            // Each team field takes the team loaded for the clicked examiner (loadedTeam)
                             // first, then the team that was current before the click, then the
                             // examiner record or a fixed default. RankCode here is set from
-                            // x.ActingRankcode, not x.RankCode.
-                            currentExaminerTeam.RankCode = x == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.RankCode) : x.ActingRankcode;
+                            // loadedTeam.ActingRankcode, not loadedTeam.RankCode.
+                            currentExaminerTeam.RankCode = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.RankCode) : loadedTeam.ActingRankcode;
 
-                            currentExaminerTeam.MVCode = x == null ? (currentExaminerTeam3 == null ? ContextDataProvider.MVCODE : currentExaminerTeam3.MVCode) : x.MVCode;
-                            currentExaminerTeam.ActingRankName = x == null ? (currentExaminerTeam3 == null ? "Assistant Examiner" : currentExaminerTeam3.ActingRankName) : x.ActingRankName;
-                            currentExaminerTeam.ActingRankcode = x == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.ActingRankcode) : x.ActingRankcode;
+                            currentExaminerTeam.MVCode = loadedTeam == null ? (currentExaminerTeam3 == null ? ContextDataProvider.MVCODE : currentExaminerTeam3.MVCode) : loadedTeam.MVCode;
+                            currentExaminerTeam.ActingRankName = loadedTeam == null ? (currentExaminerTeam3 == null ? "Assistant Examiner" : currentExaminerTeam3.ActingRankName) : loadedTeam.ActingRankName;
+                            currentExaminerTeam.ActingRankcode = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.ActingRankcode) : loadedTeam.ActingRankcode;
 
-                            currentExaminerTeam.NoOfScripts = x == null ? (currentExaminerTeam3 == null ? currentExaminer.NoOfScripts : currentExaminerTeam3.NoOfScripts) : Convert.ToInt32(x.NoOfScripts);
+                            currentExaminerTeam.NoOfScripts = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.NoOfScripts : currentExaminerTeam3.NoOfScripts) : Convert.ToInt32(loadedTeam.NoOfScripts);
 
                             // Unlike the fields around it, this one ignores the earlier team and
-                            // falls back straight to zero when x is null.
-                            currentExaminerTeam.ReallocatedToExaminerId = x == null ? 0 : Convert.ToInt32(x.ReallocatedToExaminerId);
+                            // falls back straight to zero when loadedTeam is null.
+                            currentExaminerTeam.ReallocatedToExaminerId = loadedTeam == null ? 0 : Convert.ToInt32(loadedTeam.ReallocatedToExaminerId);
 
-                            currentExaminerTeam.isReallocated = x == null ? (currentExaminerTeam3 == null ? currentExaminer.isReallocated : currentExaminerTeam3.isReallocated) : x.isReallocated;
+                            currentExaminerTeam.isReallocated = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.isReallocated : currentExaminerTeam3.isReallocated) : loadedTeam.isReallocated;
 
-                            currentExaminerTeam.Group = x == null ? (currentExaminerTeam3 == null ? 0 : currentExaminerTeam3.Group) : x.Group;
+                            currentExaminerTeam.Group = loadedTeam == null ? (currentExaminerTeam3 == null ? 0 : currentExaminerTeam3.Group) : loadedTeam.Group;
 
                             searchExaminerSelected = true;
 
@@ -843,13 +841,13 @@ namespace AlmeZa
 
             if (blnNewExaminerState && !chkReAllocated.Checked)
             {
-                frmExaminerSearch F4s = new frmExaminerSearch();
-                F4s.label1.Text = "Please enter the Gate Crasher's Telephone Number";
-                while (string.IsNullOrEmpty(F4s.ResultValue) && !F4s.isCancelled)
+                frmExaminerSearch phoneSearch = new frmExaminerSearch();
+                phoneSearch.label1.Text = "Please enter the Gate Crasher's Telephone Number";
+                while (string.IsNullOrEmpty(phoneSearch.ResultValue) && !phoneSearch.isCancelled)
                 {
-                    if (F4s.ShowDialog() == DialogResult.OK)
+                    if (phoneSearch.ShowDialog() == DialogResult.OK)
                     {
-                        searchPhone = F4s.ResultValue;
+                        searchPhone = phoneSearch.ResultValue;
 
                         if (searchPhone.Length > 0)
                         {
@@ -861,7 +859,7 @@ namespace AlmeZa
                 // Cancelling the phone search calls this handler again. With the button now
                 // reading Cancel, that restores the saved examiner and leaves the new-examiner
                 // state.
-                if (F4s.isCancelled)
+                if (phoneSearch.isCancelled)
                 {
                     this.btnNew_Click(sender, e);
                 }

@@ -24,7 +24,7 @@ namespace AlmeZa
                 {
                     try
                     {
-                        vwTempExaminerMaster Obj = new vwTempExaminerMaster();
+                        vwTempExaminerMaster examiner = new vwTempExaminerMaster();
                         SQLiteParameter[] parameters;
                         ClsExaminerMaster objClsExaminerMaster = new ClsExaminerMaster();
                         Cursor.Current = Cursors.WaitCursor;
@@ -54,45 +54,44 @@ namespace AlmeZa
                                         // Direct casts need the column to hold an Int64. A NULL
                                         // column gives DBNull and throws, and the row is then
                                         // skipped.
-                                        Obj.ExaminerID = (long)reader["ExaminerID"];
-                                        Obj.Uniquecode = reader["Uniquecode"].ToString();
-                                        Obj.Surname = reader["Surname"].ToString();
-                                        Obj.FirstName = reader["FirstName"].ToString();
-                                        Obj.OtherName = reader["OtherName"].ToString();
+                                        examiner.ExaminerID = (long)reader["ExaminerID"];
+                                        examiner.Uniquecode = reader["Uniquecode"].ToString();
+                                        examiner.Surname = reader["Surname"].ToString();
+                                        examiner.FirstName = reader["FirstName"].ToString();
+                                        examiner.OtherName = reader["OtherName"].ToString();
                                         // These values are parsed from text, so an empty or
                                         // non-numeric value throws a FormatException.
-                                        Obj.TitleId = Convert.ToInt64(reader["TitleId"].ToString());
-                                        Obj.RankCode = Convert.ToInt64(reader["RankCode"].ToString());
-                                        Obj.DOB = DateTime.Now;
-                            Obj.ContactState = Convert.ToInt32(reader["ContactState"]);
-                                        Obj.ContactAddress = reader["ContactAddress"].ToString(); ;
-                                        Obj.Telephone = reader["Telephone"].ToString();
-                                        Obj.QualCode = (long)reader["QualCode"];
-                                        Obj.JoinExamType = (long)reader["JoinExamType"];
-                                        Obj.JoinYear = (long)reader["JoinYear"];
-                                        Obj.NoOfMarking = (long)reader["NoOfMarking"];
-                                        Obj.MVCode = (long)reader["MVCode"];
-                                        Obj.PaperCode = reader["PaperCode"].ToString();
-                                        Obj.FirstPromoExamType = (long)reader["FirstPromoExamType"];
-                                        Obj.FirstPromoYear = (long)reader["FirstPromoYear"];
-                                        Obj.AllocateSW = true;
-                                        Obj.MarkedPrevious = false;
-                                        Obj.EmailAddress = reader["EmailAddress"].ToString();
-                                        Obj.ContactTown = reader["ContactTown"].ToString();
-                                        Obj.StatusId = (long)reader["StatusId"];
+                                        examiner.TitleId = Convert.ToInt64(reader["TitleId"].ToString());
+                                        examiner.RankCode = Convert.ToInt64(reader["RankCode"].ToString());
+                                        examiner.DOB = DateTime.Now;
+                            examiner.ContactState = Convert.ToInt32(reader["ContactState"]);
+                                        examiner.ContactAddress = reader["ContactAddress"].ToString(); ;
+                                        examiner.Telephone = reader["Telephone"].ToString();
+                                        examiner.QualCode = (long)reader["QualCode"];
+                                        examiner.JoinExamType = (long)reader["JoinExamType"];
+                                        examiner.JoinYear = (long)reader["JoinYear"];
+                                        examiner.NoOfMarking = (long)reader["NoOfMarking"];
+                                        examiner.MVCode = (long)reader["MVCode"];
+                                        examiner.PaperCode = reader["PaperCode"].ToString();
+                                        examiner.FirstPromoExamType = (long)reader["FirstPromoExamType"];
+                                        examiner.FirstPromoYear = (long)reader["FirstPromoYear"];
+                                        examiner.AllocateSW = true;
+                                        examiner.MarkedPrevious = false;
+                                        examiner.EmailAddress = reader["EmailAddress"].ToString();
+                                        examiner.ContactTown = reader["ContactTown"].ToString();
+                                        examiner.StatusId = (long)reader["StatusId"];
                                         // An unknown StatusId leaves StatusName empty rather than
                                         // failing.
-                                        var statObj = objStatus.Where(c => c.StatusId == Obj.StatusId).FirstOrDefault();
-                                        Obj.StatusName = statObj == null ? "" : statObj.StatusName;
+                                        var status = objStatus.Where(c => c.StatusId == examiner.StatusId).FirstOrDefault();
+                                        examiner.StatusName = status == null ? "" : status.StatusName;
                                         Thread.Sleep(100);
-                                        currentExaminer = Obj;
+                                        currentExaminer = examiner;
                                         // The new record is built from the master row below, and
                                         // the loaded team only supplies fallback-free values
-                                        // through itemToLoadT. A null itemToLoadT means no team
+                                        // through loadedTeam. A null loadedTeam means no team
                                         // row was found.
-                                        currentExaminerTeam = ContextDataProvider.LoadTeam(Convert.ToInt32(Obj.ExaminerID));
-                                        tempTeamFinal itemToLoadT = new tempTeamFinal();
-                                        itemToLoadT = currentExaminerTeam;
+                                        currentExaminerTeam = ContextDataProvider.LoadTeam(Convert.ToInt32(examiner.ExaminerID));
+                                        tempTeamFinal loadedTeam = currentExaminerTeam;
                                         currentExaminerList = Enumerable.Repeat(currentExaminer, 1);
                                         searchExaminerSelected = false;
                                         if (currentExaminer != null)
@@ -100,23 +99,23 @@ namespace AlmeZa
                                             // ExaminerCode is read from the text box, not the
                                             // database row.
                                             currentExaminerTeam = new tempTeamFinal();
-                                            currentExaminerTeam.ExaminerId = Obj.ExaminerID;
-                                            currentExaminerTeam.Uniquecode = Obj.Uniquecode;
+                                            currentExaminerTeam.ExaminerId = examiner.ExaminerID;
+                                            currentExaminerTeam.Uniquecode = examiner.Uniquecode;
                                             currentExaminerTeam.acMvCode = ContextDataProvider.MVCODE;
-                                            currentExaminerTeam.PaperCode = Obj.PaperCode;
+                                            currentExaminerTeam.PaperCode = examiner.PaperCode;
                                             currentExaminerTeam.ExaminerCode = txtExaminerCode.Text;
-                                            currentExaminerTeam.Surname = Obj.Surname;
-                                            currentExaminerTeam.FirstName = Obj.FirstName;
-                                            currentExaminerTeam.OtherName = Obj.OtherName;
+                                            currentExaminerTeam.Surname = examiner.Surname;
+                                            currentExaminerTeam.FirstName = examiner.FirstName;
+                                            currentExaminerTeam.OtherName = examiner.OtherName;
                                             currentExaminerTeam.Team = currentExaminerTeam3.Team;
-                                            currentExaminerTeam.NoOfMarking = Obj.NoOfMarking;
-                                            currentExaminerTeam.StatusId = Obj.StatusId.Value;
+                                            currentExaminerTeam.NoOfMarking = examiner.NoOfMarking;
+                                            currentExaminerTeam.StatusId = examiner.StatusId.Value;
                                             // With no loaded team, the previous team's value is
                                             // used if it is non-null, otherwise the master
                                             // record's. With a loaded team, the team's acting
                                             // value is used.
-                                            currentExaminerTeam.RankCode = (itemToLoadT == null) ? (currentExaminerTeam3.RankCode != null) ? currentExaminerTeam3.RankCode : Obj.RankCode : itemToLoadT.ActingRankcode;
-                                            currentExaminerTeam.MVCode = (itemToLoadT == null) ? currentExaminerTeam3.MVCode : itemToLoadT.MVCode;
+                                            currentExaminerTeam.RankCode = (loadedTeam == null) ? (currentExaminerTeam3.RankCode != null) ? currentExaminerTeam3.RankCode : examiner.RankCode : loadedTeam.ActingRankcode;
+                                            currentExaminerTeam.MVCode = (loadedTeam == null) ? currentExaminerTeam3.MVCode : loadedTeam.MVCode;
                                             if (currentExaminer != null)
                                             {
                                                 // The master record's MVCode always wins here,
@@ -128,12 +127,12 @@ namespace AlmeZa
                                                     currentExaminerTeam.MVCode = currentExaminer.MVCode.Value;
                                                 }
                                             }
-                                            currentExaminerTeam.ActingRankName = (itemToLoadT == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankName : "Assistant Examiner" : itemToLoadT.ActingRankName;
-                                            currentExaminerTeam.ActingRankcode = (itemToLoadT == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankcode : Obj.RankCode : itemToLoadT.ActingRankcode;
-                                            currentExaminerTeam.NoOfScripts = (itemToLoadT == null) ? (currentExaminerTeam3.NoOfScripts != null) ? currentExaminerTeam3.NoOfScripts : Obj.NoOfScripts : Convert.ToInt32(itemToLoadT.NoOfScripts);
-                                            currentExaminerTeam.ReallocatedToExaminerId = (itemToLoadT == null) ? 0 : Convert.ToInt32(itemToLoadT.ReallocatedToExaminerId);
-                                            currentExaminerTeam.isReallocated = (itemToLoadT == null) ? currentExaminerTeam3.isReallocated != null ? currentExaminerTeam3.isReallocated : Obj.isReallocated : itemToLoadT.isReallocated;
-                                            currentExaminerTeam.Group = (itemToLoadT == null) ? (currentExaminerTeam3.Group != null) ? currentExaminerTeam3.Group : 0 : itemToLoadT.Group;
+                                            currentExaminerTeam.ActingRankName = (loadedTeam == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankName : "Assistant Examiner" : loadedTeam.ActingRankName;
+                                            currentExaminerTeam.ActingRankcode = (loadedTeam == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankcode : examiner.RankCode : loadedTeam.ActingRankcode;
+                                            currentExaminerTeam.NoOfScripts = (loadedTeam == null) ? (currentExaminerTeam3.NoOfScripts != null) ? currentExaminerTeam3.NoOfScripts : examiner.NoOfScripts : Convert.ToInt32(loadedTeam.NoOfScripts);
+                                            currentExaminerTeam.ReallocatedToExaminerId = (loadedTeam == null) ? 0 : Convert.ToInt32(loadedTeam.ReallocatedToExaminerId);
+                                            currentExaminerTeam.isReallocated = (loadedTeam == null) ? currentExaminerTeam3.isReallocated != null ? currentExaminerTeam3.isReallocated : examiner.isReallocated : loadedTeam.isReallocated;
+                                            currentExaminerTeam.Group = (loadedTeam == null) ? (currentExaminerTeam3.Group != null) ? currentExaminerTeam3.Group : 0 : loadedTeam.Group;
                                             searchExaminerSelected = true;
                                         }
 
@@ -204,17 +203,17 @@ namespace AlmeZa
                                                 // If either paper code is missing from Papers,
                                                 // reading PaperName on the next lines throws; the
                                                 // error is shown and the next row is tried.
-                                                var pp = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
-                                                var pp1 = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
-                                                var ppName = pp.PaperName;
-                                                var pp1Name = pp1.PaperName;
+                                                var examinerPaper = db.Papers.Where(p => p.PaperCode == currentExaminerTeam.PaperCode).FirstOrDefault();
+                                                var selectedPaper = db.Papers.Where(p => p.PaperCode == PaperCode).FirstOrDefault();
+                                                var examinerPaperName = examinerPaper.PaperName;
+                                                var selectedPaperName = selectedPaper.PaperName;
                                                 string err = "The Examiner is an/a {0} Examiner and should not mark the selected paper ({1}).\n\nDo you want to move the Examiner to {2}.\n\nEnsure that Examiners' Records is notified of this movement.";
                                                 // The selected paper's name fills both the second
                                                 // and third placeholders. For example, an examiner
                                                 // whose paper is named A, asked about a paper named
                                                 // B, gets "an/a A Examiner ... selected paper (B)
                                                 // ... move the Examiner to B".
-                                                string finalErr = string.Format(err, ppName, pp1Name, pp1Name);
+                                                string finalErr = string.Format(err, examinerPaperName, selectedPaperName, selectedPaperName);
                                                 // The invited-elsewhere wording is used only when
                                                 // the examiner has a positive venue other than the
                                                 // current one, and that venue is found.
@@ -227,9 +226,9 @@ namespace AlmeZa
                                                         // question is asked, so the team record already
                                                         // carries the new venue even if No is chosen.
                                                         currentExaminerTeam.MVCode = ContextDataProvider.MVCODE;
-                                                        string ppMV = mv.MVName;
+                                                        string venueName = mv.MVName;
                                                         string err1 = "The Examiner is an/a invited {0} Examiner at {1} Marking Venue and should not mark the selected paper ({2}).\n\nDo you want to move the Examiner to {3}.\n\nEnsure that Examiners' Records is notified of this movement.";
-                                                        finalErr = string.Format(err1, ppName, ppMV, pp1Name, pp1Name);
+                                                        finalErr = string.Format(err1, examinerPaperName, venueName, selectedPaperName, selectedPaperName);
                                                     }
                                                 }
                                                 //Ask for confirmation

@@ -359,10 +359,10 @@ namespace AlmeZa
             try
             {
                 //for non duplicate examiners recalculate uniquecode again
-                bool hasWorkcodeChanged = false, isReallocated2 = false;
+                bool hasWorkcodeChanged = false, isReallocated = false;
 
                 if (chkReAllocated.Checked)
-                    isReallocated2 = true;
+                    isReallocated = true;
 
                 tempExaminer ex = new tempExaminer();
 
@@ -422,18 +422,18 @@ namespace AlmeZa
                 // A reallocated record keeps no personal details. The surname becomes
                 // "ReAllocated" and the other text fields are set to a single space, not left
                 // empty.
-                ex.Surname = isReallocated2 ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "").ToString();
-                ex.FirstName = isReallocated2 ? " " : COMESClasses.SentenceCase(txtFirstName.Text.Trim());
-                ex.OtherName = isReallocated2 ? " " : COMESClasses.SentenceCase(txtOthernames.Text.Trim());
-                ex.TitleId = isReallocated2 ? 0 : (cboTitle.SelectedIndex <= 0 ? 0 : (int?)((Title)cboTitle.SelectedItem).TitleID);
+                ex.Surname = isReallocated ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "").ToString();
+                ex.FirstName = isReallocated ? " " : COMESClasses.SentenceCase(txtFirstName.Text.Trim());
+                ex.OtherName = isReallocated ? " " : COMESClasses.SentenceCase(txtOthernames.Text.Trim());
+                ex.TitleId = isReallocated ? 0 : (cboTitle.SelectedIndex <= 0 ? 0 : (int?)((Title)cboTitle.SelectedItem).TitleID);
            
                 // An acting rank on the team takes precedence over the combo rank. If there is
                 // neither, the first rank whose name starts with "Assis" is used.
                 ex.RankCode = (int?)(((Rank)cboRank.SelectedItem).RankCode > 0 || currentExaminerTeam.ActingRankName != null ? currentExaminerTeam.ActingRankcode.HasValue ? (int)currentExaminerTeam.ActingRankcode.Value : (int)((Rank)cboRank.SelectedItem).RankCode : (int)db.Ranks.Where(c => c.RankName.StartsWith("Assis")).First().RankCode);
 
                 ex.ContactState = (cboState.SelectedIndex <= 0 ? 0 : (int?)((State)cboState.SelectedItem).Statecode);
-                ex.ContactAddress = isReallocated2 ? " ".ToUpper() : txtAddress.Text.Trim().ToUpper();
-                ex.Telephone = isReallocated2 ? " " : txtPhone.Text.Trim();
+                ex.ContactAddress = isReallocated ? " ".ToUpper() : txtAddress.Text.Trim().ToUpper();
+                ex.Telephone = isReallocated ? " " : txtPhone.Text.Trim();
                 ex.QualCode = (cboQualification.SelectedIndex <= 0 ? 0 : (int?)((Qualification)cboQualification.SelectedItem).QualCode);
                 // With no status chosen, the join exam type and year come from the current session
                 // settings. Otherwise the examiner's stored values are used, and .Value throws if
@@ -446,8 +446,8 @@ namespace AlmeZa
                 ex.NoOfMarking = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? 0 : string.IsNullOrEmpty(currentExaminerTeam.Uniquecode) || currentExaminerTeam.Uniquecode == "" ? (int)currentExaminer.NoOfMarking : (int)currentExaminerTeam.NoOfMarking);
                 ex.NoOfScripts = (int)nudNumberOfScripts.Value;
                 ex.PaperCode = PaperCode;
-                ex.EmailAddress = isReallocated2 ? " " : txtEmail.Text.Trim();
-                ex.ContactTown = isReallocated2 ? " " : txtTown.Text.Trim();
+                ex.EmailAddress = isReallocated ? " " : txtEmail.Text.Trim();
+                ex.ContactTown = isReallocated ? " " : txtTown.Text.Trim();
                 // When no examiner code exists, one is built from the visible parts: paper code,
                 // separator and prefix, for example "ABCD" + "/" + "12".
                 ex.ExaminerCode = !string.IsNullOrEmpty(txtExaminerCode.Text) ? txtExaminerCode.Text.Trim() : txtPaperCode.Text + txtSeparator.Text + txtExaminerCodePrefix.Text.Trim();

@@ -286,9 +286,9 @@ namespace AlmeZa
             }
             // The examiner's bank is the one of their bank account.
             Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
-            int courseIndex = bank != null ? lstBankNames.IndexOf(bank.BANKCODE) + 1 : 0;
+            int bankIndex = bank != null ? lstBankNames.IndexOf(bank.BANKCODE) + 1 : 0;
 
-            cboBankName.SelectedIndex = courseIndex;
+            cboBankName.SelectedIndex = bankIndex;
         }
 
         private void LoadBankBranches()
@@ -314,9 +314,9 @@ namespace AlmeZa
                 cboBankBranch.EndUpdate();
             }
             Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
-            int courseIndex = bank != null ? lstBankBranches.IndexOf(bank.BRANCHSORTCODE) + 1 : 0;
+            int branchIndex = bank != null ? lstBankBranches.IndexOf(bank.BRANCHSORTCODE) + 1 : 0;
 
-            cboBankBranch.SelectedIndex = courseIndex;
+            cboBankBranch.SelectedIndex = branchIndex;
         }
 
         private void LoadTitle()
