@@ -161,9 +161,9 @@ namespace AlmeZa
 
                 // Cancelling an edit restores the examiner, team and list saved when the form
                 // loaded, dropping any grid selection made meanwhile.
-                this.currentExaminer = currentExaminer2;
-                this.currentExaminerTeam = currentExaminerTeam2;
-                this.currentExaminerList = currentExaminerList2;
+                this.currentExaminer = savedExaminer;
+                this.currentExaminerTeam = savedExaminerTeam;
+                this.currentExaminerList = savedExaminerList;
 
                 // When New cleared the grid columns they are rebuilt first. The flag is then reset
                 // so the next check only clears a grid that already has rows.
@@ -348,12 +348,12 @@ namespace AlmeZa
         {
             // These copies are what Cancel on Edit or New restores. They are taken before anything
             // below replaces the current examiner.
-            currentExaminerList2 = currentExaminerList;
-            currentExaminer2 = currentExaminer;
-            currentExaminerTeam2 = currentExaminerTeam;
+            savedExaminerList = currentExaminerList;
+            savedExaminer = currentExaminer;
+            savedExaminerTeam = currentExaminerTeam;
 
             // A team without an acting rank code gives 0.
-            actingRankCode = currentExaminerTeam2?.ActingRankcode ?? 0;
+            actingRankCode = savedExaminerTeam?.ActingRankcode ?? 0;
 
 
             LoadData(ContextDataProvider.LoadGridSearch(currentExaminer));
@@ -499,8 +499,8 @@ namespace AlmeZa
                 {
                     // These hold the previous selection so its team can supply fallback values
                     // when the clicked examiner has none.
-                    currentExaminerTeam3 = this.currentExaminerTeam;
-                    currentExaminer3 = this.currentExaminer;
+                    lastSelectedExaminerTeam = this.currentExaminerTeam;
+                    lastSelectedExaminer = this.currentExaminer;
 
                     int examinerID = Convert.ToInt32(dgData.CurrentRow.Cells["ExaminerID"].Value);
                     string uniqueC = dgData.CurrentRow.Cells["Uniquecode"].Value.ToString();
@@ -536,7 +536,7 @@ namespace AlmeZa
                             currentExaminerTeam.FirstName = currentExaminer.FirstName;
                             currentExaminerTeam.OtherName = currentExaminer.OtherName;
 
-                            currentExaminerTeam.Team = currentExaminerTeam3?.Team;
+                            currentExaminerTeam.Team = lastSelectedExaminerTeam?.Team;
                             currentExaminerTeam.NoOfMarking = currentExaminer.NoOfMarking;
                             currentExaminerTeam.StatusId = (long)currentExaminer.StatusId;
 
@@ -544,21 +544,21 @@ namespace AlmeZa
                             // first, then the team that was current before the click, then the
                             // examiner record or a fixed default. RankCode here is set from
                             // loadedTeam.ActingRankcode, not loadedTeam.RankCode.
-                            currentExaminerTeam.RankCode = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.RankCode) : loadedTeam.ActingRankcode;
+                            currentExaminerTeam.RankCode = loadedTeam == null ? (lastSelectedExaminerTeam == null ? currentExaminer.RankCode : lastSelectedExaminerTeam.RankCode) : loadedTeam.ActingRankcode;
 
-                            currentExaminerTeam.MVCode = loadedTeam == null ? (currentExaminerTeam3 == null ? ContextDataProvider.MVCODE : currentExaminerTeam3.MVCode) : loadedTeam.MVCode;
-                            currentExaminerTeam.ActingRankName = loadedTeam == null ? (currentExaminerTeam3 == null ? "Assistant Examiner" : currentExaminerTeam3.ActingRankName) : loadedTeam.ActingRankName;
-                            currentExaminerTeam.ActingRankcode = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.RankCode : currentExaminerTeam3.ActingRankcode) : loadedTeam.ActingRankcode;
+                            currentExaminerTeam.MVCode = loadedTeam == null ? (lastSelectedExaminerTeam == null ? ContextDataProvider.MVCODE : lastSelectedExaminerTeam.MVCode) : loadedTeam.MVCode;
+                            currentExaminerTeam.ActingRankName = loadedTeam == null ? (lastSelectedExaminerTeam == null ? "Assistant Examiner" : lastSelectedExaminerTeam.ActingRankName) : loadedTeam.ActingRankName;
+                            currentExaminerTeam.ActingRankcode = loadedTeam == null ? (lastSelectedExaminerTeam == null ? currentExaminer.RankCode : lastSelectedExaminerTeam.ActingRankcode) : loadedTeam.ActingRankcode;
 
-                            currentExaminerTeam.NoOfScripts = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.NoOfScripts : currentExaminerTeam3.NoOfScripts) : Convert.ToInt32(loadedTeam.NoOfScripts);
+                            currentExaminerTeam.NoOfScripts = loadedTeam == null ? (lastSelectedExaminerTeam == null ? currentExaminer.NoOfScripts : lastSelectedExaminerTeam.NoOfScripts) : Convert.ToInt32(loadedTeam.NoOfScripts);
 
                             // Unlike the fields around it, this one ignores the earlier team and
                             // falls back straight to zero when loadedTeam is null.
                             currentExaminerTeam.ReallocatedToExaminerId = loadedTeam == null ? 0 : Convert.ToInt32(loadedTeam.ReallocatedToExaminerId);
 
-                            currentExaminerTeam.isReallocated = loadedTeam == null ? (currentExaminerTeam3 == null ? currentExaminer.isReallocated : currentExaminerTeam3.isReallocated) : loadedTeam.isReallocated;
+                            currentExaminerTeam.isReallocated = loadedTeam == null ? (lastSelectedExaminerTeam == null ? currentExaminer.isReallocated : lastSelectedExaminerTeam.isReallocated) : loadedTeam.isReallocated;
 
-                            currentExaminerTeam.Group = loadedTeam == null ? (currentExaminerTeam3 == null ? 0 : currentExaminerTeam3.Group) : loadedTeam.Group;
+                            currentExaminerTeam.Group = loadedTeam == null ? (lastSelectedExaminerTeam == null ? 0 : lastSelectedExaminerTeam.Group) : loadedTeam.Group;
 
                             searchExaminerSelected = true;
 
@@ -738,7 +738,7 @@ namespace AlmeZa
             {
                 // An examiner with no surname is treated as a vacant slot, so it is edited in
                 // place instead of adding a gate crasher.
-                if (string.IsNullOrEmpty(currentExaminer2.Surname))
+                if (string.IsNullOrEmpty(savedExaminer.Surname))
                 {
                     MessageBox.Show("Just make changes to the vacant examiner and click the Save button", "::Vacant Examiner Detected::",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -813,9 +813,9 @@ namespace AlmeZa
                 groupBox2.Enabled = false;
                 blnNewExaminerState = false;
 
-                this.currentExaminer = currentExaminer2;
-                this.currentExaminerTeam = currentExaminerTeam2;
-                this.currentExaminerList = currentExaminerList2;
+                this.currentExaminer = savedExaminer;
+                this.currentExaminerTeam = savedExaminerTeam;
+                this.currentExaminerList = savedExaminerList;
 
                 if (blnColumnCleared)
                     AddGridColumns();

@@ -17,8 +17,8 @@ namespace AlmeZa
                 // The team and examiner from before this search are copied first. The copies are
                 // the fallback values below when LoadTeam returns null. The Team value is always
                 // taken from them.
-                currentExaminerTeam3 = currentExaminerTeam;
-                currentExaminer3 = currentExaminer;
+                lastSelectedExaminerTeam = currentExaminerTeam;
+                lastSelectedExaminer = currentExaminer;
 
                 using (SQLiteConnection SQLCon = new SQLiteConnection(SQLiteAccessor.SQLiteConString))
                 {
@@ -107,15 +107,15 @@ namespace AlmeZa
                                             currentExaminerTeam.Surname = examiner.Surname;
                                             currentExaminerTeam.FirstName = examiner.FirstName;
                                             currentExaminerTeam.OtherName = examiner.OtherName;
-                                            currentExaminerTeam.Team = currentExaminerTeam3.Team;
+                                            currentExaminerTeam.Team = lastSelectedExaminerTeam.Team;
                                             currentExaminerTeam.NoOfMarking = examiner.NoOfMarking;
                                             currentExaminerTeam.StatusId = examiner.StatusId.Value;
                                             // With no loaded team, the previous team's value is
                                             // used if it is non-null, otherwise the master
                                             // record's. With a loaded team, the team's acting
                                             // value is used.
-                                            currentExaminerTeam.RankCode = (loadedTeam == null) ? (currentExaminerTeam3.RankCode != null) ? currentExaminerTeam3.RankCode : examiner.RankCode : loadedTeam.ActingRankcode;
-                                            currentExaminerTeam.MVCode = (loadedTeam == null) ? currentExaminerTeam3.MVCode : loadedTeam.MVCode;
+                                            currentExaminerTeam.RankCode = (loadedTeam == null) ? (lastSelectedExaminerTeam.RankCode != null) ? lastSelectedExaminerTeam.RankCode : examiner.RankCode : loadedTeam.ActingRankcode;
+                                            currentExaminerTeam.MVCode = (loadedTeam == null) ? lastSelectedExaminerTeam.MVCode : loadedTeam.MVCode;
                                             if (currentExaminer != null)
                                             {
                                                 // The master record's MVCode always wins here,
@@ -127,12 +127,12 @@ namespace AlmeZa
                                                     currentExaminerTeam.MVCode = currentExaminer.MVCode.Value;
                                                 }
                                             }
-                                            currentExaminerTeam.ActingRankName = (loadedTeam == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankName : "Assistant Examiner" : loadedTeam.ActingRankName;
-                                            currentExaminerTeam.ActingRankcode = (loadedTeam == null) ? (currentExaminerTeam3.ActingRankName != null) ? currentExaminerTeam3.ActingRankcode : examiner.RankCode : loadedTeam.ActingRankcode;
-                                            currentExaminerTeam.NoOfScripts = (loadedTeam == null) ? (currentExaminerTeam3.NoOfScripts != null) ? currentExaminerTeam3.NoOfScripts : examiner.NoOfScripts : Convert.ToInt32(loadedTeam.NoOfScripts);
+                                            currentExaminerTeam.ActingRankName = (loadedTeam == null) ? (lastSelectedExaminerTeam.ActingRankName != null) ? lastSelectedExaminerTeam.ActingRankName : "Assistant Examiner" : loadedTeam.ActingRankName;
+                                            currentExaminerTeam.ActingRankcode = (loadedTeam == null) ? (lastSelectedExaminerTeam.ActingRankName != null) ? lastSelectedExaminerTeam.ActingRankcode : examiner.RankCode : loadedTeam.ActingRankcode;
+                                            currentExaminerTeam.NoOfScripts = (loadedTeam == null) ? (lastSelectedExaminerTeam.NoOfScripts != null) ? lastSelectedExaminerTeam.NoOfScripts : examiner.NoOfScripts : Convert.ToInt32(loadedTeam.NoOfScripts);
                                             currentExaminerTeam.ReallocatedToExaminerId = (loadedTeam == null) ? 0 : Convert.ToInt32(loadedTeam.ReallocatedToExaminerId);
-                                            currentExaminerTeam.isReallocated = (loadedTeam == null) ? currentExaminerTeam3.isReallocated != null ? currentExaminerTeam3.isReallocated : examiner.isReallocated : loadedTeam.isReallocated;
-                                            currentExaminerTeam.Group = (loadedTeam == null) ? (currentExaminerTeam3.Group != null) ? currentExaminerTeam3.Group : 0 : loadedTeam.Group;
+                                            currentExaminerTeam.isReallocated = (loadedTeam == null) ? lastSelectedExaminerTeam.isReallocated != null ? lastSelectedExaminerTeam.isReallocated : examiner.isReallocated : loadedTeam.isReallocated;
+                                            currentExaminerTeam.Group = (loadedTeam == null) ? (lastSelectedExaminerTeam.Group != null) ? lastSelectedExaminerTeam.Group : 0 : loadedTeam.Group;
                                             searchExaminerSelected = true;
                                         }
 

@@ -163,9 +163,9 @@ namespace AlmeZa
                     txtAddress.Text = currentExaminer.ContactAddress;
                     txtTown.Text = currentExaminer.ContactTown;
                     txtEmail.Text = currentExaminer.EmailAddress;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
+                    txtExaminerCode.Text = savedExaminerTeam != null ? savedExaminerTeam.ExaminerCode : "";
                     nudNoOfMarking.Value = Convert.ToInt32(currentExaminer.NoOfMarking.ToString());
-                    nudNumberOfScripts.Value = currentExaminerTeam2?.NoOfScripts == null ? 0 : Convert.ToInt32(currentExaminerTeam2.NoOfScripts.ToString());
+                    nudNumberOfScripts.Value = savedExaminerTeam?.NoOfScripts == null ? 0 : Convert.ToInt32(savedExaminerTeam.NoOfScripts.ToString());
 
                     // A missing date of birth shows today's date, since the date picker cannot
                     // show an empty value.
@@ -188,7 +188,7 @@ namespace AlmeZa
                     //clean examiner properties
                     txtAddress.Text = txtEmail.Text = txtCourseOfStudy.Text = txtPhone.Text = txtSurname.Text = txtFirstName.Text = txtOthernames.Text = "";
                     nudNoOfMarking.Value = 0;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
+                    txtExaminerCode.Text = savedExaminerTeam != null ? savedExaminerTeam.ExaminerCode : "";
                 }
 
                 //check validity of workcode
@@ -242,7 +242,7 @@ namespace AlmeZa
                 txtCourseOfStudy.Text = currentExaminer.MVCode > 0 ? ContextDataProvider.GetCourseOfStudy((int)currentExaminer.ExaminerID) : "";
                 cboCourseOfStudy.SelectedIndex = currentExaminer.CourseID > 0 ? lstCourses.IndexOf(currentExaminer.CourseID.ToString()) + 1 : 0;
                
-                currentExaminerGroup =  currentExaminerTeam2 == null ? currentExaminerTeam == null ? 0 : (int)currentExaminerTeam.Group.GetValueOrDefault() : (int)currentExaminerTeam2.Group.GetValueOrDefault();
+                currentExaminerGroup =  savedExaminerTeam == null ? currentExaminerTeam == null ? 0 : (int)currentExaminerTeam.Group.GetValueOrDefault() : (int)savedExaminerTeam.Group.GetValueOrDefault();
                 
 
 

@@ -39,16 +39,16 @@ namespace AlmeZa
         public string ExaminerFullName;
         public string ExaminerPaper;
         public vwTempExaminerMaster currentExaminer;
-        public vwTempExaminerMaster currentExaminer2;
-        public vwTempExaminerMaster currentExaminer3;
+        public vwTempExaminerMaster savedExaminer;
+        public vwTempExaminerMaster lastSelectedExaminer;
         
         public IEnumerable<vwTempExaminerMaster> currentExaminerList;
-        public IEnumerable<vwTempExaminerMaster> currentExaminerList2;
+        public IEnumerable<vwTempExaminerMaster> savedExaminerList;
         public IEnumerable<vwTempExaminerMaster> objSearch;
 
         public tempTeamFinal currentExaminerTeam;
-        public tempTeamFinal currentExaminerTeam2;
-        public tempTeamFinal currentExaminerTeam3;
+        public tempTeamFinal savedExaminerTeam;
+        public tempTeamFinal lastSelectedExaminerTeam;
         public bool blnNewExaminerState = false;
 
         private bool isMvCodeSelected = false;
