@@ -14,7 +14,7 @@ namespace AlmeZa
         private void InitializeComponent()
         {
             this.groupBox8 = new System.Windows.Forms.GroupBox();
-            this.label28 = new System.Windows.Forms.Label();
+            this.lblHeading = new System.Windows.Forms.Label();
             this.lblSearchResult = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
@@ -148,21 +148,21 @@ namespace AlmeZa
             this.groupBox8.Controls.Add(this.pictureBox3);
             this.groupBox8.Controls.Add(this.pictureBox1);
             this.groupBox8.Controls.Add(this.lblSearchResult);
-            this.groupBox8.Controls.Add(this.label28);
+            this.groupBox8.Controls.Add(this.lblHeading);
             this.groupBox8.Location = new System.Drawing.Point(5, 0);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(990, 80);
             this.groupBox8.TabIndex = 0;
             this.groupBox8.Text = "Search Examiner / Gate Crasher";
             // 
-            // label28
+            // lblHeading
             // 
-            this.label28.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.label28.Location = new System.Drawing.Point(10, 18);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(360, 16);
-            this.label28.TabIndex = 0;
-            this.label28.Text = "Update Examiner/Gate Crasher Details";
+            this.lblHeading.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblHeading.Location = new System.Drawing.Point(10, 18);
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Size = new System.Drawing.Size(360, 16);
+            this.lblHeading.TabIndex = 0;
+            this.lblHeading.Text = "Update Examiner/Gate Crasher Details";
             // 
             // lblSearchResult
             // 

@@ -138,7 +138,7 @@ namespace AlmeZa
 
             if (btnEdit.Text.Contains("Edit"))
             {
-                label28.Text = "Update Examiner Details";
+                lblHeading.Text = "Update Examiner Details";
                 btnEdit.Text = "::-Cancel-::";
                 btnNew.Enabled = false;
                 groupBox1.Enabled = true;
@@ -146,7 +146,7 @@ namespace AlmeZa
             }
             else
             {
-                label28.Text = "Update Examiner/Gate Crasher Details";
+                lblHeading.Text = "Update Examiner/Gate Crasher Details";
                 btnEdit.Text = "::-Edit-::";
                 // New stays disabled when the restored examiner has no ID, so a form opened for a
                 // new examiner can only be edited.
@@ -752,7 +752,7 @@ namespace AlmeZa
                                                 "Are you sure you want to Add Gate Crasher details?\n",
                                                 "::-Confirm gate crasher-::", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                            label28.Text = "Add Gate Crasher Details";
+                            lblHeading.Text = "Add Gate Crasher Details";
                             btnNew.Text = "::-Cancel-::";
                             btnEdit.Enabled = false;
                             groupBox1.Enabled = true;
@@ -782,7 +782,7 @@ namespace AlmeZa
                     }
                     else
                     {
-                        label28.Text = "Add Gate Crasher details";
+                        lblHeading.Text = "Add Gate Crasher details";
                         btnNew.Text = "::-Cancel-::";
                         btnEdit.Enabled = false;
                         groupBox1.Enabled = true;
@@ -806,7 +806,7 @@ namespace AlmeZa
             }
             else
             {
-                label28.Text = "Update Examiner/Gate Crasher details";
+                lblHeading.Text = "Update Examiner/Gate Crasher details";
                 btnNew.Text = "::-New-::";
                 btnEdit.Enabled = true;
                 groupBox1.Enabled = false;

@@ -156,7 +156,7 @@ namespace AlmeZa
         private System.Windows.Forms.Label lblSearchResult;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox3;
-        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label lblHeading;
         private System.Windows.Forms.CheckBox chkUpload;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnEdit;
