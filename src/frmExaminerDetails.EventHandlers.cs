@@ -777,7 +777,7 @@ namespace AlmeZa
                                 AddGridColumns();
                             }
 
-                            picPhoto.Image = (Image)Properties.Resources.nopix;
+                            picPhoto.Image = Properties.Resources.nopix;
                         }
                     }
                     else

@@ -422,7 +422,7 @@ namespace AlmeZa
                 // A reallocated record keeps no personal details. The surname becomes
                 // "ReAllocated" and the other text fields are set to a single space, not left
                 // empty.
-                ex.Surname = isReallocated ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "").ToString();
+                ex.Surname = isReallocated ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "");
                 ex.FirstName = isReallocated ? " " : COMESClasses.SentenceCase(txtFirstName.Text.Trim());
                 ex.OtherName = isReallocated ? " " : COMESClasses.SentenceCase(txtOthernames.Text.Trim());
                 ex.TitleId = isReallocated ? 0 : (cboTitle.SelectedIndex <= 0 ? 0 : (int?)((Title)cboTitle.SelectedItem).TitleID);
@@ -440,7 +440,7 @@ namespace AlmeZa
                 // they are null.
                 ex.JoinExamType = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? ContextDataProvider.EXAMTYPEID : (int)currentExaminer.JoinExamType.Value);
                 ex.JoinYear = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? ContextDataProvider.MARKINGYEAR : (int)currentExaminer.JoinYear.Value);
-                ex.MVCode = ((int?)ContextDataProvider.MVCODE);
+                ex.MVCode = ContextDataProvider.MVCODE;
                 // NoOfMarking is 0 when no status is chosen. Otherwise it comes from the examiner
                 // when the team has no unique code, and from the team when it does.
                 ex.NoOfMarking = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? 0 : string.IsNullOrEmpty(currentExaminerTeam.Uniquecode) || currentExaminerTeam.Uniquecode == "" ? (int)currentExaminer.NoOfMarking : (int)currentExaminerTeam.NoOfMarking);
@@ -508,7 +508,7 @@ namespace AlmeZa
                     if (bios.FrontImg != null)
                     {
                         Bitmap bmap = Utility.BitmapImage2Bitmap(Utility.ByteToImage(bios.FrontImg));
-                        picPhoto.Image = (Image)bmap;
+                        picPhoto.Image = bmap;
                     }
                     else
                         picPhoto.Image = AlmeZa.Properties.Resources.nopix;
