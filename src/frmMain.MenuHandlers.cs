@@ -487,9 +487,7 @@ namespace AlmeZa
         /// </summary>
         private void tblExaminerTeams_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     teamsContext.Show(this, new Point(e.X, e.Y));
@@ -500,9 +498,7 @@ namespace AlmeZa
 
         private void tblProvisionalList_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     provisionalContext.Show(this, new Point(e.X, e.Y));
@@ -513,9 +509,7 @@ namespace AlmeZa
 
         private void tblFinalList_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     finalContext.Show(this, new Point(e.X, e.Y));
@@ -857,9 +851,7 @@ namespace AlmeZa
 
         private void rbtnProvisionalList_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     provisionalContext.Show(this, new Point(e.X, e.Y));
@@ -870,9 +862,7 @@ namespace AlmeZa
 
         private void rbtnFinalList_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     finalContext.Show(this, new Point(e.X, e.Y));
@@ -958,9 +948,7 @@ namespace AlmeZa
         /// </summary>
         private void ribbonPanel2_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     teamsContext.Show(this, new Point(e.X, e.Y));
@@ -999,9 +987,7 @@ namespace AlmeZa
         /// </summary>
         private void ribbonPanel9_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons btn = e.Button;
-
-            switch (btn)
+            switch (e.Button)
             {
                 case MouseButtons.Left:
                     examinerPaymentContext.Show(this, new Point(e.X, e.Y));

@@ -154,8 +154,8 @@ namespace AlmeZa
                                     st.Phone = row[4].ToString(); st.EmailAddress = row[5].ToString();
                                     // Every imported profile gets the same fixed password bytes
                                     // and is flagged to log in without a remembered password.
-                                    st.Username = row[6].ToString(); byte[] usrPsw = System.Text.Encoding.ASCII.GetBytes("welcome");
-                                    st.Password = usrPsw;
+                                    st.Username = row[6].ToString();
+                                    st.Password = System.Text.Encoding.ASCII.GetBytes("welcome");
                                     st.shouldLogin = true; st.rememberPassword = false;
                                     st.RoleID = Convert.ToInt64(row[10]); st.MvCode = Convert.ToInt64(row[11]);
                                     st.LPNo = row[12].ToString();
@@ -435,8 +435,7 @@ namespace AlmeZa
         }
         private void chkSelectAll_CheckedChanged(object sender, EventArgs e)
         {
-            Boolean isChecked = chkSelectAll.Checked;
-            this.SelectAllPapers(isChecked);
+            this.SelectAllPapers(chkSelectAll.Checked);
         }
         
         #region "Windows Form Designer generated code"
