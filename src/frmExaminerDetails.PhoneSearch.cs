@@ -271,11 +271,11 @@ namespace AlmeZa
                         }
                         Cursor.Current = Cursors.WaitCursor;
                     }
-                    catch (Exception ts)
+                    catch (Exception ex)
                     {
                         // This catches failures outside the per-row catch, such as the query
                         // itself.
-                        MessageBox.Show("Error: " + ts.Message);
+                        MessageBox.Show("Error: " + ex.Message);
                         if (SQLCon != null) SQLCon.Close();
                     }
                 }

@@ -487,27 +487,27 @@ namespace AlmeZa
                 PaperCode = currentExaminer.PaperCode             
             };
 
-            clsBiometricRecord ObjeBio = new clsBiometricRecord();
-            ObjeBio.SaveImage(currentTeam, Property, imageData);
+            clsBiometricRecord biometricRecord = new clsBiometricRecord();
+            biometricRecord.SaveImage(currentTeam, Property, imageData);
          }
 
         private void GetPassport()
         {
             try
             {
-                clsBiometricRecord cls = new clsBiometricRecord();
+                clsBiometricRecord biometricRecord = new clsBiometricRecord();
 
                 // The biometric record is looked up by unique code, so an examiner without one
                 // finds no photo.
-                vwExaminerBiometricTemplate bios = cls.GetExaminerBiometric(currentExaminer.Uniquecode);
+                vwExaminerBiometricTemplate biometric = biometricRecord.GetExaminerBiometric(currentExaminer.Uniquecode);
 
                 // When no biometric record is found, the "nopix" placeholder is shown.
-                if (bios != null)
+                if (biometric != null)
                 {
                     // A record without a front image shows the "nopix" placeholder.
-                    if (bios.FrontImg != null)
+                    if (biometric.FrontImg != null)
                     {
-                        Bitmap bmap = Utility.BitmapImage2Bitmap(Utility.ByteToImage(bios.FrontImg));
+                        Bitmap bmap = Utility.BitmapImage2Bitmap(Utility.ByteToImage(biometric.FrontImg));
                         picPhoto.Image = bmap;
                     }
                     else
