@@ -108,9 +108,9 @@ namespace AlmeZa
                     lblMarkingInfo.Text = "Reading the Marking Venue Data file. Please wait...";
                     lblMarkingInfo.Refresh();                    
                     ContextDataProvider.folderToImport = System.IO.Path.GetDirectoryName(ContextDataProvider.fileToUpload);
-                    System.IO.DirectoryInfo dirInfo2 = new System.IO.DirectoryInfo(ContextDataProvider.folderToImport);
+                    System.IO.DirectoryInfo importFolderInfo = new System.IO.DirectoryInfo(ContextDataProvider.folderToImport);
                     // Stop here if the selected file name has no match in its own folder.
-                    if (dirInfo2.GetFiles(ContextDataProvider.fileNameToUpload, System.IO.SearchOption.TopDirectoryOnly).Length == 0)
+                    if (importFolderInfo.GetFiles(ContextDataProvider.fileNameToUpload, System.IO.SearchOption.TopDirectoryOnly).Length == 0)
                     {
                         lblMarkingInfo.Text = "No file match found";
                         lblMarkingInfo.Refresh();
