@@ -39,16 +39,16 @@ namespace AlmeZa
         public string ExaminerFullName;
         public string ExaminerPaper;
         public vwTempExaminerMaster currentExaminer;
-        public vwTempExaminerMaster currentExaminer2;
-        public vwTempExaminerMaster currentExaminer3;
+        public vwTempExaminerMaster savedExaminer;
+        public vwTempExaminerMaster lastSelectedExaminer;
         
         public IEnumerable<vwTempExaminerMaster> currentExaminerList;
-        public IEnumerable<vwTempExaminerMaster> currentExaminerList2;
+        public IEnumerable<vwTempExaminerMaster> savedExaminerList;
         public IEnumerable<vwTempExaminerMaster> objSearch;
 
         public tempTeamFinal currentExaminerTeam;
-        public tempTeamFinal currentExaminerTeam2;
-        public tempTeamFinal currentExaminerTeam3;
+        public tempTeamFinal savedExaminerTeam;
+        public tempTeamFinal lastSelectedExaminerTeam;
         public bool blnNewExaminerState = false;
 
         private bool isMvCodeSelected = false;
@@ -156,7 +156,7 @@ namespace AlmeZa
         private System.Windows.Forms.Label lblSearchResult;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox3;
-        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label lblHeading;
         private System.Windows.Forms.CheckBox chkUpload;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnEdit;
@@ -286,9 +286,9 @@ namespace AlmeZa
             }
             // The examiner's bank is the one of their bank account.
             Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
-            int courseIndex = bank != null ? lstBankNames.IndexOf(bank.BANKCODE) + 1 : 0;
+            int bankIndex = bank != null ? lstBankNames.IndexOf(bank.BANKCODE) + 1 : 0;
 
-            cboBankName.SelectedIndex = courseIndex;
+            cboBankName.SelectedIndex = bankIndex;
         }
 
         private void LoadBankBranches()
@@ -314,9 +314,9 @@ namespace AlmeZa
                 cboBankBranch.EndUpdate();
             }
             Bank bank = db.Banks.Where(b => db.BankAccounts.Any(a => a.ExaminerID == currentExaminer.ExaminerID && a.BankID == b.ID)).FirstOrDefault();
-            int courseIndex = bank != null ? lstBankBranches.IndexOf(bank.BRANCHSORTCODE) + 1 : 0;
+            int branchIndex = bank != null ? lstBankBranches.IndexOf(bank.BRANCHSORTCODE) + 1 : 0;
 
-            cboBankBranch.SelectedIndex = courseIndex;
+            cboBankBranch.SelectedIndex = branchIndex;
         }
 
         private void LoadTitle()

@@ -163,9 +163,9 @@ namespace AlmeZa
                     txtAddress.Text = currentExaminer.ContactAddress;
                     txtTown.Text = currentExaminer.ContactTown;
                     txtEmail.Text = currentExaminer.EmailAddress;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
+                    txtExaminerCode.Text = savedExaminerTeam != null ? savedExaminerTeam.ExaminerCode : "";
                     nudNoOfMarking.Value = Convert.ToInt32(currentExaminer.NoOfMarking.ToString());
-                    nudNumberOfScripts.Value = currentExaminerTeam2?.NoOfScripts == null ? 0 : Convert.ToInt32(currentExaminerTeam2.NoOfScripts.ToString());
+                    nudNumberOfScripts.Value = savedExaminerTeam?.NoOfScripts == null ? 0 : Convert.ToInt32(savedExaminerTeam.NoOfScripts.ToString());
 
                     // A missing date of birth shows today's date, since the date picker cannot
                     // show an empty value.
@@ -188,7 +188,7 @@ namespace AlmeZa
                     //clean examiner properties
                     txtAddress.Text = txtEmail.Text = txtCourseOfStudy.Text = txtPhone.Text = txtSurname.Text = txtFirstName.Text = txtOthernames.Text = "";
                     nudNoOfMarking.Value = 0;
-                    txtExaminerCode.Text = currentExaminerTeam2 != null ? currentExaminerTeam2.ExaminerCode : "";
+                    txtExaminerCode.Text = savedExaminerTeam != null ? savedExaminerTeam.ExaminerCode : "";
                 }
 
                 //check validity of workcode
@@ -242,7 +242,7 @@ namespace AlmeZa
                 txtCourseOfStudy.Text = currentExaminer.MVCode > 0 ? ContextDataProvider.GetCourseOfStudy((int)currentExaminer.ExaminerID) : "";
                 cboCourseOfStudy.SelectedIndex = currentExaminer.CourseID > 0 ? lstCourses.IndexOf(currentExaminer.CourseID.ToString()) + 1 : 0;
                
-                currentExaminerGroup =  currentExaminerTeam2 == null ? currentExaminerTeam == null ? 0 : (int)currentExaminerTeam.Group.GetValueOrDefault() : (int)currentExaminerTeam2.Group.GetValueOrDefault();
+                currentExaminerGroup =  savedExaminerTeam == null ? currentExaminerTeam == null ? 0 : (int)currentExaminerTeam.Group.GetValueOrDefault() : (int)savedExaminerTeam.Group.GetValueOrDefault();
                 
 
 
@@ -359,10 +359,10 @@ namespace AlmeZa
             try
             {
                 //for non duplicate examiners recalculate uniquecode again
-                bool hasWorkcodeChanged = false, isReallocated2 = false;
+                bool hasWorkcodeChanged = false, isReallocated = false;
 
                 if (chkReAllocated.Checked)
-                    isReallocated2 = true;
+                    isReallocated = true;
 
                 tempExaminer ex = new tempExaminer();
 
@@ -422,32 +422,32 @@ namespace AlmeZa
                 // A reallocated record keeps no personal details. The surname becomes
                 // "ReAllocated" and the other text fields are set to a single space, not left
                 // empty.
-                ex.Surname = isReallocated2 ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "").ToString();
-                ex.FirstName = isReallocated2 ? " " : COMESClasses.SentenceCase(txtFirstName.Text.Trim());
-                ex.OtherName = isReallocated2 ? " " : COMESClasses.SentenceCase(txtOthernames.Text.Trim());
-                ex.TitleId = isReallocated2 ? 0 : (cboTitle.SelectedIndex <= 0 ? 0 : (int?)((Title)cboTitle.SelectedItem).TitleID);
+                ex.Surname = isReallocated ? strReallocate : COMESClasses.SentenceCase(txtSurname.Text.Trim()).Replace(",", "");
+                ex.FirstName = isReallocated ? " " : COMESClasses.SentenceCase(txtFirstName.Text.Trim());
+                ex.OtherName = isReallocated ? " " : COMESClasses.SentenceCase(txtOthernames.Text.Trim());
+                ex.TitleId = isReallocated ? 0 : (cboTitle.SelectedIndex <= 0 ? 0 : (int?)((Title)cboTitle.SelectedItem).TitleID);
            
                 // An acting rank on the team takes precedence over the combo rank. If there is
                 // neither, the first rank whose name starts with "Assis" is used.
                 ex.RankCode = (int?)(((Rank)cboRank.SelectedItem).RankCode > 0 || currentExaminerTeam.ActingRankName != null ? currentExaminerTeam.ActingRankcode.HasValue ? (int)currentExaminerTeam.ActingRankcode.Value : (int)((Rank)cboRank.SelectedItem).RankCode : (int)db.Ranks.Where(c => c.RankName.StartsWith("Assis")).First().RankCode);
 
                 ex.ContactState = (cboState.SelectedIndex <= 0 ? 0 : (int?)((State)cboState.SelectedItem).Statecode);
-                ex.ContactAddress = isReallocated2 ? " ".ToUpper() : txtAddress.Text.Trim().ToUpper();
-                ex.Telephone = isReallocated2 ? " " : txtPhone.Text.Trim();
+                ex.ContactAddress = isReallocated ? " ".ToUpper() : txtAddress.Text.Trim().ToUpper();
+                ex.Telephone = isReallocated ? " " : txtPhone.Text.Trim();
                 ex.QualCode = (cboQualification.SelectedIndex <= 0 ? 0 : (int?)((Qualification)cboQualification.SelectedItem).QualCode);
                 // With no status chosen, the join exam type and year come from the current session
                 // settings. Otherwise the examiner's stored values are used, and .Value throws if
                 // they are null.
                 ex.JoinExamType = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? ContextDataProvider.EXAMTYPEID : (int)currentExaminer.JoinExamType.Value);
                 ex.JoinYear = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? ContextDataProvider.MARKINGYEAR : (int)currentExaminer.JoinYear.Value);
-                ex.MVCode = ((int?)ContextDataProvider.MVCODE);
+                ex.MVCode = ContextDataProvider.MVCODE;
                 // NoOfMarking is 0 when no status is chosen. Otherwise it comes from the examiner
                 // when the team has no unique code, and from the team when it does.
                 ex.NoOfMarking = (int?)(((Status)cboStatus.SelectedItem).StatusId <= 0 ? 0 : string.IsNullOrEmpty(currentExaminerTeam.Uniquecode) || currentExaminerTeam.Uniquecode == "" ? (int)currentExaminer.NoOfMarking : (int)currentExaminerTeam.NoOfMarking);
                 ex.NoOfScripts = (int)nudNumberOfScripts.Value;
                 ex.PaperCode = PaperCode;
-                ex.EmailAddress = isReallocated2 ? " " : txtEmail.Text.Trim();
-                ex.ContactTown = isReallocated2 ? " " : txtTown.Text.Trim();
+                ex.EmailAddress = isReallocated ? " " : txtEmail.Text.Trim();
+                ex.ContactTown = isReallocated ? " " : txtTown.Text.Trim();
                 // When no examiner code exists, one is built from the visible parts: paper code,
                 // separator and prefix, for example "ABCD" + "/" + "12".
                 ex.ExaminerCode = !string.IsNullOrEmpty(txtExaminerCode.Text) ? txtExaminerCode.Text.Trim() : txtPaperCode.Text + txtSeparator.Text + txtExaminerCodePrefix.Text.Trim();
@@ -487,28 +487,28 @@ namespace AlmeZa
                 PaperCode = currentExaminer.PaperCode             
             };
 
-            clsBiometricRecord ObjeBio = new clsBiometricRecord();
-            ObjeBio.SaveImage(currentTeam, Property, imageData);
+            clsBiometricRecord biometricRecord = new clsBiometricRecord();
+            biometricRecord.SaveImage(currentTeam, Property, imageData);
          }
 
         private void GetPassport()
         {
             try
             {
-                clsBiometricRecord cls = new clsBiometricRecord();
+                clsBiometricRecord biometricRecord = new clsBiometricRecord();
 
                 // The biometric record is looked up by unique code, so an examiner without one
                 // finds no photo.
-                vwExaminerBiometricTemplate bios = cls.GetExaminerBiometric(currentExaminer.Uniquecode);
+                vwExaminerBiometricTemplate biometric = biometricRecord.GetExaminerBiometric(currentExaminer.Uniquecode);
 
                 // When no biometric record is found, the "nopix" placeholder is shown.
-                if (bios != null)
+                if (biometric != null)
                 {
                     // A record without a front image shows the "nopix" placeholder.
-                    if (bios.FrontImg != null)
+                    if (biometric.FrontImg != null)
                     {
-                        Bitmap bmap = Utility.BitmapImage2Bitmap(Utility.ByteToImage(bios.FrontImg));
-                        picPhoto.Image = (Image)bmap;
+                        Bitmap bmap = Utility.BitmapImage2Bitmap(Utility.ByteToImage(biometric.FrontImg));
+                        picPhoto.Image = bmap;
                     }
                     else
                         picPhoto.Image = AlmeZa.Properties.Resources.nopix;

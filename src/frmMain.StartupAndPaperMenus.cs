@@ -23,7 +23,7 @@ namespace AlmeZa
             try
             {
                 // The main form stays hidden while the splash form reports progress. It is shown
-                // again at 306, only once login and role checks have passed.
+                // again further down, only once login and role checks have passed.
                 this.Hide();
                 frmIntro frm = new frmIntro();
                 frm.Show();
@@ -110,7 +110,7 @@ namespace AlmeZa
                 frm.lblDisplayInfo.Refresh();
 
                 // The import status is read for whatever MVCODE holds at this point. MVCODE is
-                // only replaced with the default code at 116.
+                // only replaced with the default code below.
                 ContextDataProvider.isDATAIMPORTED = ContextDataProvider.GetDataImport(ContextDataProvider.MVCODE);
 
                 // If the examiner data is still not imported, frmSetup opens again. Closing it
@@ -179,7 +179,7 @@ namespace AlmeZa
                     /* ADD START PAPERS FOR MARKING*/
                     ClsPapers.AddDefault();
                     // The setup row is read again because the setup dialogs and login above may
-                    // have written to it since 53.
+                    // have written to it since it was first read.
                     sup = db.Setups.AsNoTracking().Select(d => d).FirstOrDefault();
 
                     /*************************************************************************/
@@ -192,7 +192,7 @@ namespace AlmeZa
 
                         malpracticeToolStripMenuItem.Visible = true;
                         financeToolStripMenuItem.Visible = true;
-                        toolStripButton2.Visible = true;
+                        tblUploadToOnlineServer.Visible = true;
                         financeToolStripMenuItem1.Visible = true;
                         rbtFinance.Visible = true;
                         recoverSubjectPaperToolStripMenuItem.Visible = true;
@@ -207,7 +207,7 @@ namespace AlmeZa
                         ContextDataProvider.OPERATORID = (int)sup.OperatorId;
 
                         financeToolStripMenuItem.Visible = false;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
                         financeToolStripMenuItem1.Visible = false;
                         malpracticeToolStripMenuItem.Visible = false;
                         // Kept hidden for every role except the SEAPDC manager.
@@ -231,7 +231,7 @@ namespace AlmeZa
                         importCentresToolStripMenuItem.Visible = false;
                         financeToolStripMenuItem.Visible = false;
                         recoverSubjectPaperToolStripMenuItem.Visible = true;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
                         financeToolStripMenuItem1.Visible = false;
                         malpracticeToolStripMenuItem.Visible = false;
                         sEAPDCReportsToolStripMenuItem.Visible = false;
@@ -286,7 +286,7 @@ namespace AlmeZa
                         tblBackUpMVData.Visible = false;
                         tblExaminerLookUp.Visible = false;
                         tblQualityControlSample.Visible = false;
-                        toolStripButton2.Visible = false;
+                        tblUploadToOnlineServer.Visible = false;
 
                         rbtExaminers.Visible = false;
                         rbtPED.Visible = false;
@@ -445,7 +445,7 @@ namespace AlmeZa
             hOVDocumentsToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? false : false;
             exportMalpracticeDataToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? true : false;
             importCentresToolStripMenuItem.Visible = ContextDataProvider.isHeadofvenue ? true : false;
-            toolStripButton2.Visible = ContextDataProvider.isHeadofvenue ? true : false;
+            tblUploadToOnlineServer.Visible = ContextDataProvider.isHeadofvenue ? true : false;
 
 
             // Malpractice menus are shown only to the head of venue and the malpractice officer.
@@ -487,43 +487,43 @@ namespace AlmeZa
         }
 
         //get subject from database
-        public void SubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
+        public void SubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string menuGroup)
         { 
-            List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
+            List<SubjectListing> subjectPapers = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
-            if (var == "Examiner Teams")
+            if (menuGroup == "Examiner Teams")
             {
                 // The context menu for the group is replaced, not appended to, so it holds only
                 // this call's subjects.
                 teamsContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(ChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(ChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
-                    teamsContext.MenuItems.Add(po, new System.EventHandler(ChildClick));
+                    teamsContext.MenuItems.Add(subjectName, new System.EventHandler(ChildClick));
                 }
             }
 
-            if (var == "Examiner Payments")
+            if (menuGroup == "Examiner Payments")
             {
                 examinerPaymentContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(examinerPaymentsChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(examinerPaymentsChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
-                    examinerPaymentContext.MenuItems.Add(po, new System.EventHandler(examinerPaymentsChildClick));
+                    examinerPaymentContext.MenuItems.Add(subjectName, new System.EventHandler(examinerPaymentsChildClick));
                 }
             }
 
-            if (var == "Provisional List")
+            if (menuGroup == "Provisional List")
             {
                 provisionalContext = new ContextMenu();
 
@@ -534,18 +534,18 @@ namespace AlmeZa
                 MnuItems.DropDownItems.Add(Child);
                 provisionalContext.MenuItems.Add(s, new System.EventHandler(reportChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(reportChildClick));
-                    SubMenu(ChildMenu, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(reportChildClick));
+                    SubMenu(ChildMenu, subjectName);
 
                     MnuItems.DropDownItems.Add(ChildMenu);
-                    provisionalContext.MenuItems.Add(po, new System.EventHandler(reportChildClick));
+                    provisionalContext.MenuItems.Add(subjectName, new System.EventHandler(reportChildClick));
                 }
             }
 
-            if (var == "Final List")
+            if (menuGroup == "Final List")
             {
                 finalContext = new ContextMenu();
 
@@ -556,25 +556,25 @@ namespace AlmeZa
                 MnuItems.DropDownItems.Add(Child);
                 finalContext.MenuItems.Add(s, new System.EventHandler(finalListChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(finalListChildClick));
-                    SubMenu(ChildMenu, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem ChildMenu = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(finalListChildClick));
+                    SubMenu(ChildMenu, subjectName);
 
                     MnuItems.DropDownItems.Add(ChildMenu);
-                    finalContext.MenuItems.Add(po, new System.EventHandler(finalListChildClick));
+                    finalContext.MenuItems.Add(subjectName, new System.EventHandler(finalListChildClick));
                 }
             }
 
             // This group has no context menu counterpart.
-            if (var == "Remove Absent Examiners")
+            if (menuGroup == "Remove Absent Examiners")
             {
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(po, null, new System.EventHandler(absentChildClick));
-                    SubMenu(Child, po);
+                    string subjectName = subject.SubjectName;
+                    System.Windows.Forms.ToolStripMenuItem Child = new System.Windows.Forms.ToolStripMenuItem(subjectName, null, new System.EventHandler(absentChildClick));
+                    SubMenu(Child, subjectName);
 
                     MnuItems.DropDownItems.Add(Child);
                 }
@@ -582,37 +582,37 @@ namespace AlmeZa
         }
 
         //remove subject menu items
-        public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string var)
+        public void RemoveSubMenu(System.Windows.Forms.ToolStripMenuItem MnuItems, string menuGroup)
         {
             // Reads the same subject list as SubMenu, so it matches the entries that SubMenu
             // added; each entry is found by its text.
-            List<SubjectListing> Periods = ContextDataProvider.GetVenueSubjectPapersInTemp();
+            List<SubjectListing> subjectPapers = ContextDataProvider.GetVenueSubjectPapersInTemp();
 
-            if (var == "Examiner Teams")
+            if (menuGroup == "Examiner Teams")
             {
                 teamsContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Examiner Payments")
+            if (menuGroup == "Examiner Payments")
             {
                 examinerPaymentContext = new ContextMenu();
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Provisional List")
+            if (menuGroup == "Provisional List")
             {
                 provisionalContext = new ContextMenu();
 
@@ -621,15 +621,15 @@ namespace AlmeZa
                 string s1 = "(Show All)";
                 provisionalContext.MenuItems.Add(s1, new System.EventHandler(reportChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Final List")
+            if (menuGroup == "Final List")
             {
                 finalContext = new ContextMenu();
 
@@ -638,20 +638,20 @@ namespace AlmeZa
                 string s1 = "(Show All)";
                 finalContext.MenuItems.Add(s1, new System.EventHandler(finalListChildClick));
 
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
 
-            if (var == "Remove Absent Examiners")
+            if (menuGroup == "Remove Absent Examiners")
             {
-                foreach (SubjectListing x in Periods)
+                foreach (SubjectListing subject in subjectPapers)
                 {
-                    string po = x.SubjectName;
-                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == po).ToList())
+                    string subjectName = subject.SubjectName;
+                    foreach (System.Windows.Forms.ToolStripItem Child in MnuItems.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Where(c => c.Text == subjectName).ToList())
                         MnuItems.DropDownItems.Remove(Child);
                 }
             }
