@@ -389,118 +389,51 @@ namespace AlmeZa.Classes
                                              bank = bank
                                          })
                     {
-                        List<tempFinPaymentTemplate> paymentTemplateList1 = paymentTemplateList;
                         tempFinPaymentTemplate paymentTemplate = new tempFinPaymentTemplate();
                         paymentTemplate.TeamId = anon.team.TeamId;
                         paymentTemplate.acMvCode = anon.team.acMvCode;
-                        string str1 = (string.IsNullOrEmpty(anon.team.PaperCode) ? "" : anon.team.PaperCode);
-                        paymentTemplate.PaperCode = str1;
+                        paymentTemplate.PaperCode = (string.IsNullOrEmpty(anon.team.PaperCode) ? "" : anon.team.PaperCode);
                         paymentTemplate.ExaminerId = anon.team.ExaminerId;
                         paymentTemplate.Uniquecode = anon.team.Uniquecode;
-                        string str2 = anon.team.ExaminerCode;
-                        paymentTemplate.ExaminerCode = str2;
-                        string str3 = COMESClasses.ToTitleCase(anon.team.Surname);
-                        paymentTemplate.Surname = str3;
-                        string str4 = COMESClasses.ToTitleCase(anon.team.FirstName);
-                        paymentTemplate.FirstName = str4;
-                        string str5 = COMESClasses.ToTitleCase(anon.team.OtherName);
-                        paymentTemplate.OtherName = str5;
-                        string str6 = anon.team.Team;
-                        paymentTemplate.Team = str6;
-                        long? str7 = anon.team.ActingRankcode;
-                        paymentTemplate.ActingRankcode = str7;
-                        string str8 = anon.team.ActingRankName;
-                        paymentTemplate.ActingRankName = str8;
-                        long? group = anon.team.Group;
-                        paymentTemplate.Group = group;
-                        long? rankCode = anon.team.RankCode;
-                        paymentTemplate.RankCode = rankCode;
-                        string str9 = anon.team.RankName;
-                        paymentTemplate.RankName = str9;
-                        string str10 = anon.team.ACMVName;
-                        paymentTemplate.ACMVName = str10;
-                        var mvCode = anon.team.MVCode;
-                        paymentTemplate.MVCode = mvCode;
-                        string str11 = anon.team.MVName;
-                        paymentTemplate.MVName = str11;
-                        long? noOfMarking = anon.team.NoOfMarking;
-                        paymentTemplate.NoOfMarking = noOfMarking;
-                        string str12 = anon.team.PaperName;
-                        paymentTemplate.PaperName = str12;
-                        string str13 = anon.team.Telephone;
-                        paymentTemplate.Telephone = str13;
-                        string str14 = anon.team.ContactAddress;
-                        paymentTemplate.ContactAddress = str14;
-                        string str15 = anon.team.StatusName;
-                        paymentTemplate.StatusName = str15;
-                        // group is reused here to hold the script count. Examiners with no
-                        // template row (paytemp null) get 0.
-                        group = anon.paytemp?.NoOfScripts;
-                        long? nullable1 = !group.HasValue ? new long?(0L) : anon.paytemp.NoOfScripts;
-                        paymentTemplate.NoOfScripts = nullable1;
-                        long? numOfScripts = anon.team.NoOfScripts;
-                        paymentTemplate.AllocatedNoOfScripts = numOfScripts;
-                        decimal? markingAmount = anon.paytemp?.MarkingAmount;
-                        tempFinPaymentTemplate paymentTemplate2 = paymentTemplate;
-                        decimal? nullable2;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable2 = new decimal?(num);
-                        }
-                        else
-                            nullable2 = anon.paytemp.MarkingAmount;
-                        paymentTemplate2.MarkingAmount = nullable2;
-                        markingAmount = anon.paytemp?.CalculatedTax;
-                        tempFinPaymentTemplate paymentTemplate3 = paymentTemplate;
-                        decimal? nullable3;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable3 = new decimal?(num);
-                        }
-                        else
-                            nullable3 = anon.paytemp.CalculatedTax;
-                        paymentTemplate3.CalculatedTax = nullable3;
-                        markingAmount = anon.paytemp?.LumpSum;
-                        tempFinPaymentTemplate paymentTemplate4 = paymentTemplate;
-                        decimal? nullable4;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable4 = new decimal?(num);
-                        }
-                        else
-                            nullable4 = anon.paytemp.LumpSum;
-                        paymentTemplate4.LumpSum = nullable4;
-                        bool? vetted = anon.paytemp?.Vetted;
-                        paymentTemplate.Vetted = !vetted.HasValue ? new bool?(false) : anon.paytemp.Vetted;
-                        vetted = anon.paytemp?.Reported;
-                        paymentTemplate.Reported = !vetted.HasValue ? new bool?(false) : anon.paytemp.Reported;
-                        string str16 = anon.paytemp?.AccountNo == null ? "" : anon.paytemp.AccountNo;
-                        paymentTemplate.AccountNo = str16;
-                        string str17 = anon.paytemp?.AccountName == null ? "" : anon.paytemp.AccountName;
-                        paymentTemplate.AccountName = str17;
-                        group = anon.paytemp?.MarkingStatusID;
-                        long? nullable5 = !group.HasValue ? new long?(0L) : anon.paytemp.MarkingStatusID;
-                        paymentTemplate.MarkingStatusID = nullable5;
+                        paymentTemplate.ExaminerCode = anon.team.ExaminerCode;
+                        paymentTemplate.Surname = COMESClasses.ToTitleCase(anon.team.Surname);
+                        paymentTemplate.FirstName = COMESClasses.ToTitleCase(anon.team.FirstName);
+                        paymentTemplate.OtherName = COMESClasses.ToTitleCase(anon.team.OtherName);
+                        paymentTemplate.Team = anon.team.Team;
+                        paymentTemplate.ActingRankcode = anon.team.ActingRankcode;
+                        paymentTemplate.ActingRankName = anon.team.ActingRankName;
+                        paymentTemplate.Group = anon.team.Group;
+                        paymentTemplate.RankCode = anon.team.RankCode;
+                        paymentTemplate.RankName = anon.team.RankName;
+                        paymentTemplate.ACMVName = anon.team.ACMVName;
+                        paymentTemplate.MVCode = anon.team.MVCode;
+                        paymentTemplate.MVName = anon.team.MVName;
+                        paymentTemplate.NoOfMarking = anon.team.NoOfMarking;
+                        paymentTemplate.PaperName = anon.team.PaperName;
+                        paymentTemplate.Telephone = anon.team.Telephone;
+                        paymentTemplate.ContactAddress = anon.team.ContactAddress;
+                        paymentTemplate.StatusName = anon.team.StatusName;
+                        // Examiners with no template row (paytemp null) get 0.
+                        paymentTemplate.NoOfScripts = anon.paytemp?.NoOfScripts == null ? 0 : anon.paytemp.NoOfScripts;
+                        paymentTemplate.AllocatedNoOfScripts = anon.team.NoOfScripts;
+                        paymentTemplate.MarkingAmount = anon.paytemp?.MarkingAmount == null ? 0M : anon.paytemp.MarkingAmount;
+                        paymentTemplate.CalculatedTax = anon.paytemp?.CalculatedTax == null ? 0M : anon.paytemp.CalculatedTax;
+                        paymentTemplate.LumpSum = anon.paytemp?.LumpSum == null ? 0M : anon.paytemp.LumpSum;
+                        paymentTemplate.Vetted = anon.paytemp?.Vetted == null ? false : anon.paytemp.Vetted;
+                        paymentTemplate.Reported = anon.paytemp?.Reported == null ? false : anon.paytemp.Reported;
+                        paymentTemplate.AccountNo = anon.paytemp?.AccountNo == null ? "" : anon.paytemp.AccountNo;
+                        paymentTemplate.AccountName = anon.paytemp?.AccountName == null ? "" : anon.paytemp.AccountName;
+                        paymentTemplate.MarkingStatusID = anon.paytemp?.MarkingStatusID == null ? 0 : anon.paytemp.MarkingStatusID;
                         // A row without a bank or marking status shows "" for their fields.
-                        string str18 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.BankCode = str18;
-                        string str19 = anon.bank?.BankName == null ? "" : anon.bank.BankName;
-                        paymentTemplate.BankName = str19;
-                        string str20 = anon.bank?.ShortName == null ? "" : anon.bank.ShortName;
-                        paymentTemplate.ShortName = str20;
-                        string str21 = anon.bank?.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
-                        paymentTemplate.HeadBranchOffice = str21;
-                        string str22 = anon.bank?.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
-                        paymentTemplate.HeadBranchAddress = str22;
+                        paymentTemplate.BankCode = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
+                        paymentTemplate.BankName = anon.bank?.BankName == null ? "" : anon.bank.BankName;
+                        paymentTemplate.ShortName = anon.bank?.ShortName == null ? "" : anon.bank.ShortName;
+                        paymentTemplate.HeadBranchOffice = anon.bank?.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
+                        paymentTemplate.HeadBranchAddress = anon.bank?.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
                         // SortCode is filled from BankCode, the same way as in the SQL version.
-                        string str23 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.SortCode = str23;
-                        string str24 = anon.mstatus?.Description == null ? "" : anon.mstatus.Description;
-                        paymentTemplate.MarkingStatus = str24;
-                        paymentTemplateList1.Add(paymentTemplate);
+                        paymentTemplate.SortCode = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
+                        paymentTemplate.MarkingStatus = anon.mstatus?.Description == null ? "" : anon.mstatus.Description;
+                        paymentTemplateList.Add(paymentTemplate);
                     }
                 }
                 return paymentTemplateList;
