@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Expressions;
 
 namespace AlmeZa.Classes
 {
@@ -32,7 +31,7 @@ namespace AlmeZa.Classes
                 {
                     finPaymentTemplateHistory paymentTemplateHistory = (from c in db.finPaymentTemplateHistories
                                                                         where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
-                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
+                                                                        select c).FirstOrDefault();
 
                     num = (from c in db.finPaymentTemplateHistories
                            where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
@@ -41,7 +40,7 @@ namespace AlmeZa.Classes
 
                     long? nullable1 = (  from c in db.Teams
                                          where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                         select (long?)c.NoOfScripts).FirstOrDefault<long?>();
+                                         select c.NoOfScripts).FirstOrDefault();
                     if (paymentTemplateHistory != null)
                     {
                         resultMsg = string.Format("Records successfully updated with number of scripts from {0} to {1} for the Examiner Code: {2}", paymentTemplateHistory.NoOfScripts, history.NoOfScripts, history.ExaminerCode);
@@ -51,14 +50,14 @@ namespace AlmeZa.Classes
                     }
                     else {
                         db.finPaymentTemplateHistories.Add(history);
-                        resultMsg = string.Format("Records successfully submitted for the Examiner Code: {0}", (object)history.ExaminerCode);
+                        resultMsg = string.Format("Records successfully submitted for the Examiner Code: {0}", history.ExaminerCode);
                     }
                     // The history has to be saved before the total below is summed. Otherwise a
                     // new or changed count would be left out of the template's NoOfScripts.
                     db.SaveChanges();
                     finPaymentTemplate obj = (from c in db.finPaymentTemplates
                                               where c.ExaminerID == paytemp.ExaminerID
-                                              select c).FirstOrDefault<finPaymentTemplate>();
+                                              select c).FirstOrDefault();
                      // This total covers every history row for the ExaminerID, whatever its
                      // MVCode. The earlier sum was limited to MVCODE.
                      num = (from r in db.finPaymentTemplateHistories
@@ -86,7 +85,7 @@ namespace AlmeZa.Classes
                         // New remarks are added after the existing ones as "old, new". When there
                         // are no existing remarks, the result starts with ", ". Empty incoming
                         // remarks keep the stored text.
-                        obj.Remarks = string.IsNullOrEmpty(paytemp.Remarks) ? (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks) : string.Format("{0}, {1}", (object)(string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks), (object)paytemp.Remarks);
+                        obj.Remarks = string.IsNullOrEmpty(paytemp.Remarks) ? (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks) : string.Format("{0}, {1}", (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks), paytemp.Remarks);
                     }
                     db.SaveChanges();
                     // isReallocated.Value throws if the caller passes a history with no
@@ -97,7 +96,7 @@ namespace AlmeZa.Classes
                         // reallocated, including rows for other ExaminerIDs.
                         foreach (finPaymentTemplateHistory item in (from c in db.finPaymentTemplateHistories
                                                                     where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                    select c).ToList<finPaymentTemplateHistory>())
+                                                                    select c).ToList())
                         {
                             item.isReallocated = true;
                             db.SaveChanges();
@@ -105,7 +104,7 @@ namespace AlmeZa.Classes
                     }
                     // num here is the all-MVCode total from the template step, not the per-MVCODE
                     // sum taken at the start.
-                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", (object)history.ExaminerCode, num, (object)paytemp.AccountNo, (object)paytemp.AccountName);
+                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", history.ExaminerCode, num, paytemp.AccountNo, paytemp.AccountName);
                     ContextDataProvider.AddAuditTrail("Finance", "Update", comments);
                 }
             }
@@ -129,7 +128,7 @@ namespace AlmeZa.Classes
             {
                 // Scans the whole cache for every item, so the cost grows with the square of the
                 // list size.
-                if (!(examinerPaymentTemplate.Count<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c => c.ExaminerCode == item.ExaminerCode)) > 0))
+                if (!(examinerPaymentTemplate.Count(c => c.ExaminerCode == item.ExaminerCode) > 0))
                     examinerPaymentTemplate.Add(item);
             }
         }
@@ -150,7 +149,7 @@ namespace AlmeZa.Classes
                 {
                     finPaymentTemplateHistory paymentTemplateHistory1 = (from c in db.finPaymentTemplateHistories
                                                                          where c.ExaminerCode == examinerCode
-                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
+                                                                        select c).FirstOrDefault();
                     if (paymentTemplateHistory1 != null)
                     {
                         resultMsg = "Records successfully deleted";
@@ -159,30 +158,30 @@ namespace AlmeZa.Classes
                         db.finPaymentTemplateHistories.Remove(paymentTemplateHistory1);
                     }
                     else
-                        resultMsg = string.Format("No History exists for Examiners Code: {0}", (object)examinerCode);
+                        resultMsg = string.Format("No History exists for Examiners Code: {0}", examinerCode);
                     // When no history row was found, examinerId stays 0 and this lookup only
                     // matters for the guard below.
                     finPaymentTemplate paymentTemplate = (from c in db.finPaymentTemplates
                                                           where c.ExaminerID == examinerId
-                                                              select c).FirstOrDefault<finPaymentTemplate>();
+                                                              select c).FirstOrDefault();
                     // The template is reset only when a history row was actually deleted. An
                     // examiner's template is left as it is when nothing was removed.
                     if (paymentTemplateHistory1 != null && paymentTemplate != null)
                     {
                         paymentTemplate.AccountNo = "";
                         paymentTemplate.AccountName = "";
-                        paymentTemplate.BankBranchID = new long?(0L);
-                        paymentTemplate.Vetted = new bool?(false);
-                        paymentTemplate.Reported = new bool?(false);
-                        paymentTemplate.MarkingStatusID = new long?(0L);
-                        paymentTemplate.NoOfScripts = new long?(0L);
+                        paymentTemplate.BankBranchID = 0;
+                        paymentTemplate.Vetted = false;
+                        paymentTemplate.Reported = false;
+                        paymentTemplate.MarkingStatusID = 0;
+                        paymentTemplate.NoOfScripts = 0;
                     }
                     db.SaveChanges();
                     if (paymentTemplateHistory1 != null && paymentTemplate != null)
                     {
                         // AccountNo and AccountName were cleared above, so they appear empty in
                         // this audit entry.
-                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", (object)paymentTemplateHistory1.ExaminerCode, (object)paymentTemplate.AccountNo, (object)paymentTemplate.AccountName);
+                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", paymentTemplateHistory1.ExaminerCode, paymentTemplate.AccountNo, paymentTemplate.AccountName);
                         ContextDataProvider.AddAuditTrail("Finance", "Deleted", comments);
                     }
                 }
@@ -206,25 +205,11 @@ namespace AlmeZa.Classes
             {
                 // Only a cached row with a non-null ExaminerId equal to examinerId matches. A null
                 // ExaminerId never matches, even when examinerId is 0.
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
                 // When the examiner is not in the cache, examiner is null and this throws. The
                 // catch only writes to the console, so the caller gets null and payHistory keeps
                 // its empty default.
-                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
-                {
-                    bool? isReallocated = c.isReallocated;
-                    bool flag = true;
-                    if (isReallocated.GetValueOrDefault() == flag)
-                        return isReallocated.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where(c => c.isReallocated == true).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -243,17 +228,10 @@ namespace AlmeZa.Classes
             tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
             try
             {
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
                 // If the ID does not match, payHistory becomes null rather than staying an empty
                 // object.
-                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId, id).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId, id).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -272,22 +250,8 @@ namespace AlmeZa.Classes
             tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
             try
             {
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
-                payHistory =  getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
-                {
-                    bool? isReallocated = c.isReallocated;
-                    bool flag = true;
-                    if (isReallocated.GetValueOrDefault() == flag)
-                        return isReallocated.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
+                payHistory =  getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where(c => c.isReallocated == true).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -304,8 +268,8 @@ namespace AlmeZa.Classes
         {
             var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
             {
-        new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-        new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+        new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+        new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE)
             };
 
             try
@@ -369,16 +333,16 @@ namespace AlmeZa.Classes
                     // than as a single SQL query.
                     foreach (var anon in from team in teamsViewFinal
                                          from paytemp in db.finPaymentTemplates
-                                             .Where<finPaymentTemplate>((Expression<Func<finPaymentTemplate, bool>>)(pt => team.ExaminerId == pt.ExaminerID))
-                                             .DefaultIfEmpty<finPaymentTemplate>()
+                                             .Where(pt => team.ExaminerId == pt.ExaminerID)
+                                             .DefaultIfEmpty()
                                          // A missing template row reads as one with no status or bank.
                                          let paytempKeys = paytemp ?? new finPaymentTemplate()
                                          from mstatus in db.finMarkingStatus
-                                             .Where<finMarkingStatu>((Expression<Func<finMarkingStatu, bool>>)(ms => paytempKeys.MarkingStatusID == ms.ID))
-                                             .DefaultIfEmpty<finMarkingStatu>()
+                                             .Where(ms => paytempKeys.MarkingStatusID == ms.ID)
+                                             .DefaultIfEmpty()
                                          from bank in db.finBanks
-                                             .Where<finBank>((Expression<Func<finBank, bool>>)(b => paytempKeys.BankID == b.ID))
-                                             .DefaultIfEmpty<finBank>()
+                                             .Where(b => paytempKeys.BankID == b.ID)
+                                             .DefaultIfEmpty()
                                          where team.PaperCode == papercode && team.acMvCode == mvcode
                                          orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                                          select new
@@ -454,7 +418,7 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                     return (from p in db.finPaymentTemplateHistories
                             where p.ExaminerCode == examinerCode && p.ExaminerID == examinerID
-                            select p).FirstOrDefault<finPaymentTemplateHistory>();
+                            select p).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -469,7 +433,7 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                     return (from p in db.finPaymentTemplates
                             where p.ExaminerID == examinerID
-                            select p).FirstOrDefault<finPaymentTemplate>();
+                            select p).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -487,8 +451,8 @@ namespace AlmeZa.Classes
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
                 {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE)
                 };
                 string sql = @"select a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -512,10 +476,10 @@ namespace AlmeZa.Classes
             try
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
-                    new System.Data.SQLite.SQLiteParameter("@ID", (object) id),
-                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ID", id),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", examinerID)
                 };
                 string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -539,9 +503,9 @@ namespace AlmeZa.Classes
             try
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
-                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", examinerID)
                 };
                 string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -579,12 +543,12 @@ namespace AlmeZa.Classes
                     {
                         List<vwTeamFinal> paperExaminers = (from c in db.vwTeamFinals
                                                             where c.PaperCode == paper.PaperCode
-                                                            select c).ToList<vwTeamFinal>();
+                                                            select c).ToList();
                         List<finPaymentTemplate> list = (from c in db.finPaymentTemplates
                                                          where c.PaperCode == paper.PaperCode
-                                                         select c).ToList<finPaymentTemplate>();
+                                                         select c).ToList();
                         List<Rank> ranks = (from r in db.Ranks
-                                            select r).ToList<Rank>();
+                                            select r).ToList();
                         // MarkFee.Value throws for a paper with no fee set. This happens before
                         // any of the paper's payments are touched.
                         paperFee = paper.MarkFee.Value;
@@ -592,13 +556,13 @@ namespace AlmeZa.Classes
                         {
                             // Pairs each payment row with its examiner in this paper's team view.
                             // A row whose examiner is no longer in the team is left as it is.
-                            vwTeamFinal curExaminer = paperExaminers.Where<vwTeamFinal>(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault<vwTeamFinal>();
+                            vwTeamFinal curExaminer = paperExaminers.Where(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault();
                             if (curExaminer == null)
                                 return;
                             // Takes the LumpSum of the first rank whose RankCode matches this
                             // examiner. If no rank matches, or its LumpSum is null, .Value throws.
                             // That exception is rethrown and ends the run for every later paper.
-                            decimal markFromRank = ranks.Where<Rank>((Func<Rank, bool>)(c => c.RankCode == curExaminer.RankCode)).Select<Rank, decimal?>((Func<Rank, decimal?>)(c => c.LumpSum)).FirstOrDefault<decimal?>().Value;
+                            decimal markFromRank = ranks.Where(c => c.RankCode == curExaminer.RankCode).Select(c => c.LumpSum).FirstOrDefault().Value;
                             // The marking amount is scripts times the paper fee. For example, 120
                             // scripts at 2.50 give 300.00. NoOfScripts.Value throws if a template
                             // row has no script count.
@@ -635,7 +599,7 @@ namespace AlmeZa.Classes
             {
                 foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
                                                                               where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                              select c).ToList<finPaymentTemplateHistory>())
+                                                                              select c).ToList())
                 {
                     paymentTemplateHistory.isReallocated = true;
                     db.SaveChanges();
@@ -653,7 +617,7 @@ namespace AlmeZa.Classes
             {
                 foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
                                                                               where c.ExaminerCode == examinerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                              select c).ToList<finPaymentTemplateHistory>())
+                                                                              select c).ToList())
                 {
                     paymentTemplateHistory.isReallocated = true;
                     db.SaveChanges();
