@@ -21,10 +21,10 @@ namespace AlmeZa.Classes
         public static bool AddPayHistory(finPaymentTemplate paytemp, finPaymentTemplateHistory history, out string resultMsg)
         {
             resultMsg = "No operation carried out at the moment. Please try again later";
-            // flag is never set to false, so failures show up only as exceptions.
-            bool flag = true;
+            // success is never set to false, so failures show up only as exceptions.
+            bool success = true;
             List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
-            long? num;
+            long? totalScripts;
             try
             {
                 using (COMESEntities db = new COMESEntities())
@@ -33,12 +33,12 @@ namespace AlmeZa.Classes
                                                                         where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
                                                                         select c).FirstOrDefault();
 
-                    num = (from c in db.finPaymentTemplateHistories
+                    totalScripts = (from c in db.finPaymentTemplateHistories
                            where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
                            select c.NoOfScripts).Sum();
-                    if (!num.HasValue) num = 0;
+                    if (!totalScripts.HasValue) totalScripts = 0;
 
-                    long? nullable1 = (  from c in db.Teams
+                    long? teamScripts = (  from c in db.Teams
                                          where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
                                          select c.NoOfScripts).FirstOrDefault();
                     if (paymentTemplateHistory != null)
@@ -60,12 +60,12 @@ namespace AlmeZa.Classes
                                               select c).FirstOrDefault();
                      // This total covers every history row for the ExaminerID, whatever its
                      // MVCode. The earlier sum was limited to MVCODE.
-                     num = (from r in db.finPaymentTemplateHistories
+                     totalScripts = (from r in db.finPaymentTemplateHistories
                               where r.ExaminerID == paytemp.ExaminerID
                               select r.NoOfScripts).Sum();
                     if (obj == null)
                     {
-                        paytemp.NoOfScripts = num;
+                        paytemp.NoOfScripts = totalScripts;
                         paytemp.Remarks = paytemp.Remarks;
                         db.finPaymentTemplates.Add(paytemp);
                     }
@@ -80,7 +80,7 @@ namespace AlmeZa.Classes
                         obj.Reported = paytemp.Reported;
                         obj.MVCode = paytemp.MVCode;
                         obj.MarkingStatusID = paytemp.MarkingStatusID;
-                        obj.NoOfScripts = num;
+                        obj.NoOfScripts = totalScripts;
                         obj.MarkingStatusID = paytemp.MarkingStatusID;
                         // New remarks are added after the existing ones as "old, new". When there
                         // are no existing remarks, the result starts with ", ". Empty incoming
@@ -102,9 +102,9 @@ namespace AlmeZa.Classes
                             db.SaveChanges();
                         }
                     }
-                    // num here is the all-MVCode total from the template step, not the per-MVCODE
-                    // sum taken at the start.
-                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", history.ExaminerCode, num, paytemp.AccountNo, paytemp.AccountName);
+                    // totalScripts here is the all-MVCode total from the template step, not the
+                    // per-MVCODE sum taken at the start.
+                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", history.ExaminerCode, totalScripts, paytemp.AccountNo, paytemp.AccountName);
                     ContextDataProvider.AddAuditTrail("Finance", "Update", comments);
                 }
             }
@@ -114,7 +114,7 @@ namespace AlmeZa.Classes
                 // lost to callers.
                 throw new Exception(ex.Message);
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -140,22 +140,22 @@ namespace AlmeZa.Classes
         public static bool DeletePayHistory(string examinerCode, out string resultMsg)
         {
             resultMsg = "No operation carried out at the moment. Please try again later";
-            bool flag = true;
+            bool success = true;
             long examinerId = 0;
             List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
             try
             {
                 using (COMESEntities db = new COMESEntities())
                 {
-                    finPaymentTemplateHistory paymentTemplateHistory1 = (from c in db.finPaymentTemplateHistories
+                    finPaymentTemplateHistory paymentTemplateHistory = (from c in db.finPaymentTemplateHistories
                                                                          where c.ExaminerCode == examinerCode
                                                                         select c).FirstOrDefault();
-                    if (paymentTemplateHistory1 != null)
+                    if (paymentTemplateHistory != null)
                     {
                         resultMsg = "Records successfully deleted";
                         // ExaminerID.Value throws when the history row has no examiner ID.
-                        examinerId = paymentTemplateHistory1.ExaminerID.Value;
-                        db.finPaymentTemplateHistories.Remove(paymentTemplateHistory1);
+                        examinerId = paymentTemplateHistory.ExaminerID.Value;
+                        db.finPaymentTemplateHistories.Remove(paymentTemplateHistory);
                     }
                     else
                         resultMsg = string.Format("No History exists for Examiners Code: {0}", examinerCode);
@@ -166,7 +166,7 @@ namespace AlmeZa.Classes
                                                               select c).FirstOrDefault();
                     // The template is reset only when a history row was actually deleted. An
                     // examiner's template is left as it is when nothing was removed.
-                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    if (paymentTemplateHistory != null && paymentTemplate != null)
                     {
                         paymentTemplate.AccountNo = "";
                         paymentTemplate.AccountName = "";
@@ -177,11 +177,11 @@ namespace AlmeZa.Classes
                         paymentTemplate.NoOfScripts = 0;
                     }
                     db.SaveChanges();
-                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    if (paymentTemplateHistory != null && paymentTemplate != null)
                     {
                         // AccountNo and AccountName were cleared above, so they appear empty in
                         // this audit entry.
-                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", paymentTemplateHistory1.ExaminerCode, paymentTemplate.AccountNo, paymentTemplate.AccountName);
+                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", paymentTemplateHistory.ExaminerCode, paymentTemplate.AccountNo, paymentTemplate.AccountName);
                         ContextDataProvider.AddAuditTrail("Finance", "Deleted", comments);
                     }
                 }
@@ -190,7 +190,7 @@ namespace AlmeZa.Classes
             {
                 throw new Exception(ex.Message);
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace AlmeZa.Classes
                 {
                     // The team list is in memory, so the joins against db run per team row rather
                     // than as a single SQL query.
-                    foreach (var anon in from team in teamsViewFinal
+                    foreach (var row in from team in teamsViewFinal
                                          from paytemp in db.finPaymentTemplates
                                              .Where(pt => team.ExaminerId == pt.ExaminerID)
                                              .DefaultIfEmpty()
@@ -354,49 +354,49 @@ namespace AlmeZa.Classes
                                          })
                     {
                         tempFinPaymentTemplate paymentTemplate = new tempFinPaymentTemplate();
-                        paymentTemplate.TeamId = anon.team.TeamId;
-                        paymentTemplate.acMvCode = anon.team.acMvCode;
-                        paymentTemplate.PaperCode = (string.IsNullOrEmpty(anon.team.PaperCode) ? "" : anon.team.PaperCode);
-                        paymentTemplate.ExaminerId = anon.team.ExaminerId;
-                        paymentTemplate.Uniquecode = anon.team.Uniquecode;
-                        paymentTemplate.ExaminerCode = anon.team.ExaminerCode;
-                        paymentTemplate.Surname = COMESClasses.ToTitleCase(anon.team.Surname);
-                        paymentTemplate.FirstName = COMESClasses.ToTitleCase(anon.team.FirstName);
-                        paymentTemplate.OtherName = COMESClasses.ToTitleCase(anon.team.OtherName);
-                        paymentTemplate.Team = anon.team.Team;
-                        paymentTemplate.ActingRankcode = anon.team.ActingRankcode;
-                        paymentTemplate.ActingRankName = anon.team.ActingRankName;
-                        paymentTemplate.Group = anon.team.Group;
-                        paymentTemplate.RankCode = anon.team.RankCode;
-                        paymentTemplate.RankName = anon.team.RankName;
-                        paymentTemplate.ACMVName = anon.team.ACMVName;
-                        paymentTemplate.MVCode = anon.team.MVCode;
-                        paymentTemplate.MVName = anon.team.MVName;
-                        paymentTemplate.NoOfMarking = anon.team.NoOfMarking;
-                        paymentTemplate.PaperName = anon.team.PaperName;
-                        paymentTemplate.Telephone = anon.team.Telephone;
-                        paymentTemplate.ContactAddress = anon.team.ContactAddress;
-                        paymentTemplate.StatusName = anon.team.StatusName;
+                        paymentTemplate.TeamId = row.team.TeamId;
+                        paymentTemplate.acMvCode = row.team.acMvCode;
+                        paymentTemplate.PaperCode = (string.IsNullOrEmpty(row.team.PaperCode) ? "" : row.team.PaperCode);
+                        paymentTemplate.ExaminerId = row.team.ExaminerId;
+                        paymentTemplate.Uniquecode = row.team.Uniquecode;
+                        paymentTemplate.ExaminerCode = row.team.ExaminerCode;
+                        paymentTemplate.Surname = COMESClasses.ToTitleCase(row.team.Surname);
+                        paymentTemplate.FirstName = COMESClasses.ToTitleCase(row.team.FirstName);
+                        paymentTemplate.OtherName = COMESClasses.ToTitleCase(row.team.OtherName);
+                        paymentTemplate.Team = row.team.Team;
+                        paymentTemplate.ActingRankcode = row.team.ActingRankcode;
+                        paymentTemplate.ActingRankName = row.team.ActingRankName;
+                        paymentTemplate.Group = row.team.Group;
+                        paymentTemplate.RankCode = row.team.RankCode;
+                        paymentTemplate.RankName = row.team.RankName;
+                        paymentTemplate.ACMVName = row.team.ACMVName;
+                        paymentTemplate.MVCode = row.team.MVCode;
+                        paymentTemplate.MVName = row.team.MVName;
+                        paymentTemplate.NoOfMarking = row.team.NoOfMarking;
+                        paymentTemplate.PaperName = row.team.PaperName;
+                        paymentTemplate.Telephone = row.team.Telephone;
+                        paymentTemplate.ContactAddress = row.team.ContactAddress;
+                        paymentTemplate.StatusName = row.team.StatusName;
                         // Examiners with no template row (paytemp null) get 0.
-                        paymentTemplate.NoOfScripts = anon.paytemp?.NoOfScripts == null ? 0 : anon.paytemp.NoOfScripts;
-                        paymentTemplate.AllocatedNoOfScripts = anon.team.NoOfScripts;
-                        paymentTemplate.MarkingAmount = anon.paytemp?.MarkingAmount == null ? 0M : anon.paytemp.MarkingAmount;
-                        paymentTemplate.CalculatedTax = anon.paytemp?.CalculatedTax == null ? 0M : anon.paytemp.CalculatedTax;
-                        paymentTemplate.LumpSum = anon.paytemp?.LumpSum == null ? 0M : anon.paytemp.LumpSum;
-                        paymentTemplate.Vetted = anon.paytemp?.Vetted == null ? false : anon.paytemp.Vetted;
-                        paymentTemplate.Reported = anon.paytemp?.Reported == null ? false : anon.paytemp.Reported;
-                        paymentTemplate.AccountNo = anon.paytemp?.AccountNo == null ? "" : anon.paytemp.AccountNo;
-                        paymentTemplate.AccountName = anon.paytemp?.AccountName == null ? "" : anon.paytemp.AccountName;
-                        paymentTemplate.MarkingStatusID = anon.paytemp?.MarkingStatusID == null ? 0 : anon.paytemp.MarkingStatusID;
+                        paymentTemplate.NoOfScripts = row.paytemp?.NoOfScripts == null ? 0 : row.paytemp.NoOfScripts;
+                        paymentTemplate.AllocatedNoOfScripts = row.team.NoOfScripts;
+                        paymentTemplate.MarkingAmount = row.paytemp?.MarkingAmount == null ? 0M : row.paytemp.MarkingAmount;
+                        paymentTemplate.CalculatedTax = row.paytemp?.CalculatedTax == null ? 0M : row.paytemp.CalculatedTax;
+                        paymentTemplate.LumpSum = row.paytemp?.LumpSum == null ? 0M : row.paytemp.LumpSum;
+                        paymentTemplate.Vetted = row.paytemp?.Vetted == null ? false : row.paytemp.Vetted;
+                        paymentTemplate.Reported = row.paytemp?.Reported == null ? false : row.paytemp.Reported;
+                        paymentTemplate.AccountNo = row.paytemp?.AccountNo == null ? "" : row.paytemp.AccountNo;
+                        paymentTemplate.AccountName = row.paytemp?.AccountName == null ? "" : row.paytemp.AccountName;
+                        paymentTemplate.MarkingStatusID = row.paytemp?.MarkingStatusID == null ? 0 : row.paytemp.MarkingStatusID;
                         // A row without a bank or marking status shows "" for their fields.
-                        paymentTemplate.BankCode = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.BankName = anon.bank?.BankName == null ? "" : anon.bank.BankName;
-                        paymentTemplate.ShortName = anon.bank?.ShortName == null ? "" : anon.bank.ShortName;
-                        paymentTemplate.HeadBranchOffice = anon.bank?.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
-                        paymentTemplate.HeadBranchAddress = anon.bank?.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
+                        paymentTemplate.BankCode = row.bank?.BankCode == null ? "" : row.bank.BankCode;
+                        paymentTemplate.BankName = row.bank?.BankName == null ? "" : row.bank.BankName;
+                        paymentTemplate.ShortName = row.bank?.ShortName == null ? "" : row.bank.ShortName;
+                        paymentTemplate.HeadBranchOffice = row.bank?.HeadBranchOffice == null ? "" : row.bank.HeadBranchOffice;
+                        paymentTemplate.HeadBranchAddress = row.bank?.HeadBranchAddress == null ? "" : row.bank.HeadBranchAddress;
                         // SortCode is filled from BankCode, the same way as in the SQL version.
-                        paymentTemplate.SortCode = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.MarkingStatus = anon.mstatus?.Description == null ? "" : anon.mstatus.Description;
+                        paymentTemplate.SortCode = row.bank?.BankCode == null ? "" : row.bank.BankCode;
+                        paymentTemplate.MarkingStatus = row.mstatus?.Description == null ? "" : row.mstatus.Description;
                         paymentTemplateList.Add(paymentTemplate);
                     }
                 }
