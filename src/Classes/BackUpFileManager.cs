@@ -45,10 +45,10 @@ namespace AlmeZa.Classes
                 // This count is the number of tables, not rows, and it is the number shown to the
                 // user as the number of objects.
                 count = ds.Tables.Count;
-                DialogResult a = MessageBox.Show("Do You Wish To Continue the Export of " +
+                DialogResult answer = MessageBox.Show("Do You Wish To Continue the Export of " +
                   count.ToString() + " Marking Venue Objects?", "Data Backup...", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                   MessageBoxDefaultButton.Button1);
-                if (a == DialogResult.No) return;
+                if (answer == DialogResult.No) return;
                 //Get Application Path
                 string appPath = COMESClasses.GetApplicationFolder();
                 // Backups are written next to the application, so a read-only CD drive is refused
@@ -120,13 +120,13 @@ namespace AlmeZa.Classes
         public static bool DownloadMalpUpdate(string fileNameWithoutExt)
         {
             MessageBox.Show("You need an Internet Connection to upload Examiner Data for the current marking venue. Please ensure you are connected to the internet otherwise, the process will be terminated.", ":::Internet Connection Required:::", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            frmWaitLabel U = new frmWaitLabel();
-            U.Show();
-            U.lblMessage.Text += " Checking Internet Connection";
-            U.lblMessage.Refresh(); U.Refresh();
+            frmWaitLabel waitForm = new frmWaitLabel();
+            waitForm.Show();
+            waitForm.lblMessage.Text += " Checking Internet Connection";
+            waitForm.lblMessage.Refresh(); waitForm.Refresh();
             if (!ContextDataProvider.IsConnectionAvailable())
             {
-                U.Close();
+                waitForm.Close();
                 MessageBox.Show("There is no connection to the online server at the moment\r\nThe Malpractice Download cannot be carried. Try again when you are connected \r\nThank You", "::No Connection Found::", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
@@ -145,7 +145,7 @@ namespace AlmeZa.Classes
             if (File.Exists(xmlfile)) File.Delete(xmlfile);
             try {
                 //Initialize Service Connection ===============================================================================================>>
-                PEDServiceClient novm = new PEDServiceClient();
+                PEDServiceClient client = new PEDServiceClient();
                 DownloadRequest downloadReq = new DownloadRequest();
                 RemoteFileInfo asr = new RemoteFileInfo();
                 downloadReq.FileName = fileNameWithoutExt;
@@ -153,15 +153,15 @@ namespace AlmeZa.Classes
                 Stream dstream = null;
                 // The service returns the size and the stream separately, and the returned size is
                 // not used to limit the read. The loop reads until the stream returns 0.
-                reqsize = novm.DownloadMalpFile(ref downloadReq.FileName, out dstream);
+                reqsize = client.DownloadMalpFile(ref downloadReq.FileName, out dstream);
                 // 6501 bytes is the size of each chunk read from the stream. A read may return
                 // fewer bytes, so only bytesRead bytes are written.
                 byte[] filebytes = new byte[6501];
                 int bytesRead = dstream.Read(filebytes, 0, filebytes.Length);
                 using (FileStream outfile = new FileStream(xmlfile, FileMode.Create, FileAccess.Write))
                 {
-                    U.lblMessage.Text = "Download of malpractice data from Online Server in progress";
-                    U.lblMessage.Refresh(); U.Refresh();
+                    waitForm.lblMessage.Text = "Download of malpractice data from Online Server in progress";
+                    waitForm.lblMessage.Refresh(); waitForm.Refresh();
                     while (bytesRead > 0)
                     {
                         outfile.Write(filebytes, 0, bytesRead);
@@ -172,20 +172,20 @@ namespace AlmeZa.Classes
                         isFileDownloaded = true;
                     }
                 }
-                novm.Close();
+                client.Close();
                 if (isFileDownloaded)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    U.lblMessage.Text = "Updating details from the downloaded file in progress";
-                    U.lblMessage.Refresh(); U.Refresh();
-                    U.Close();
+                    waitForm.lblMessage.Text = "Updating details from the downloaded file in progress";
+                    waitForm.lblMessage.Refresh(); waitForm.Refresh();
+                    waitForm.Close();
                     Cursor.Current = Cursors.Default;
                 }
             }
             catch (Exception oe)
             {
                 MessageBox.Show(oe.Message + "\r\n\r\nPlease retry later", "Connection Intercepted", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                U.Close();
+                waitForm.Close();
                 return false;
             }
             return true;
@@ -774,24 +774,24 @@ namespace AlmeZa.Classes
             try
             {
                 #region [Initialize Data For COMES ]
-                DataSet db = ContextDataProvider.ExportData(ContextDataProvider.conStrExSubsystem, "BackUpDataForCOMES");
-                db.DataSetName = "COMES";
-                db.Tables[0].TableName = "Title";
-                db.Tables[1].TableName = "Rank";
-                db.Tables[2].TableName = "State";
-                db.Tables[3].TableName = "Qualification";
-                db.Tables[4].TableName = "ExamType";
-                db.Tables[5].TableName = "Paper";
-                db.Tables[6].TableName = "MarkingVenue";
-                db.Tables[7].TableName = "Status";
-                db.Tables[8].TableName = "CurrentExam";
-                db.Tables[9].TableName = "ExaminerMaster";
-                db.Tables[10].TableName = "Team";
+                DataSet ds = ContextDataProvider.ExportData(ContextDataProvider.conStrExSubsystem, "BackUpDataForCOMES");
+                ds.DataSetName = "COMES";
+                ds.Tables[0].TableName = "Title";
+                ds.Tables[1].TableName = "Rank";
+                ds.Tables[2].TableName = "State";
+                ds.Tables[3].TableName = "Qualification";
+                ds.Tables[4].TableName = "ExamType";
+                ds.Tables[5].TableName = "Paper";
+                ds.Tables[6].TableName = "MarkingVenue";
+                ds.Tables[7].TableName = "Status";
+                ds.Tables[8].TableName = "CurrentExam";
+                ds.Tables[9].TableName = "ExaminerMaster";
+                ds.Tables[10].TableName = "Team";
                 // Despite their names, these two counts are the ExaminerMaster and Team rows. Both
                 // must be non-empty for the export to go on.
-                long rankCount = db.Tables[9].Rows.Count;
-                long queCount = db.Tables[10].Rows.Count;
-                if (rankCount < 1 || queCount < 1)
+                long examinerCount = ds.Tables[9].Rows.Count;
+                long teamCount = ds.Tables[10].Rows.Count;
+                if (examinerCount < 1 || teamCount < 1)
                 {
                     MessageBox.Show("The Central Examiner Master and Team repository must have data to complete the Export process", "Data Export...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -828,7 +828,7 @@ namespace AlmeZa.Classes
                     }
                 }
                 //Write to XML File
-                db.WriteXml(xmlfile, XmlWriteMode.WriteSchema);
+                ds.WriteXml(xmlfile, XmlWriteMode.WriteSchema);
                 COMESClasses.CompressBackupFile(appPath, ".emn");
                 FileAttributes fileAttribute = File.GetAttributes(backupfile);
                 File.SetAttributes(backupfile, FileAttributes.ReadOnly);
@@ -907,14 +907,14 @@ namespace AlmeZa.Classes
                 MessageBox.Show("The selected file is not a Final List File.?\n\nPlease select a final list file before you proceed.", "::Final List Import File Validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 return;
             }
-            using (var dr = new COMESEntities())
+            using (var db = new COMESEntities())
             {
                 // Change tracking and validation are switched off to speed up the many Add calls.
                 // Entities changed through updateImportedExaminer are then detected once, before
                 // the save.
-                dr.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
 
                 // Truncation needs two confirmations. When confirmed, the imported rows are added
                 // as they are, with no duplicate check.
@@ -928,62 +928,62 @@ namespace AlmeZa.Classes
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    foreach (DataRow dt in ds.Tables[0].Rows)
+                    foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         //Read Examiner rows
                         TempExaminerMaster exam = new TempExaminerMaster();
-                        exam.ExaminerID = Convert.ToInt32(dt[0]);
-                        exam.Uniquecode = dt[1].ToString();
-                        exam.Surname = dt[2].ToString();
-                        exam.FirstName = dt[3].ToString();
-                        exam.OtherName = dt[4].ToString();
+                        exam.ExaminerID = Convert.ToInt32(row[0]);
+                        exam.Uniquecode = row[1].ToString();
+                        exam.Surname = row[2].ToString();
+                        exam.FirstName = row[3].ToString();
+                        exam.OtherName = row[4].ToString();
                         // DataRow cells hold DBNull, never null, for missing values, so these null
                         // checks never change the value and a DBNull cell still makes Convert
                         // throw.
-                        exam.TitleId = Convert.ToInt32(dt[5] == null ? 0 : dt[5]);
-                        exam.RankCode = Convert.ToInt32(dt[6]);
+                        exam.TitleId = Convert.ToInt32(row[5] == null ? 0 : row[5]);
+                        exam.RankCode = Convert.ToInt32(row[6]);
                         // The date of birth is not taken from the file. Every imported examiner
                         // gets the import time.
                         exam.DOB = DateTime.Now;
-                        exam.ContactState = Convert.ToInt32(dt[8] == null ? 0 : dt[8]);
-                        exam.ContactAddress = dt[9].ToString();
-                        exam.Telephone = dt[10].ToString();
-                        exam.QualCode = Convert.ToInt32(dt[11] == null ? 0 : dt[11]);
-                        exam.JoinExamType = Convert.ToInt32(dt[12] == null ? 0 : dt[12]);
-                        exam.JoinYear = Convert.ToInt32(dt[13] == null ? 0 : dt[13]);
-                        exam.NoOfMarking = Convert.ToInt32(dt[14] == null ? 0 : dt[14]);
-                        exam.MVCode = Convert.ToInt32(dt[15] == null ? 0 : dt[15]);
-                        exam.PaperCode = dt[16].ToString();
-                        exam.FirstPromoExamType = Convert.ToInt32(dt[17] == null ? 0 : dt[17]);
-                        exam.FirstPromoYear = Convert.ToInt32(dt[18] == null ? 0 : dt[18]);
-                        exam.AllocateSW = Convert.ToBoolean(dt[19] == null ? 0 : dt[19]);
-                        exam.MarkedPrevious = Convert.ToBoolean(dt[20] == null ? 0 : dt[20]);
-                        exam.EmailAddress = dt[21].ToString();
-                        exam.ContactTown = dt[22].ToString();
-                        exam.StatusId = Convert.ToInt32(dt[23]);
-                        exam.acMVCode = Convert.ToInt32(dt[24]);
-                        exam.CourseID = Convert.ToInt32(dt[25] == null ? 0 : dt[25]);
+                        exam.ContactState = Convert.ToInt32(row[8] == null ? 0 : row[8]);
+                        exam.ContactAddress = row[9].ToString();
+                        exam.Telephone = row[10].ToString();
+                        exam.QualCode = Convert.ToInt32(row[11] == null ? 0 : row[11]);
+                        exam.JoinExamType = Convert.ToInt32(row[12] == null ? 0 : row[12]);
+                        exam.JoinYear = Convert.ToInt32(row[13] == null ? 0 : row[13]);
+                        exam.NoOfMarking = Convert.ToInt32(row[14] == null ? 0 : row[14]);
+                        exam.MVCode = Convert.ToInt32(row[15] == null ? 0 : row[15]);
+                        exam.PaperCode = row[16].ToString();
+                        exam.FirstPromoExamType = Convert.ToInt32(row[17] == null ? 0 : row[17]);
+                        exam.FirstPromoYear = Convert.ToInt32(row[18] == null ? 0 : row[18]);
+                        exam.AllocateSW = Convert.ToBoolean(row[19] == null ? 0 : row[19]);
+                        exam.MarkedPrevious = Convert.ToBoolean(row[20] == null ? 0 : row[20]);
+                        exam.EmailAddress = row[21].ToString();
+                        exam.ContactTown = row[22].ToString();
+                        exam.StatusId = Convert.ToInt32(row[23]);
+                        exam.acMVCode = Convert.ToInt32(row[24]);
+                        exam.CourseID = Convert.ToInt32(row[25] == null ? 0 : row[25]);
                         lstExaminer.Add(exam);
                     }
                 }
                 if (ds.Tables[1].Rows.Count > 0)
                 {
                     //Team Data
-                    foreach (DataRow dt in ds.Tables[1].Rows)
+                    foreach (DataRow row in ds.Tables[1].Rows)
                     {
                         Team tem = new Team
                         {
-                            TeamId = Convert.ToInt32(dt[0]),
-                            MVCode = Convert.ToInt32(dt[1]),
-                            PaperCode = dt[2].ToString(),
-                            ExaminerId = Convert.ToInt32(dt[3]),
-                            ExaminerCode = dt[4].ToString(),
-                            Team1 = dt[5].ToString(),
-                            RankCode = Convert.ToInt32(dt[6]),
-                            Group = Convert.ToInt32(dt[7]),
-                            NoOfScripts = Convert.ToInt32(dt[8]),
-                            isReallocated = Convert.ToBoolean(dt[9]),
-                            ReallocatedToExaminerId = Convert.ToInt32(dt[10])
+                            TeamId = Convert.ToInt32(row[0]),
+                            MVCode = Convert.ToInt32(row[1]),
+                            PaperCode = row[2].ToString(),
+                            ExaminerId = Convert.ToInt32(row[3]),
+                            ExaminerCode = row[4].ToString(),
+                            Team1 = row[5].ToString(),
+                            RankCode = Convert.ToInt32(row[6]),
+                            Group = Convert.ToInt32(row[7]),
+                            NoOfScripts = Convert.ToInt32(row[8]),
+                            isReallocated = Convert.ToBoolean(row[9]),
+                            ReallocatedToExaminerId = Convert.ToInt32(row[10])
                         };
                         lstTeam.Add(tem);
                     }
@@ -994,21 +994,21 @@ namespace AlmeZa.Classes
                 if (ds.Tables[2].Rows.Count > 0)
                 {
                     importSignature = true;
-                    foreach (DataRow dt in ds.Tables[2].Rows)
+                    foreach (DataRow row in ds.Tables[2].Rows)
                     {
                         //Read uploaded images
                         UploadedImage st = new UploadedImage
                         {
-                            ExaminerID = Convert.ToInt32(dt[1]),
-                            QualCode = Convert.ToInt32(dt[2]),
-                            UploadedImage1 = (byte[])dt[3]
+                            ExaminerID = Convert.ToInt32(row[1]),
+                            QualCode = Convert.ToInt32(row[2]),
+                            UploadedImage1 = (byte[])row[3]
                         };
                         lstUploaded.Add(st);
                     }
                 }
                 //Check If Exists Before Adding
-                List<ExaminerMaster> existingExaminerMaster = dr.ExaminerMasters.ToList();
-                List<TempExaminerMaster> existingTempExaminerMaster = dr.TempExaminerMasters.Where(c => c.acMVCode == ContextDataProvider.MVCODE).ToList();
+                List<ExaminerMaster> existingExaminerMaster = db.ExaminerMasters.ToList();
+                List<TempExaminerMaster> existingTempExaminerMaster = db.TempExaminerMasters.Where(c => c.acMVCode == ContextDataProvider.MVCODE).ToList();
                 // New IDs continue from the highest temp examiner ID for this venue, or from the
                 // master table if this venue has none. For example, a highest ID of 4520 gives
                 // 4521. With both lists empty they start at 1.
@@ -1019,25 +1019,25 @@ namespace AlmeZa.Classes
                     // team whose ExaminerId matches, at most one team each.
                     if (toTruncate)
                     {
-                        dr.TempExaminerMasters.Add(examiner);
+                        db.TempExaminerMasters.Add(examiner);
                         Team team = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
                         if (team != null)
-                            dr.Teams.Add(team);
+                            db.Teams.Add(team);
                     }
                     else
                     {
-                        ExaminerMaster ex = existingExaminerMaster.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
-                        ExaminerMaster exs = existingExaminerMaster.Where(c => c.Telephone == examiner.Telephone).FirstOrDefault();
-                        // This one queries the database, while exz uses the list loaded for the
-                        // current venue only. exx can find a row from another venue that exz
-                        // misses.
-                        TempExaminerMaster exx = dr.TempExaminerMasters.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
-                        TempExaminerMaster exz = existingTempExaminerMaster.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
+                        ExaminerMaster masterById = existingExaminerMaster.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
+                        ExaminerMaster masterByPhone = existingExaminerMaster.Where(c => c.Telephone == examiner.Telephone).FirstOrDefault();
+                        // This one queries the database, while venueTempById uses the list loaded
+                        // for the current venue only. tempById can find a row from another venue
+                        // that venueTempById misses.
+                        TempExaminerMaster tempById = db.TempExaminerMasters.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
+                        TempExaminerMaster venueTempById = existingTempExaminerMaster.Where(c => c.ExaminerID == examiner.ExaminerID).FirstOrDefault();
                         // An examiner already in TempExaminerMaster is updated in place. Its team
                         // goes through ClsTeams.AddUpdateTeam, which uses its own context.
-                        if (exx != null)
+                        if (tempById != null)
                         {
-                            updateImportedExaminer(examiner, exx);
+                            updateImportedExaminer(examiner, tempById);
                             Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
                             if (tem != null)
                             {
@@ -1045,24 +1045,24 @@ namespace AlmeZa.Classes
                                 ClsTeams.AddUpdateTeam(tem);
                             }
                         }
-                        else if (exx == null && ex != null)
+                        else if (tempById == null && masterById != null)
                         {
                             // The examiner is added under the next free ID; the file's team is
-                            // found by the ID it had in the file, which ex carries.
+                            // found by the ID it had in the file, which masterById carries.
                             examiner.ExaminerID = maxExaminerId++;
-                            dr.TempExaminerMasters.Add(examiner);
-                            Team tem = lstTeam.Where(c => c.ExaminerId == ex.ExaminerID).FirstOrDefault();
+                            db.TempExaminerMasters.Add(examiner);
+                            Team tem = lstTeam.Where(c => c.ExaminerId == masterById.ExaminerID).FirstOrDefault();
                             if (tem != null)
                             {
                                 tem.ExaminerId = examiner.ExaminerID;
                                 ClsTeams.AddUpdateTeam(tem);
                             }
                         }
-                        else if (exz == null && exx != null && exs != null)
+                        else if (venueTempById == null && tempById != null && masterByPhone != null)
                         {
-                            examiner.ExaminerID = exs.ExaminerID;
-                            examiner.StatusId = exs.StatusId;
-                            updateImportedExaminer(examiner, exx);
+                            examiner.ExaminerID = masterByPhone.ExaminerID;
+                            examiner.StatusId = masterByPhone.StatusId;
+                            updateImportedExaminer(examiner, tempById);
                             Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
                             if (tem != null)
                             {
@@ -1070,12 +1070,12 @@ namespace AlmeZa.Classes
                                 ClsTeams.AddUpdateTeam(tem);
                             }
                         }
-                        else if (exz == null && exx == null && exs != null)
+                        else if (venueTempById == null && tempById == null && masterByPhone != null)
                         {
                             Team tem = lstTeam.Where(c => c.ExaminerId == examiner.ExaminerID).FirstOrDefault();
-                            examiner.ExaminerID = exs.ExaminerID;
-                            examiner.StatusId = exs.StatusId;
-                            dr.TempExaminerMasters.Add(examiner);
+                            examiner.ExaminerID = masterByPhone.ExaminerID;
+                            examiner.StatusId = masterByPhone.StatusId;
+                            db.TempExaminerMasters.Add(examiner);
                             if (tem != null)
                             {
                                 tem.ExaminerId = examiner.ExaminerID;
@@ -1083,15 +1083,15 @@ namespace AlmeZa.Classes
                             }
                         }
                     }
-                    dr.ChangeTracker.DetectChanges();
-                    dr.SaveChanges();
+                    db.ChangeTracker.DetectChanges();
+                    db.SaveChanges();
                 }
 
                 // The context settings are restored before disposal. They only affect this context
                 // instance.
-                dr.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
             }
             MessageBox.Show(xStr + "\r\n", "-::Action Completed::-", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -1204,17 +1204,17 @@ namespace AlmeZa.Classes
                 MessageBox.Show("The selected file is not a valid exported file for a merge operation?\n\nPlease select a valid file before you proceed.", "::Merge Examiner file validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 return;
             }
-            using (var dr = new COMESEntities())
+            using (var db = new COMESEntities())
             {
                 List<Models.finTempExaminerMerger> finTeamHistory = new List<Models.finTempExaminerMerger>();
-                dr.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
                 //Examiner MERGE
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     List<tempExaminer> tempMaster = new List<tempExaminer>();
-                    foreach (DataRow dt in ds.Tables[0].Rows)
+                    foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         // A row that fails to convert is skipped and logged to the console, so one
                         // bad row does not stop the merge.
@@ -1222,38 +1222,38 @@ namespace AlmeZa.Classes
                         {
                             tempExaminer xMaster = new tempExaminer
                             {
-                                ExaminerCode = dt[0].ToString(),
-                                ExaminerID = Convert.ToInt32(dt[1]),
-                                Uniquecode = dt[2].ToString(),
-                                Surname = dt[3].ToString(),
-                                FirstName = dt[4].ToString(),
-                                OtherName = dt[5].ToString(),
-                                TitleId = Convert.ToInt32(dt[6]),
-                                RankCode = Convert.ToInt32(dt[7]),
+                                ExaminerCode = row[0].ToString(),
+                                ExaminerID = Convert.ToInt32(row[1]),
+                                Uniquecode = row[2].ToString(),
+                                Surname = row[3].ToString(),
+                                FirstName = row[4].ToString(),
+                                OtherName = row[5].ToString(),
+                                TitleId = Convert.ToInt32(row[6]),
+                                RankCode = Convert.ToInt32(row[7]),
                                 DOB = DateTime.Now,
-                                ContactState = Convert.ToInt32(dt[9]),
-                                ContactAddress = dt[10].ToString(),
-                                Telephone = dt[11].ToString(),
-                                QualCode = Convert.ToInt32(dt[12]),
-                                JoinExamType = Convert.ToInt32(dt[13]),
-                                JoinYear = Convert.ToInt32(dt[14]),
-                                NoOfMarking = Convert.ToInt32(dt[15]),
-                                MVCode = Convert.ToInt32(dt[16]),
-                                PaperCode = dt[17].ToString(),
-                                FirstPromoExamType = Convert.ToInt32(dt[18]),
-                                FirstPromoYear = Convert.ToInt32(dt[19]),
-                                AllocateSW = Convert.ToBoolean(dt[20]),
-                                MarkedPrevious = Convert.ToBoolean(dt[21]),
-                                EmailAddress = dt[22].ToString(),
-                                ContactTown = dt[23].ToString(),
-                                StatusId = Convert.ToInt32(dt[24]),
-                                iTeam = dt[25].ToString(),
-                                Group = Convert.ToInt32(dt[26]),
-                                CourseID = Convert.ToInt32(dt[27]),
-                                isReallocated = Convert.ToBoolean(dt[28]),
-                                NoOfScripts = Convert.ToInt32(dt[29]),
-                                ReallocatedToExaminerId = Convert.ToInt32(dt[30]),
-                                HasExtraAllocation = Convert.ToBoolean(dt[31])
+                                ContactState = Convert.ToInt32(row[9]),
+                                ContactAddress = row[10].ToString(),
+                                Telephone = row[11].ToString(),
+                                QualCode = Convert.ToInt32(row[12]),
+                                JoinExamType = Convert.ToInt32(row[13]),
+                                JoinYear = Convert.ToInt32(row[14]),
+                                NoOfMarking = Convert.ToInt32(row[15]),
+                                MVCode = Convert.ToInt32(row[16]),
+                                PaperCode = row[17].ToString(),
+                                FirstPromoExamType = Convert.ToInt32(row[18]),
+                                FirstPromoYear = Convert.ToInt32(row[19]),
+                                AllocateSW = Convert.ToBoolean(row[20]),
+                                MarkedPrevious = Convert.ToBoolean(row[21]),
+                                EmailAddress = row[22].ToString(),
+                                ContactTown = row[23].ToString(),
+                                StatusId = Convert.ToInt32(row[24]),
+                                iTeam = row[25].ToString(),
+                                Group = Convert.ToInt32(row[26]),
+                                CourseID = Convert.ToInt32(row[27]),
+                                isReallocated = Convert.ToBoolean(row[28]),
+                                NoOfScripts = Convert.ToInt32(row[29]),
+                                ReallocatedToExaminerId = Convert.ToInt32(row[30]),
+                                HasExtraAllocation = Convert.ToBoolean(row[31])
                             };
                             tempMaster.Add(xMaster);
                         }
@@ -1266,23 +1266,23 @@ namespace AlmeZa.Classes
                     ClsExaminerMaster examiner = new ClsExaminerMaster();
                     foreach (var x in tempMaster)
                     {
-                        var yes = examiner.AddUpdateFinanceExaminer(x);
+                        var merged = examiner.AddUpdateFinanceExaminer(x);
                         // When AddUpdateFinanceExaminer returns a different ID, the old-to-new
                         // mapping is recorded. In this method the list is built but not used
                         // afterwards.
-                        if (yes.ExaminerID != x.ExaminerID)
+                        if (merged.ExaminerID != x.ExaminerID)
                             finTeamHistory.Add(new Models.finTempExaminerMerger
                             {
                                 ExaminerID = x.ExaminerID,
                                 ExaminerCode = x.ExaminerCode,
-                                NewExaminerID = yes.ExaminerID
+                                NewExaminerID = merged.ExaminerID
                             });
                     }
                 }
                 xStr = "The merge operation completed successfully";
-                dr.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
             }
             MessageBox.Show(xStr + "\r\n", "-::Action Completed::-", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -1341,95 +1341,95 @@ namespace AlmeZa.Classes
                 MessageBox.Show("The selected file is not a Finance Payment History collection File.?\n\nPlease select a valid file before you proceed.", "::Finance User Jobs Import File Validation::", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 return;
             }
-            using (var dr = new COMESEntities())
+            using (var db = new COMESEntities())
             {
                 List<Models.finTempExaminerMerger> finTeamHistory = new List<Models.finTempExaminerMerger>();
-                dr.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = false; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = false; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = false; //Make it a non Proxy, Preventing serialization errors
                 //Examiner MERGE
                 if (ds.Tables[3].Rows.Count > 0)
                 {
                     List<tempExaminer> tempMaster = new List<tempExaminer>();
-                    foreach (DataRow dt in ds.Tables[3].Rows)
+                    foreach (DataRow row in ds.Tables[3].Rows)
                     {
                         tempExaminer xMaster = new tempExaminer
                         {
-                            ExaminerCode = dt[0].ToString(),
-                            ExaminerID = Convert.ToInt32(dt[1]),
-                            Uniquecode = dt[2].ToString(),
-                            Surname = dt[3].ToString(),
-                            FirstName = dt[4].ToString(),
-                            OtherName = dt[5].ToString(),
-                            TitleId = Convert.ToInt32(dt[6]),
-                            RankCode = Convert.ToInt32(dt[7]),
+                            ExaminerCode = row[0].ToString(),
+                            ExaminerID = Convert.ToInt32(row[1]),
+                            Uniquecode = row[2].ToString(),
+                            Surname = row[3].ToString(),
+                            FirstName = row[4].ToString(),
+                            OtherName = row[5].ToString(),
+                            TitleId = Convert.ToInt32(row[6]),
+                            RankCode = Convert.ToInt32(row[7]),
                             DOB = DateTime.Now,
-                            ContactState = Convert.ToInt32(dt[9]),
-                            ContactAddress = dt[10].ToString(),
-                            Telephone = dt[11].ToString(),
-                            QualCode = Convert.ToInt32(dt[12]),
-                            JoinExamType = Convert.ToInt32(dt[13]),
-                            JoinYear = Convert.ToInt32(dt[14]),
-                            NoOfMarking = Convert.ToInt32(dt[15]),
-                            MVCode = Convert.ToInt32(dt[16]),
-                            PaperCode = dt[17].ToString(),
-                            FirstPromoExamType = Convert.ToInt32(dt[18]),
-                            FirstPromoYear = Convert.ToInt32(dt[19]),
-                            AllocateSW = Convert.ToBoolean(dt[20]),
-                            MarkedPrevious = Convert.ToBoolean(dt[21]),
-                            EmailAddress = dt[22].ToString(),
-                            ContactTown = dt[23].ToString(),
-                            StatusId = Convert.ToInt32(dt[24]),
-                            iTeam = dt[25].ToString(),
-                            Group = Convert.ToInt32(dt[26]),
-                            CourseID = Convert.ToInt32(dt[27]),
-                            isReallocated = Convert.ToBoolean(dt[28]),
-                            NoOfScripts = Convert.ToInt32(dt[29]),
-                            ReallocatedToExaminerId = Convert.ToInt32(dt[30]),
-                            HasExtraAllocation = Convert.ToBoolean(dt[31])
+                            ContactState = Convert.ToInt32(row[9]),
+                            ContactAddress = row[10].ToString(),
+                            Telephone = row[11].ToString(),
+                            QualCode = Convert.ToInt32(row[12]),
+                            JoinExamType = Convert.ToInt32(row[13]),
+                            JoinYear = Convert.ToInt32(row[14]),
+                            NoOfMarking = Convert.ToInt32(row[15]),
+                            MVCode = Convert.ToInt32(row[16]),
+                            PaperCode = row[17].ToString(),
+                            FirstPromoExamType = Convert.ToInt32(row[18]),
+                            FirstPromoYear = Convert.ToInt32(row[19]),
+                            AllocateSW = Convert.ToBoolean(row[20]),
+                            MarkedPrevious = Convert.ToBoolean(row[21]),
+                            EmailAddress = row[22].ToString(),
+                            ContactTown = row[23].ToString(),
+                            StatusId = Convert.ToInt32(row[24]),
+                            iTeam = row[25].ToString(),
+                            Group = Convert.ToInt32(row[26]),
+                            CourseID = Convert.ToInt32(row[27]),
+                            isReallocated = Convert.ToBoolean(row[28]),
+                            NoOfScripts = Convert.ToInt32(row[29]),
+                            ReallocatedToExaminerId = Convert.ToInt32(row[30]),
+                            HasExtraAllocation = Convert.ToBoolean(row[31])
                         };
                         tempMaster.Add(xMaster);
                     }
                     ClsExaminerMaster examiner = new ClsExaminerMaster();
                     foreach (var x in tempMaster)
                     {
-                        var yes = examiner.AddUpdateFinanceExaminer(x);
-                        if (yes.ExaminerID != x.ExaminerID)
+                        var merged = examiner.AddUpdateFinanceExaminer(x);
+                        if (merged.ExaminerID != x.ExaminerID)
                             finTeamHistory.Add(new Models.finTempExaminerMerger
                             {
                                 ExaminerID = x.ExaminerID,
                                 ExaminerCode = x.ExaminerCode,
-                                NewExaminerID = yes.ExaminerID
+                                NewExaminerID = merged.ExaminerID
                             });
                     }
                 }
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     //Payment Templates
-                    foreach (DataRow dt in ds.Tables[0].Rows)
+                    foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         //Check if the examiner was merged. If so, use the new ExaminerID
-                        long examinerId = Convert.ToInt32(dt[1]);
+                        long examinerId = Convert.ToInt32(row[1]);
                         // If the examiner was given a new ID during the merge, the template points
                         // to that new ID instead of the one in the file.
                         Models.finTempExaminerMerger finTemp = finTeamHistory.Where(c => c.ExaminerID == examinerId).FirstOrDefault();
                         finPaymentTemplate tem = new finPaymentTemplate
                         {
-                            ID = Convert.ToInt32(dt[0]),
-                            ExaminerID = (finTemp != null ? finTemp.NewExaminerID : Convert.ToInt32(dt[1])),
-                            PaperCode = dt[2].ToString(),
-                            NoOfScripts = Convert.ToInt32(dt[3]),
-                            MarkingAmount = Convert.ToDecimal(dt[4]),
-                            CalculatedTax = Convert.ToDecimal(dt[5]),
-                            Vetted = Convert.ToBoolean(dt[6]),
-                            Reported = Convert.ToBoolean(dt[7]),
-                            MVCode = Convert.ToInt32(dt[8]),
-                            BankID = Convert.ToInt32(dt[9]),
-                            BankBranchID = Convert.ToInt32(dt[10]),
-                            AccountNo = dt[11].ToString(),
-                            AccountName = dt[12].ToString(),
-                            MarkingStatusID = Convert.ToInt32(dt[13]),
-                            LumpSum = Convert.ToInt32(dt[14])
+                            ID = Convert.ToInt32(row[0]),
+                            ExaminerID = (finTemp != null ? finTemp.NewExaminerID : Convert.ToInt32(row[1])),
+                            PaperCode = row[2].ToString(),
+                            NoOfScripts = Convert.ToInt32(row[3]),
+                            MarkingAmount = Convert.ToDecimal(row[4]),
+                            CalculatedTax = Convert.ToDecimal(row[5]),
+                            Vetted = Convert.ToBoolean(row[6]),
+                            Reported = Convert.ToBoolean(row[7]),
+                            MVCode = Convert.ToInt32(row[8]),
+                            BankID = Convert.ToInt32(row[9]),
+                            BankBranchID = Convert.ToInt32(row[10]),
+                            AccountNo = row[11].ToString(),
+                            AccountName = row[12].ToString(),
+                            MarkingStatusID = Convert.ToInt32(row[13]),
+                            LumpSum = Convert.ToInt32(row[14])
                         };
                         finPaymentTemplateIProvisional.Add(tem);
                     }
@@ -1437,73 +1437,73 @@ namespace AlmeZa.Classes
                 if (ds.Tables[1].Rows.Count > 0)
                 {
                     //Payment Template Histories
-                    foreach (DataRow dt in ds.Tables[1].Rows)
+                    foreach (DataRow row in ds.Tables[1].Rows)
                     {
                         //Check if the examiner was merged. If so, use the new ExaminerID
-                        long examinerId = Convert.ToInt32(dt[2]);
+                        long examinerId = Convert.ToInt32(row[2]);
                         Models.finTempExaminerMerger finTemp = finTeamHistory.Where(c => c.ExaminerID == examinerId).FirstOrDefault();
                         finPaymentTemplateHistory tem = new finPaymentTemplateHistory
                         {
-                            ID = Convert.ToInt32(dt[0]),
-                            ExaminerCode = dt[1].ToString(),
-                            ExaminerID = (finTemp != null ? finTemp.NewExaminerID : Convert.ToInt32(dt[2])),
-                            NoOfScripts = Convert.ToInt32(dt[3]),
-                            DateCaptured = Convert.ToDateTime(dt[4]),
-                            MVCode = Convert.ToInt32(dt[5]),
-                            isReallocated = Convert.ToBoolean(dt[6]),
-                            AccountNo = dt[7].ToString()
+                            ID = Convert.ToInt32(row[0]),
+                            ExaminerCode = row[1].ToString(),
+                            ExaminerID = (finTemp != null ? finTemp.NewExaminerID : Convert.ToInt32(row[2])),
+                            NoOfScripts = Convert.ToInt32(row[3]),
+                            DateCaptured = Convert.ToDateTime(row[4]),
+                            MVCode = Convert.ToInt32(row[5]),
+                            isReallocated = Convert.ToBoolean(row[6]),
+                            AccountNo = row[7].ToString()
                         };
                         finPaymentTemplateHistoryList.Add(tem);
                     }
                 }
                 //Get Available Records
-                List<finPaymentTemplate> existingTemplates = dr.finPaymentTemplates.Where(c => c.MVCode == ContextDataProvider.MVCODE).ToList();
-                List<finPaymentTemplateHistory> existingHistory = dr.finPaymentTemplateHistories.Where(c => c.MVCode == ContextDataProvider.MVCODE).ToList();
+                List<finPaymentTemplate> existingTemplates = db.finPaymentTemplates.Where(c => c.MVCode == ContextDataProvider.MVCODE).ToList();
+                List<finPaymentTemplateHistory> existingHistory = db.finPaymentTemplateHistories.Where(c => c.MVCode == ContextDataProvider.MVCODE).ToList();
                 //Add Temp Payment Templates
                 List<finPaymentTemplate> finPaymentNew = new List<finPaymentTemplate>();
                 foreach (var examiner in finPaymentTemplateIProvisional)
                 {
                     // An existing template is matched by account number alone, across all venues.
                     // Rows with the same account number update the same record.
-                    var erx = dr.finPaymentTemplates.Where(c => c.AccountNo == examiner.AccountNo).FirstOrDefault();
-                    if (erx != null)
+                    var existing = db.finPaymentTemplates.Where(c => c.AccountNo == examiner.AccountNo).FirstOrDefault();
+                    if (existing != null)
                     {
-                        updateImportedPayTemplate(examiner, erx);
+                        updateImportedPayTemplate(examiner, existing);
                         // Change detection is off, so the update is detected here for the save.
-                        dr.ChangeTracker.DetectChanges();
+                        db.ChangeTracker.DetectChanges();
                     }
                     else finPaymentNew.Add(examiner);
                     // The new rows are saved together after the loop.
-                    dr.SaveChanges();
+                    db.SaveChanges();
                 }
                 if (finPaymentNew.Count > 0)
                 {
-                    dr.finPaymentTemplates.AddRange(finPaymentNew);
-                    dr.SaveChanges();
+                    db.finPaymentTemplates.AddRange(finPaymentNew);
+                    db.SaveChanges();
                 }
                 //Add Temp Payment History
                 List<finPaymentTemplateHistory> finPaymentHistoryNew = new List<finPaymentTemplateHistory>();
                 foreach (var examiner in finPaymentTemplateHistoryList)
                 {
                     // A history row is matched by examiner code and account number together.
-                    var erx = dr.finPaymentTemplateHistories.Where(c => c.ExaminerCode == examiner.ExaminerCode && c.AccountNo == examiner.AccountNo).FirstOrDefault();
-                    if (erx != null)
+                    var existing = db.finPaymentTemplateHistories.Where(c => c.ExaminerCode == examiner.ExaminerCode && c.AccountNo == examiner.AccountNo).FirstOrDefault();
+                    if (existing != null)
                     {
-                        updateImportedPayHistory(examiner, erx);
-                        dr.ChangeTracker.DetectChanges();
+                        updateImportedPayHistory(examiner, existing);
+                        db.ChangeTracker.DetectChanges();
                     }
                     else finPaymentHistoryNew.Add(examiner);
-                    dr.SaveChanges();
+                    db.SaveChanges();
                 }
                 if (finPaymentHistoryNew.Count > 0)
                 {
-                    dr.finPaymentTemplateHistories.AddRange(finPaymentHistoryNew);
-                    dr.SaveChanges();
+                    db.finPaymentTemplateHistories.AddRange(finPaymentHistoryNew);
+                    db.SaveChanges();
                 }
                 xStr = "The Payment Templates and Histories have been successfully imported";
-                dr.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
-                dr.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
-                dr.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
+                db.Configuration.AutoDetectChangesEnabled = true; //Enables Disables Observed Dictionary
+                db.Configuration.ValidateOnSaveEnabled = true; //Enables Disables Validations At Runtime
+                db.Configuration.ProxyCreationEnabled = true; //Make it a non Proxy, Preventing serialization errors
             }
             MessageBox.Show(xStr + "\r\n", "-::Action Completed::-", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -1550,9 +1550,8 @@ namespace AlmeZa.Classes
                         }
                         catch (Exception ex)
                         {
-                            string luxe = ex.Message;
                             // The failure goes to errorMessage, which the caller shows as an error.
-                            ContextDataProvider.errorMessage = luxe;
+                            ContextDataProvider.errorMessage = ex.Message;
                         }
                         ContextDataProvider.displayMessage = fileUpdateRetMsg.ResponseMessage;
                         context.Close();
@@ -1913,9 +1912,9 @@ namespace AlmeZa.Classes
                 MessageBox.Show("No Match File(" + fileNameWithoutExt + ".bak) is Found For Restore", "Database Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            DialogResult a = MessageBox.Show("\r\nThis process will restore the database to the state at which the backup was performed\r\nDo you Still Want to Continue the Restore process?", "Database Restore...",
+            DialogResult answer = MessageBox.Show("\r\nThis process will restore the database to the state at which the backup was performed\r\nDo you Still Want to Continue the Restore process?", "Database Restore...",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            if (a == DialogResult.No) return;
+            if (answer == DialogResult.No) return;
             DataSet ds = new DataSet();
             DirectoryInfo dir = new DirectoryInfo(appPath);
             foreach (FileInfo fi in dir.GetFiles(fileNameWithoutExt + ".bak", SearchOption.TopDirectoryOnly))
@@ -1961,22 +1960,22 @@ namespace AlmeZa.Classes
         /// </summary>
         public static bool RestoreDataFromExaminerSubsystem()
         {
-            bool tMethod = false;
+            bool restored = false;
             String dPath = Path.Combine(COMESClasses.GetApplicationFolder(),"DataFolder");
             if (!Directory.Exists(dPath))
             {
                 MessageBox.Show("Previous Data does not exist\r\nRestore Process could not continue...", "Restore Stopped", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return tMethod;
+                return restored;
             }
             DirectoryInfo dinfo = new DirectoryInfo(dPath);
             FileInfo[] Files = dinfo.GetFiles("ExaminerMasterData.emn", SearchOption.TopDirectoryOnly);
             if (Files.Length == 0)
             {
                 MessageBox.Show("No Match File(*.emn) is Found For Restore", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return tMethod;
+                return restored;
             }
             if (MessageBox.Show("Do you still want to continue the restore process?", "Restore from backup...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
-                return tMethod;
+                return restored;
             DataSet ds = new DataSet();
             DirectoryInfo dir = new DirectoryInfo(dPath);
             foreach (FileInfo fi in dir.GetFiles("ExaminerMasterData.emn", SearchOption.TopDirectoryOnly))
@@ -1992,12 +1991,12 @@ namespace AlmeZa.Classes
             if (ds.Tables.Count < 3)
             {
                 MessageBox.Show("The Backup Folder Selected is Invalid...", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return tMethod;
+                return restored;
             }
             if (ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("No Item is Found In the Backup", "Data Restore...", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return tMethod;
+                return restored;
             }
             if (MessageBox.Show("Do you want to initialize all previous data?", "Delete Previous Data...", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
@@ -2008,24 +2007,24 @@ namespace AlmeZa.Classes
             else
             {
                 MessageBox.Show("You have to initiaze the Data for data consistency.\nThe restore process could not continue.", "Restore Cancelled...", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return tMethod;
+                return restored;
             }
-            using (DataContext dr = new DataContext(SQLiteAccessor.OpenConnection()))
+            using (DataContext dataContext = new DataContext(SQLiteAccessor.OpenConnection()))
             {
                 //Import Title Code
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     List<Title> titles = new List<Title>();
-                    foreach (DataRow dt1 in ds.Tables[0].Rows)
+                    foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         // Column 0 is skipped for the lookup tables and the ID is read from column
                         // 1. The casts need the int types that WriteSchema stored.
-                        Title tit = new Title { TitleID = (int)dt1[1], ExaminerTitle = dt1[2].ToString() };
+                        Title tit = new Title { TitleID = (int)row[1], ExaminerTitle = row[2].ToString() };
                         titles.Add(tit);
                     }
                     // BulkCopyToDatabase shares this DataContext's SQLite connection, so each
                     // table is written in the table order of the file.
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Title>(titles, "Title", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Title>(titles, "Title", dataContext);
                     titles = new List<Title>();
                     xStr += "\r\n1. Title listing restored";
                 }
@@ -2033,12 +2032,12 @@ namespace AlmeZa.Classes
                 if (ds.Tables[1].Rows.Count > 0)
                 {
                     List<Rank> ranks = new List<Rank>();
-                    foreach (DataRow dt1 in ds.Tables[1].Rows)
+                    foreach (DataRow row in ds.Tables[1].Rows)
                     {
-                        Rank aitem = new Rank { RankCode = (int)dt1[1], RankName = dt1[2].ToString(), Level = 0, MaxPaper = 0 };
+                        Rank aitem = new Rank { RankCode = (int)row[1], RankName = row[2].ToString(), Level = 0, MaxPaper = 0 };
                         ranks.Add(aitem);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Rank>(ranks, "Rank", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Rank>(ranks, "Rank", dataContext);
                     ranks = new List<Rank>();
                     xStr += "\r\n2. Ranks listing restored";
                 }
@@ -2046,12 +2045,12 @@ namespace AlmeZa.Classes
                 if (ds.Tables[2].Rows.Count > 0)
                 {
                     List<State> states = new List<State>();
-                    foreach (DataRow dt1 in ds.Tables[2].Rows)
+                    foreach (DataRow row in ds.Tables[2].Rows)
                     {
-                        State st = new State { Statecode = (int)dt1[1], StateName = dt1[2].ToString(), GeoPolZone = 0, SOLSATECZoneCode = 0 };
+                        State st = new State { Statecode = (int)row[1], StateName = row[2].ToString(), GeoPolZone = 0, SOLSATECZoneCode = 0 };
                         states.Add(st);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<State>(states, "State", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<State>(states, "State", dataContext);
                     states = new List<State>();
                     xStr += "\r\n3. States of origin listing restored";
                 }
@@ -2059,12 +2058,12 @@ namespace AlmeZa.Classes
                 if (ds.Tables[3].Rows.Count > 0)
                 {
                     List<Qualification> quals = new List<Qualification>();
-                    foreach (DataRow dt1 in ds.Tables[3].Rows)
+                    foreach (DataRow row in ds.Tables[3].Rows)
                     {
-                        Qualification q = new Qualification { QualCode = (int)dt1[1], QualName = dt1[2].ToString() };
+                        Qualification q = new Qualification { QualCode = (int)row[1], QualName = row[2].ToString() };
                         quals.Add(q);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Qualification>(quals, "Qualification", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Qualification>(quals, "Qualification", dataContext);
                     quals = new List<Qualification>();
                     xStr += "\r\n4. Qualifications listing restored";
                 }
@@ -2072,12 +2071,12 @@ namespace AlmeZa.Classes
                 if (ds.Tables[4].Rows.Count > 0)
                 {
                     List<ExamType> examtypes = new List<ExamType>();
-                    foreach (DataRow dt1 in ds.Tables[4].Rows)
+                    foreach (DataRow row in ds.Tables[4].Rows)
                     {
-                        ExamType aitem = new ExamType { ExamTypeId = (int)dt1[1], ExamTypeName = dt1[2].ToString() };
+                        ExamType aitem = new ExamType { ExamTypeId = (int)row[1], ExamTypeName = row[2].ToString() };
                         examtypes.Add(aitem);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<ExamType>(examtypes, "ExamType", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<ExamType>(examtypes, "ExamType", dataContext);
                     examtypes = new List<ExamType>();
                     xStr += "\r\n5. Exam Types listing restored";
                 }
@@ -2085,22 +2084,22 @@ namespace AlmeZa.Classes
                 if (ds.Tables[5].Rows.Count > 0)
                 {
                     List<Paper> papers = new List<Paper>();
-                    foreach (DataRow dt1 in ds.Tables[5].Rows)
+                    foreach (DataRow row in ds.Tables[5].Rows)
                     {
                         Paper aitem = new Paper
                         {
-                            PaperCode = dt1[1].ToString(),
-                            PaperName = dt1[2].ToString(),
-                            LongCode = dt1[3].ToString(),
+                            PaperCode = row[1].ToString(),
+                            PaperName = row[2].ToString(),
+                            LongCode = row[3].ToString(),
                             MarkFee = 0,
                             IsPopular = true,
-                            SubjectCode = dt1[6].ToString(),
+                            SubjectCode = row[6].ToString(),
                             TLNopaper = 0,
                             AENopaper = 0
                         };
                         papers.Add(aitem);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Paper>(papers, "Paper", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Paper>(papers, "Paper", dataContext);
                     papers = new List<Paper>();
                     xStr += "\r\n6. Papers listing restored";
                 }
@@ -2108,18 +2107,18 @@ namespace AlmeZa.Classes
                 if (ds.Tables[6].Rows.Count > 0)
                 {
                     List<MarkingVenue> mvens = new List<MarkingVenue>();
-                    foreach (DataRow dt1 in ds.Tables[6].Rows)
+                    foreach (DataRow row in ds.Tables[6].Rows)
                     {
                         MarkingVenue mVenue = new MarkingVenue
                         {
-                            MVCode = (int)dt1[1],
-                            MVName = dt1[2].ToString(),
+                            MVCode = (int)row[1],
+                            MVName = row[2].ToString(),
                             MTownCode = 0,
-                            SN = (int)dt1[4]
+                            SN = (int)row[4]
                         };
                         mvens.Add(mVenue);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<MarkingVenue>(mvens, "MarkingVenue", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<MarkingVenue>(mvens, "MarkingVenue", dataContext);
                     mvens = new List<MarkingVenue>();
                     xStr += "\r\n7. Marking Venues listing restored";
                 }
@@ -2127,12 +2126,12 @@ namespace AlmeZa.Classes
                 if (ds.Tables[7].Rows.Count > 0)
                 {
                     List<Status> status = new List<Status>();
-                    foreach (DataRow dt1 in ds.Tables[7].Rows)
+                    foreach (DataRow row in ds.Tables[7].Rows)
                     {
-                        Status st = new Status { StatusId = (int)dt1[1], StatusName = dt1[2].ToString() };
+                        Status st = new Status { StatusId = (int)row[1], StatusName = row[2].ToString() };
                         status.Add(st);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Status>(status, "Status", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Status>(status, "Status", dataContext);
                     status = new List<Status>();
                     xStr += "\r\n8. Status listing restored";
                 }
@@ -2140,17 +2139,17 @@ namespace AlmeZa.Classes
                 if (ds.Tables[8].Rows.Count > 0)
                 {
                     List<CurrentExam> curExam = new List<CurrentExam>();
-                    foreach (DataRow dt1 in ds.Tables[8].Rows)
+                    foreach (DataRow row in ds.Tables[8].Rows)
                     {
                         CurrentExam cExItem = new CurrentExam
                         {
-                            ExamId = (int)dt1[1],
-                            ExamTypeId = (int)dt1[2],
-                            Year = (int)dt1[3]
+                            ExamId = (int)row[1],
+                            ExamTypeId = (int)row[2],
+                            Year = (int)row[3]
                         };
                         curExam.Add(cExItem);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<CurrentExam>(curExam, "CurrentExam", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<CurrentExam>(curExam, "CurrentExam", dataContext);
                     curExam = new List<CurrentExam>();
                     xStr += "\r\n9. Current Exam listing restored";
                 }
@@ -2158,40 +2157,40 @@ namespace AlmeZa.Classes
                 if (ds.Tables[9].Rows.Count > 0)
                 {
                     List<ExaminerMaster> exMasters = new List<ExaminerMaster>();
-                    foreach (DataRow dt1 in ds.Tables[9].Rows)
+                    foreach (DataRow row in ds.Tables[9].Rows)
                     {
                         // For this table the ID is in column 0, unlike the lookup tables. The
                         // inline list shows the column order expected.
                         ExaminerMaster xMaster = new ExaminerMaster
                         {//ExaminerID,Uniquecode,Surname,FirstName,OtherName,TitleId,RankCode,DOB,StateCode,ContactAddress,Telephone,QualCode,JoinExamType,JoinYear,NoOfMarking,MVCode,PaperCode,FirstPromoExamType,FirstPromoYear,AllocateSW,MarkedPrevious,EmailAddress,ContactTown,StatusId
-                            ExaminerID = (int)dt1[0],
-                            Uniquecode = dt1[1].ToString(),
-                            Surname = dt1[2].ToString(),
-                            FirstName = dt1[3].ToString(),
-                            OtherName = dt1[4].ToString(),
-                            TitleId = (int)dt1[5],
-                            RankCode = (int)dt1[6],
-                            DOB = (DateTime)dt1[7],
-                            ContactState = (int)dt1[8],
-                            ContactAddress = dt1[9].ToString(),
-                            Telephone = dt1[10].ToString(),
-                            QualCode = (int)dt1[11],
-                            JoinExamType = (int)dt1[12],
-                            JoinYear = (int)dt1[13],
-                            NoOfMarking = (int)dt1[14],
-                            MVCode = (int)dt1[15],
-                            PaperCode = dt1[16].ToString(),
-                            FirstPromoExamType = (int)dt1[17],
-                            FirstPromoYear = (int)dt1[18],
-                            AllocateSW = (bool)dt1[19],
-                            MarkedPrevious = (bool)dt1[20],
-                            EmailAddress = dt1[21].ToString(),
-                            ContactTown = dt1[22].ToString(),
-                            StatusId = (int)dt1[23]
+                            ExaminerID = (int)row[0],
+                            Uniquecode = row[1].ToString(),
+                            Surname = row[2].ToString(),
+                            FirstName = row[3].ToString(),
+                            OtherName = row[4].ToString(),
+                            TitleId = (int)row[5],
+                            RankCode = (int)row[6],
+                            DOB = (DateTime)row[7],
+                            ContactState = (int)row[8],
+                            ContactAddress = row[9].ToString(),
+                            Telephone = row[10].ToString(),
+                            QualCode = (int)row[11],
+                            JoinExamType = (int)row[12],
+                            JoinYear = (int)row[13],
+                            NoOfMarking = (int)row[14],
+                            MVCode = (int)row[15],
+                            PaperCode = row[16].ToString(),
+                            FirstPromoExamType = (int)row[17],
+                            FirstPromoYear = (int)row[18],
+                            AllocateSW = (bool)row[19],
+                            MarkedPrevious = (bool)row[20],
+                            EmailAddress = row[21].ToString(),
+                            ContactTown = row[22].ToString(),
+                            StatusId = (int)row[23]
                         };
                         exMasters.Add(xMaster);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<ExaminerMaster>(exMasters, "ExaminerMaster", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<ExaminerMaster>(exMasters, "ExaminerMaster", dataContext);
                     exMasters = new List<ExaminerMaster>();
                     xStr += "\r\n10. Examiner Master listing restored";
                 }
@@ -2199,29 +2198,29 @@ namespace AlmeZa.Classes
                 if (ds.Tables[10].Rows.Count > 0)
                 {
                     List<Team> teams = new List<Team>();
-                    foreach (DataRow dt1 in ds.Tables[10].Rows)
+                    foreach (DataRow row in ds.Tables[10].Rows)
                     {
                         Team team = new Team
                         {
-                            TeamId = (int)dt1[0],
-                            MVCode = (int)dt1[1],
-                            PaperCode = dt1[2].ToString(),
-                            ExaminerId = dt1[3] as int?,
-                            ExaminerCode = dt1[4].ToString(),
-                            Team1 = dt1[5].ToString(),
-                            RankCode = (int)dt1[6],
-                            Group = (int)dt1[7]
+                            TeamId = (int)row[0],
+                            MVCode = (int)row[1],
+                            PaperCode = row[2].ToString(),
+                            ExaminerId = row[3] as int?,
+                            ExaminerCode = row[4].ToString(),
+                            Team1 = row[5].ToString(),
+                            RankCode = (int)row[6],
+                            Group = (int)row[7]
                         };
                         teams.Add(team);
                     }
-                    ImportManager.DataTableHelper.BulkCopyToDatabase<Team>(teams, "tempTeam", dr);
+                    ImportManager.DataTableHelper.BulkCopyToDatabase<Team>(teams, "tempTeam", dataContext);
                     teams = new List<Team>();
                     xStr += "\r\n11. Teams listing restored";
                 }
             }
             MessageBox.Show(xStr + "\r\n", "-::Action Completed::-", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            tMethod = true;
-            return tMethod;
+            restored = true;
+            return restored;
         }
         /// <summary>
         /// Restores document groups, types and files from every .emn file in a folder the user
@@ -2229,10 +2228,10 @@ namespace AlmeZa.Classes
         /// </summary>
         public static void RestoreMVDocuments()
         {
-            FolderBrowserDialog foldBrat = new FolderBrowserDialog();
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
             String dPath = "";
-            if (foldBrat.ShowDialog() == DialogResult.OK)
-                dPath = foldBrat.SelectedPath.ToString();
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
+                dPath = folderBrowser.SelectedPath.ToString();
             else
             {
                 MessageBox.Show("No folder selected");
@@ -2298,10 +2297,10 @@ namespace AlmeZa.Classes
                 //Import Upload Group Code
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    foreach (DataRow dt in ds.Tables[0].Rows)
+                    foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         //Restore DocGroup Table
-                        UploadGroup docGroup = new UploadGroup { UploadGroupID = (int)dt[0], UploadGroups = dt[1].ToString() };
+                        UploadGroup docGroup = new UploadGroup { UploadGroupID = (int)row[0], UploadGroups = row[1].ToString() };
                         db.UploadGroups.Add(docGroup);
                     }
                     db.SaveChanges();
@@ -2309,14 +2308,14 @@ namespace AlmeZa.Classes
                 //Import Upload Document Type Code
                 if (ds.Tables[1].Rows.Count > 0)
                 {
-                    foreach (DataRow dt in ds.Tables[1].Rows)
+                    foreach (DataRow row in ds.Tables[1].Rows)
                     {
                         //Restore DocType Table
                         UploadDocumentType docType = new UploadDocumentType
                         {
-                            UploadDocTypeID = (int)dt[0],
-                            UploadDocumentTypes = dt[1].ToString(),
-                            UploadGroupID = (int)dt[2]
+                            UploadDocTypeID = (int)row[0],
+                            UploadDocumentTypes = row[1].ToString(),
+                            UploadGroupID = (int)row[2]
                         };
                         db.UploadDocumentTypes.Add(docType);
                     }
@@ -2327,14 +2326,14 @@ namespace AlmeZa.Classes
                 //Import Upload images Code
                 if (ds.Tables[2].Rows.Count > 0)
                 {
-                    foreach (DataRow dt in ds.Tables[2].Rows)
+                    foreach (DataRow row in ds.Tables[2].Rows)
                     {
                         //Restore Images Table
                         AvailableDocument docImg = new AvailableDocument
                         {
-                            FileName = dt[1].ToString(),
-                            FileType = dt[2].ToString(),
-                            FileContent = (byte[])dt[3]
+                            FileName = row[1].ToString(),
+                            FileType = row[2].ToString(),
+                            FileContent = (byte[])row[3]
                         };
                         db.AvailableDocuments.Add(docImg);
                     }
@@ -2353,25 +2352,25 @@ namespace AlmeZa.Classes
         /// </summary>
         public static void RestoreProvisionalList(string PaperCode)
         {
-            System.Data.SQLite.SQLiteParameter[] foods = new System.Data.SQLite.SQLiteParameter[]{ 
+            System.Data.SQLite.SQLiteParameter[] parameters = new System.Data.SQLite.SQLiteParameter[]{ 
                 new System.Data.SQLite.SQLiteParameter("@PaperCode", PaperCode),
             new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE)                        
             };
             string commTeam = "DELETE FROM Team where PaperCode =@PaperCode and MVCode = @MvCode";
             string commEx = "DELETE FROM TempExaminerMaster Where PaperCode = @PaperCode and MVCode = @MvCode";
             try {
-                using (var n = new COMESEntities())
+                using (var db = new COMESEntities())
                 {
                     List<Team> lisTeams = new List<Team>();
                     // Deletes run before the transfer. Reversing them would delete the rows the
                     // transfer has just created.
-                    ContextDataProvider.RestoreProvisionalList(commTeam, foods);
-                    ContextDataProvider.RestoreProvisionalList(commEx, foods);
+                    ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
+                    ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.TransferMasterToTempMaster(ContextDataProvider.MVCODE, PaperCode, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempT = (from c in n.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE select c).ToList<tempTeam>();
-                    foreach (tempTeam t in tempT)
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE select c).ToList<tempTeam>();
+                    foreach (tempTeam t in tempTeams)
                         {
-                        Team asdT = new Team
+                        Team team = new Team
                         {
                             TeamId = t.TeamId, MVCode = (int)t.MVCode,
                             PaperCode = t.PaperCode, ExaminerId = t.ExaminerId,
@@ -2381,9 +2380,9 @@ namespace AlmeZa.Classes
                             ReallocatedToExaminerId = t.ReallocatedToExaminerId,
                             HasExtraAllocation = t.HasExtraAllocation
                         };
-                        n.Teams.Add(asdT);
+                        db.Teams.Add(team);
                     }
-                    n.SaveChanges();
+                    db.SaveChanges();
                 }
             }
             catch (Exception ex)
@@ -2397,7 +2396,7 @@ namespace AlmeZa.Classes
         /// </summary>
         public static void RestoreProvisionalList(string PaperCode, string myteam)
         {
-            System.Data.SQLite.SQLiteParameter[] foods = new System.Data.SQLite.SQLiteParameter[]{ 
+            System.Data.SQLite.SQLiteParameter[] parameters = new System.Data.SQLite.SQLiteParameter[]{ 
                 new System.Data.SQLite.SQLiteParameter("@PaperCode", PaperCode),
                 new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE),
                 new System.Data.SQLite.SQLiteParameter("@Team", myteam) };
@@ -2406,16 +2405,16 @@ namespace AlmeZa.Classes
                 "AND ExaminerID NOT IN (Select ExaminerId FROM Team where PaperCode = @PaperCode and MVCode = @MvCode);";
             try
             {
-                using (var n = new COMESEntities())
+                using (var db = new COMESEntities())
                 {
                     List<Team> lisTeams = new List<Team>();
-                    ContextDataProvider.RestoreProvisionalList(commTeam, foods);
-                    ContextDataProvider.RestoreProvisionalList(commEx, foods);
+                    ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
+                    ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.TransferMasterToTempMaster(ContextDataProvider.MVCODE, PaperCode, myteam, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempT = (from c in n.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE && c.Team == myteam select c).ToList<tempTeam>();
-                    foreach (tempTeam t in tempT)
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE && c.Team == myteam select c).ToList<tempTeam>();
+                    foreach (tempTeam t in tempTeams)
                     {
-                        Team asdT = new Team
+                        Team team = new Team
                         {
                             TeamId = t.TeamId,
                             MVCode = (int)t.MVCode,
@@ -2430,9 +2429,9 @@ namespace AlmeZa.Classes
                             ReallocatedToExaminerId = t.ReallocatedToExaminerId,
                             HasExtraAllocation = t.HasExtraAllocation
                         };
-                        n.Teams.Add(asdT);
+                        db.Teams.Add(team);
                     }
-                    n.SaveChanges();
+                    db.SaveChanges();
                 }
             }
             catch (Exception ex)
@@ -2447,23 +2446,23 @@ namespace AlmeZa.Classes
         public static bool RestoreProvisionalList(string PaperCode, int MvCode, bool useActiveMvCode)
         {
             MvCode = useActiveMvCode == true ? ContextDataProvider.MVCODE : MvCode;
-            System.Data.SQLite.SQLiteParameter[] foods = new System.Data.SQLite.SQLiteParameter[]{ 
+            System.Data.SQLite.SQLiteParameter[] parameters = new System.Data.SQLite.SQLiteParameter[]{ 
                 new System.Data.SQLite.SQLiteParameter("@PaperCode", PaperCode),
                 new System.Data.SQLite.SQLiteParameter("@MvCode", MvCode) };
             string commTeam = "DELETE FROM Team where PaperCode =@PaperCode and MVCode = @MvCode";
             string commEx = "DELETE FROM TempExaminerMaster Where PaperCode = @PaperCode and MVCode = @MvCode;";
             try
             {
-                using (var n = new COMESEntities())
+                using (var db = new COMESEntities())
                 {
                     List<Team> lisTeams = new List<Team>();
-                    ContextDataProvider.RestoreProvisionalList(commTeam, foods);
-                    ContextDataProvider.RestoreProvisionalList(commEx, foods);
+                    ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
+                    ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.RestoreMasterToTempMaster(MvCode, PaperCode, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempT = (from c in n.tempTeams where c.PaperCode == PaperCode && c.MVCode == MvCode select c).ToList<tempTeam>();
-                    foreach (tempTeam t in tempT)
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == MvCode select c).ToList<tempTeam>();
+                    foreach (tempTeam t in tempTeams)
                     {
-                        Team asdT = new Team
+                        Team team = new Team
                         {
                             TeamId = t.TeamId,
                             MVCode = (int)t.MVCode,
@@ -2478,9 +2477,9 @@ namespace AlmeZa.Classes
                             ReallocatedToExaminerId = t.ReallocatedToExaminerId,
                             HasExtraAllocation = t.HasExtraAllocation
                         };
-                        n.Teams.Add(asdT);
+                        db.Teams.Add(team);
                     }
-                    n.SaveChanges();
+                    db.SaveChanges();
                     // The flag parameter is reused as the return value, so it no longer means "use
                     // active venue" after this point.
                     useActiveMvCode = true;
