@@ -2367,7 +2367,7 @@ namespace AlmeZa.Classes
                     ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
                     ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.TransferMasterToTempMaster(ContextDataProvider.MVCODE, PaperCode, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE select c).ToList<tempTeam>();
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE select c).ToList();
                     foreach (tempTeam t in tempTeams)
                         {
                         Team team = new Team
@@ -2411,7 +2411,7 @@ namespace AlmeZa.Classes
                     ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
                     ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.TransferMasterToTempMaster(ContextDataProvider.MVCODE, PaperCode, myteam, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE && c.Team == myteam select c).ToList<tempTeam>();
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == ContextDataProvider.MVCODE && c.Team == myteam select c).ToList();
                     foreach (tempTeam t in tempTeams)
                     {
                         Team team = new Team
@@ -2459,7 +2459,7 @@ namespace AlmeZa.Classes
                     ContextDataProvider.RestoreProvisionalList(commTeam, parameters);
                     ContextDataProvider.RestoreProvisionalList(commEx, parameters);
                     SQLiteAccessor.RestoreMasterToTempMaster(MvCode, PaperCode, ContextDataProvider.login_staffid);
-                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == MvCode select c).ToList<tempTeam>();
+                    List<tempTeam> tempTeams = (from c in db.tempTeams where c.PaperCode == PaperCode && c.MVCode == MvCode select c).ToList();
                     foreach (tempTeam t in tempTeams)
                     {
                         Team team = new Team

@@ -42,7 +42,7 @@ namespace AlmeZa.Classes
                         _returnVal = (
                         from team in AllTeams
                         from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
-                        .AsEnumerable().DefaultIfEmpty<vwExaminerBiometricTemplate>(new vwExaminerBiometricTemplate())
+                        .AsEnumerable().DefaultIfEmpty(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate
@@ -78,7 +78,7 @@ namespace AlmeZa.Classes
                             Team = (string.IsNullOrEmpty(team.Team) ? "" : team.Team),
                             MVCode = (team.MVCode == null ? team.MVCode : team.MVCode),
                             Group = (team.Group == null ? 0 : team.Group)
-                        }).ToList<vwExaminerBiometricTemplate>();
+                        }).ToList();
                     }
                     else
                     {
@@ -87,7 +87,7 @@ namespace AlmeZa.Classes
                         _returnVal = (
                         from team in AllTeams
                         from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
-                        .AsEnumerable().DefaultIfEmpty<vwExaminerBiometricTemplate>(new vwExaminerBiometricTemplate())
+                        .AsEnumerable().DefaultIfEmpty(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE && team.PaperCode == paperCode
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate
@@ -125,7 +125,7 @@ namespace AlmeZa.Classes
                             Team = (string.IsNullOrEmpty(team.Team) ? "" : team.Team),
                             MVCode = (team.MVCode == null ? team.MVCode : team.MVCode),
                             Group = (team.Group == null ? 0 : team.Group)
-                        }).ToList<vwExaminerBiometricTemplate>();
+                        }).ToList();
                     }
                 }
             }

@@ -174,7 +174,7 @@ namespace AlmeZa.Classes
                 using (var dbContext = new COMESEntities())
                 {
                     string sbExCode = rec.ExaminerCode.IndexOf(' ') > -1 ? rec.ExaminerCode.Substring(0, rec.ExaminerCode.IndexOf(' ')) : rec.ExaminerCode;
-                    var ExistingTeam = dbContext.tempTeams.Where(c => c.ExaminerCode.Substring(0, sbExCode.Length) == rec.ExaminerCode.Substring(0, sbExCode.Length) && c.MVCode == (long)ContextDataProvider.MVCODE).FirstOrDefault();
+                    var ExistingTeam = dbContext.tempTeams.Where(c => c.ExaminerCode.Substring(0, sbExCode.Length) == rec.ExaminerCode.Substring(0, sbExCode.Length) && c.MVCode == ContextDataProvider.MVCODE).FirstOrDefault();
                     if (ExistingTeam == null)
                     {
 
@@ -282,7 +282,7 @@ namespace AlmeZa.Classes
                     // tempTeam ids are numbered separately from Team ids, so the same record can
                     // have different ids in each table.
                     Id = (dbContext.tempTeams.Max(c => (long?)c.TeamId) ?? 0) + 1;
-                    var ExistingTempTeam = dbContext.tempTeams.Where(c => c.ExaminerId == rec.ExaminerId && c.MVCode == (long)ContextDataProvider.MVCODE && c.PaperCode == rec.PaperCode).FirstOrDefault();
+                    var ExistingTempTeam = dbContext.tempTeams.Where(c => c.ExaminerId == rec.ExaminerId && c.MVCode == ContextDataProvider.MVCODE && c.PaperCode == rec.PaperCode).FirstOrDefault();
                     if (ExistingTempTeam != null)
                     {
                         ExistingTempTeam.ExaminerCode = rec.ExaminerCode;
@@ -310,8 +310,8 @@ namespace AlmeZa.Classes
         public DataTable GetVenueSubjectTeams(string PaperCode, int MvCode)
         {
             SQLiteParameter[] sqlParams ={
-                                    new SQLiteParameter("@PaperCode", (object)PaperCode),
-                                    new SQLiteParameter("@acMVCode", (object)MvCode)
+                                    new SQLiteParameter("@PaperCode", PaperCode),
+                                    new SQLiteParameter("@acMVCode", MvCode)
                                 };
             strQuery = "Select DISTINCT Team from vwTeamFinal where PaperCode = @PaperCode AND acMVCode=@acMVCode";
             return SQLiteAccessor.ExecuteDataTable(strQuery, sqlParams);
@@ -328,7 +328,7 @@ namespace AlmeZa.Classes
         public void LoadTeamsTable(int mvCode)
         {
             SQLiteParameter[] sqlParams ={
-                                    new SQLiteParameter("@MVCode", (object)mvCode)
+                                    new SQLiteParameter("@MVCode", mvCode)
                                 };
             // Replaces this venue's Team rows with its staging rows; other venues keep theirs.
             strQuery = "DELETE FROM [Team] where MVCode = @MVCode; insert into [Team] select TeamId, MVCode, PaperCode, ExaminerId, ExaminerCode, Team, RankCode, [Group], NoOfScripts, isReallocated, ReallocatedToExaminerId, HasExtraAllocation from [tempTeam] where MVCode = @MVCode;";
@@ -338,7 +338,7 @@ namespace AlmeZa.Classes
         public static List<tempTeamFinal> LoadTeamsViewFinal(string paperCode = "")
         {
             SQLiteParameter[] sqlParams ={
-                                    new SQLiteParameter("@PaperCode", (object)paperCode)
+                                    new SQLiteParameter("@PaperCode", paperCode)
                                 };
             try
             {
@@ -359,7 +359,7 @@ namespace AlmeZa.Classes
         public static List<tempTeamsWithAbsent> LoadTeamsWithAbsent(string paperCode = "")
         {
             SQLiteParameter[] sqlParams ={
-                                    new SQLiteParameter("@PaperCode", (object)paperCode)
+                                    new SQLiteParameter("@PaperCode", paperCode)
                                 };
             try
             {
@@ -390,8 +390,8 @@ namespace AlmeZa.Classes
         public static List<vwAvailableTeam> GetPaperGroups(string paperCode)
         {
             SQLiteParameter[] sqlParams ={
-                                    new SQLiteParameter("@PaperCode", (object)paperCode),
-                                    new SQLiteParameter("@MVCode", (object)ContextDataProvider.MVCODE)
+                                    new SQLiteParameter("@PaperCode", paperCode),
+                                    new SQLiteParameter("@MVCode", ContextDataProvider.MVCODE)
                                 };
             try
             {

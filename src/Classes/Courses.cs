@@ -33,13 +33,13 @@ namespace AlmeZa.Classes
                         if (ExQList == null && rec.CourseID > 0)
                         {
                             isMustUpdate = true;
-                            dbContext.TempExaminerQualificationListings.Add(new TempExaminerQualificationListing { ExaminerID = (long)rec.ExaminerID, QualCode = (long?)rec.QualCode, CourseID = (long?)rec.CourseID });
+                            dbContext.TempExaminerQualificationListings.Add(new TempExaminerQualificationListing { ExaminerID = rec.ExaminerID, QualCode = rec.QualCode, CourseID = rec.CourseID });
                         }
                         else if (rec.CourseID > 0)
                         {
                             isMustUpdate = true;
-                            ExQList.CourseID = (long?)rec.CourseID;
-                            ExQList.QualCode = (long?)rec.QualCode;
+                            ExQList.CourseID = rec.CourseID;
+                            ExQList.QualCode = rec.QualCode;
                         }
                         if (isMustUpdate)
                         {
