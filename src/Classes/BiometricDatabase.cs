@@ -30,7 +30,6 @@ namespace AlmeZa.Classes
                     // The team list is loaded into memory first, so the joins below run as LINQ to
                     // Objects, and each team row sends its own query to the capture view.
                     List<tempTeamFinal> AllTeams = ClsTeams.LoadTeamsViewFinal(paperCode);
-                    var BioTeamResp = new List<vwExaminerBiometricTemplate>();
                     // The ordering in both branches is by Group, then Team, then ExaminerCode
                     // ascending, and only NoOfMarking descending. So the highest marking count
                     // comes first only among rows that share the first three keys.
@@ -47,7 +46,7 @@ namespace AlmeZa.Classes
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate
                         {
-                            ID = paytemp.ID == null ? paytemp.ID : paytemp.ID,
+                            ID = paytemp.ID,
                             UniqueCode = (string.IsNullOrEmpty(team.Uniquecode) ? "" : team.Uniquecode),
                             ExaminerID = (team.ExaminerId == null ? 0 : team.ExaminerId),
                             Surname = (string.IsNullOrEmpty(team.Surname) ? "" : team.Surname),
@@ -76,7 +75,7 @@ namespace AlmeZa.Classes
                             PaperCode = (string.IsNullOrEmpty(team.PaperCode) ? "" : team.PaperCode),
                             ExaminerCode = (string.IsNullOrEmpty(team.ExaminerCode) ? "" : team.ExaminerCode),
                             Team = (string.IsNullOrEmpty(team.Team) ? "" : team.Team),
-                            MVCode = (team.MVCode == null ? team.MVCode : team.MVCode),
+                            MVCode = team.MVCode,
                             Group = (team.Group == null ? 0 : team.Group)
                         }).ToList();
                     }
@@ -94,7 +93,7 @@ namespace AlmeZa.Classes
                         {
                             // The result takes the capture row's ID, while the name, code, team
                             // and group fields come from the team row.
-                            ID = paytemp.ID == null ? paytemp.ID : paytemp.ID,
+                            ID = paytemp.ID,
                             UniqueCode = (string.IsNullOrEmpty(team.Uniquecode) ? "" : team.Uniquecode),
                             ExaminerID = (team.ExaminerId == null ? 0 : team.ExaminerId),
                             Surname = (string.IsNullOrEmpty(team.Surname) ? "" : team.Surname),
@@ -123,7 +122,7 @@ namespace AlmeZa.Classes
                             PaperCode = (string.IsNullOrEmpty(team.PaperCode) ? "" : team.PaperCode),
                             ExaminerCode = (string.IsNullOrEmpty(team.ExaminerCode) ? "" : team.ExaminerCode),
                             Team = (string.IsNullOrEmpty(team.Team) ? "" : team.Team),
-                            MVCode = (team.MVCode == null ? team.MVCode : team.MVCode),
+                            MVCode = team.MVCode,
                             Group = (team.Group == null ? 0 : team.Group)
                         }).ToList();
                     }
