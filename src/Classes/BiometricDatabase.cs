@@ -40,37 +40,37 @@ namespace AlmeZa.Classes
                         // entry.
                         _returnVal = (
                         from team in AllTeams
-                        from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
+                        from capture in db.vwExaminerBiometricTemplates.Where(capture => capture.ExaminerID == team.ExaminerId)
                         .AsEnumerable().DefaultIfEmpty(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                         select new vwExaminerBiometricTemplate
                         {
-                            ID = paytemp.ID,
+                            ID = capture.ID,
                             UniqueCode = (string.IsNullOrEmpty(team.Uniquecode) ? "" : team.Uniquecode),
                             ExaminerID = (team.ExaminerId == null ? 0 : team.ExaminerId),
                             Surname = (string.IsNullOrEmpty(team.Surname) ? "" : team.Surname),
                             FirstName = (string.IsNullOrEmpty(team.FirstName) ? "" : team.FirstName),
                             OtherName = (string.IsNullOrEmpty(team.OtherName) ? "" : team.OtherName),
-                            LeftThumbFinger = (paytemp.LeftThumbFinger == null ? null : paytemp.LeftThumbFinger),
-                            LeftIndexFinger = (paytemp.LeftIndexFinger == null ? null : paytemp.LeftIndexFinger),
-                            LeftMiddleFinger = (paytemp.LeftMiddleFinger == null ? null : paytemp.LeftMiddleFinger),
-                            LeftRingFinger = (paytemp.LeftRingFinger == null ? null : paytemp.LeftRingFinger),
-                            LeftSmallFinger = (paytemp.LeftSmallFinger == null ? null : paytemp.LeftSmallFinger),
-                            RightThumbFinger = (paytemp.RightThumbFinger == null ? null : paytemp.RightThumbFinger),
-                            RightIndexFinger = (paytemp.RightIndexFinger == null ? null : paytemp.RightIndexFinger),
-                            RightMiddleFinger = (paytemp.RightMiddleFinger == null ? null : paytemp.RightMiddleFinger),
-                            RightRingFinger = (paytemp.RightRingFinger == null ? null : paytemp.RightRingFinger),
-                            RightSmallFinger = (paytemp.RightSmallFinger == null ? null : paytemp.RightSmallFinger),
-                            FrontImg = (paytemp.FrontImg == null ? null : paytemp.FrontImg),
-                            CreatedDate = (paytemp.CreatedDate == null ? null : paytemp.CreatedDate),
-                            UpdatedDate = (paytemp.UpdatedDate == null ? null : paytemp.UpdatedDate),
-                            CapturedMVCode = paytemp.CapturedMVCode,
-                            FrontImage = (paytemp.FrontImage == null ? null : paytemp.FrontImage),
-                            LeftImage = (paytemp.LeftImage == null ? null : paytemp.LeftImage),
-                            RightImage = (paytemp.RightImage == null ? null : paytemp.RightImage),
-                            BackImage = (paytemp.BackImage == null ? null : paytemp.BackImage),
-                            SigImage = (paytemp.SigImage == null ? null : paytemp.SigImage),
+                            LeftThumbFinger = (capture.LeftThumbFinger == null ? null : capture.LeftThumbFinger),
+                            LeftIndexFinger = (capture.LeftIndexFinger == null ? null : capture.LeftIndexFinger),
+                            LeftMiddleFinger = (capture.LeftMiddleFinger == null ? null : capture.LeftMiddleFinger),
+                            LeftRingFinger = (capture.LeftRingFinger == null ? null : capture.LeftRingFinger),
+                            LeftSmallFinger = (capture.LeftSmallFinger == null ? null : capture.LeftSmallFinger),
+                            RightThumbFinger = (capture.RightThumbFinger == null ? null : capture.RightThumbFinger),
+                            RightIndexFinger = (capture.RightIndexFinger == null ? null : capture.RightIndexFinger),
+                            RightMiddleFinger = (capture.RightMiddleFinger == null ? null : capture.RightMiddleFinger),
+                            RightRingFinger = (capture.RightRingFinger == null ? null : capture.RightRingFinger),
+                            RightSmallFinger = (capture.RightSmallFinger == null ? null : capture.RightSmallFinger),
+                            FrontImg = (capture.FrontImg == null ? null : capture.FrontImg),
+                            CreatedDate = (capture.CreatedDate == null ? null : capture.CreatedDate),
+                            UpdatedDate = (capture.UpdatedDate == null ? null : capture.UpdatedDate),
+                            CapturedMVCode = capture.CapturedMVCode,
+                            FrontImage = (capture.FrontImage == null ? null : capture.FrontImage),
+                            LeftImage = (capture.LeftImage == null ? null : capture.LeftImage),
+                            RightImage = (capture.RightImage == null ? null : capture.RightImage),
+                            BackImage = (capture.BackImage == null ? null : capture.BackImage),
+                            SigImage = (capture.SigImage == null ? null : capture.SigImage),
                             acMVCode = team.acMvCode,
                             PaperCode = (string.IsNullOrEmpty(team.PaperCode) ? "" : team.PaperCode),
                             ExaminerCode = (string.IsNullOrEmpty(team.ExaminerCode) ? "" : team.ExaminerCode),
@@ -85,7 +85,7 @@ namespace AlmeZa.Classes
                         // matches exactly, and that match is case-sensitive here in memory.
                         _returnVal = (
                         from team in AllTeams
-                        from paytemp in db.vwExaminerBiometricTemplates.Where(paytemp => paytemp.ExaminerID == team.ExaminerId)
+                        from capture in db.vwExaminerBiometricTemplates.Where(capture => capture.ExaminerID == team.ExaminerId)
                         .AsEnumerable().DefaultIfEmpty(new vwExaminerBiometricTemplate())
                         where team.acMvCode == ContextDataProvider.MVCODE && team.PaperCode == paperCode
                         orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
@@ -93,31 +93,31 @@ namespace AlmeZa.Classes
                         {
                             // The result takes the capture row's ID, while the name, code, team
                             // and group fields come from the team row.
-                            ID = paytemp.ID,
+                            ID = capture.ID,
                             UniqueCode = (string.IsNullOrEmpty(team.Uniquecode) ? "" : team.Uniquecode),
                             ExaminerID = (team.ExaminerId == null ? 0 : team.ExaminerId),
                             Surname = (string.IsNullOrEmpty(team.Surname) ? "" : team.Surname),
                             FirstName = (string.IsNullOrEmpty(team.FirstName) ? "" : team.FirstName),
                             OtherName = (string.IsNullOrEmpty(team.OtherName) ? "" : team.OtherName),
-                            LeftThumbFinger = (paytemp.LeftThumbFinger == null ? null : paytemp.LeftThumbFinger),
-                            LeftIndexFinger = (paytemp.LeftIndexFinger == null ? null : paytemp.LeftIndexFinger),
-                            LeftMiddleFinger = (paytemp.LeftMiddleFinger == null ? null : paytemp.LeftMiddleFinger),
-                            LeftRingFinger = (paytemp.LeftRingFinger == null ? null : paytemp.LeftRingFinger),
-                            LeftSmallFinger = (paytemp.LeftSmallFinger == null ? null : paytemp.LeftSmallFinger),
-                            RightThumbFinger = (paytemp.RightThumbFinger == null ? null : paytemp.RightThumbFinger),
-                            RightIndexFinger = (paytemp.RightIndexFinger == null ? null : paytemp.RightIndexFinger),
-                            RightMiddleFinger = (paytemp.RightMiddleFinger == null ? null : paytemp.RightMiddleFinger),
-                            RightRingFinger = (paytemp.RightRingFinger == null ? null : paytemp.RightRingFinger),
-                            RightSmallFinger = (paytemp.RightSmallFinger == null ? null : paytemp.RightSmallFinger),
-                            FrontImg = (paytemp.FrontImg == null ? null : paytemp.FrontImg),
-                            CreatedDate = (paytemp.CreatedDate == null ? null : paytemp.CreatedDate),
-                            UpdatedDate = (paytemp.UpdatedDate == null ? null : paytemp.UpdatedDate),
-                            CapturedMVCode = paytemp.CapturedMVCode,
-                            FrontImage = (paytemp.FrontImage == null ? null : paytemp.FrontImage),
-                            LeftImage = (paytemp.LeftImage == null ? null : paytemp.LeftImage),
-                            RightImage = (paytemp.RightImage == null ? null : paytemp.RightImage),
-                            BackImage = (paytemp.BackImage == null ? null : paytemp.BackImage),
-                            SigImage = (paytemp.SigImage == null ? null : paytemp.SigImage),
+                            LeftThumbFinger = (capture.LeftThumbFinger == null ? null : capture.LeftThumbFinger),
+                            LeftIndexFinger = (capture.LeftIndexFinger == null ? null : capture.LeftIndexFinger),
+                            LeftMiddleFinger = (capture.LeftMiddleFinger == null ? null : capture.LeftMiddleFinger),
+                            LeftRingFinger = (capture.LeftRingFinger == null ? null : capture.LeftRingFinger),
+                            LeftSmallFinger = (capture.LeftSmallFinger == null ? null : capture.LeftSmallFinger),
+                            RightThumbFinger = (capture.RightThumbFinger == null ? null : capture.RightThumbFinger),
+                            RightIndexFinger = (capture.RightIndexFinger == null ? null : capture.RightIndexFinger),
+                            RightMiddleFinger = (capture.RightMiddleFinger == null ? null : capture.RightMiddleFinger),
+                            RightRingFinger = (capture.RightRingFinger == null ? null : capture.RightRingFinger),
+                            RightSmallFinger = (capture.RightSmallFinger == null ? null : capture.RightSmallFinger),
+                            FrontImg = (capture.FrontImg == null ? null : capture.FrontImg),
+                            CreatedDate = (capture.CreatedDate == null ? null : capture.CreatedDate),
+                            UpdatedDate = (capture.UpdatedDate == null ? null : capture.UpdatedDate),
+                            CapturedMVCode = capture.CapturedMVCode,
+                            FrontImage = (capture.FrontImage == null ? null : capture.FrontImage),
+                            LeftImage = (capture.LeftImage == null ? null : capture.LeftImage),
+                            RightImage = (capture.RightImage == null ? null : capture.RightImage),
+                            BackImage = (capture.BackImage == null ? null : capture.BackImage),
+                            SigImage = (capture.SigImage == null ? null : capture.SigImage),
                             acMVCode = team.acMvCode,
                             PaperCode = (string.IsNullOrEmpty(team.PaperCode) ? "" : team.PaperCode),
                             ExaminerCode = (string.IsNullOrEmpty(team.ExaminerCode) ? "" : team.ExaminerCode),

@@ -33,7 +33,7 @@ namespace AlmeZa.Classes
         /// </summary>
         public static bool AddNewCentre() {
 
-            using (COMESEntities ex = new COMESEntities())
+            using (COMESEntities db = new COMESEntities())
             {
 
                 string centreNo = "";
@@ -58,8 +58,8 @@ namespace AlmeZa.Classes
                                 CentreNo = centreNo,
                                 CentreName = string.IsNullOrEmpty(centreName) ? "MV Generated" : centreName
                             };
-                            ex.Centres.Add(nc);
-                            ex.SaveChanges();
+                            db.Centres.Add(nc);
+                            db.SaveChanges();
                             return true;
                         }
                     }

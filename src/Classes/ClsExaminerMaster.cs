@@ -36,13 +36,13 @@ namespace AlmeZa.Classes
                 {
                     // The walk-in status is found by any status name that contains "Gate". When no
                     // such row exists, one is created at the line below.
-                    Status statusId = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
+                    Status gateCrasherStatus = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
                     // The next free id is computed before any insert, so two overlapping callers
                     // could pick the same value. With stored ids up to 457, the next id is 458; an
                     // empty TempExaminerMasters table gives 1.
                     maxexaminerId = (context.TempExaminerMasters.Max(c => (long?)c.ExaminerID) ?? 0) + 1;
                     TempExaminerMaster examinerObj = context.TempExaminerMasters.Where(t => t.ExaminerID == rec.ExaminerID).FirstOrDefault();
-                    if (statusId == null)
+                    if (gateCrasherStatus == null)
                     {
                         // The new status takes the highest StatusId plus one. With ids 1 to 10 it
                         // becomes 11, with none 1. It is saved at once so the row exists before any
@@ -52,7 +52,7 @@ namespace AlmeZa.Classes
                         context.SaveChanges();
                     }
                     else
-                        lastStatusVal = Convert.ToInt32(statusId.StatusId);
+                        lastStatusVal = Convert.ToInt32(gateCrasherStatus.StatusId);
 
                     if (examinerObj != null)
                     {
@@ -205,17 +205,17 @@ namespace AlmeZa.Classes
             {
                 using (COMESEntities context = new COMESEntities())
                 {
-                    Status statusId = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
+                    Status gateCrasherStatus = context.Status.Where(c => c.StatusName.Contains("Gate")).FirstOrDefault();
                     maxexaminerId = (context.TempExaminerMasters.Max(c => (long?)c.ExaminerID) ?? 0) + 1;
                     TempExaminerMaster examinerObj = context.TempExaminerMasters.Where(t => t.ExaminerID == rec.ExaminerID).FirstOrDefault();
-                    if (statusId == null)
+                    if (gateCrasherStatus == null)
                     {
                         lastStatusVal = Convert.ToInt32((context.Status.Max(c => (long?)c.StatusId) ?? 0) + 1);
                         context.Status.Add(new Status { StatusId = lastStatusVal, StatusName = "Gate Crasher" });
                         context.SaveChanges();
                     }
                     else
-                        lastStatusVal = Convert.ToInt32(statusId.StatusId);
+                        lastStatusVal = Convert.ToInt32(gateCrasherStatus.StatusId);
 
                     if (examinerObj != null)
                     {

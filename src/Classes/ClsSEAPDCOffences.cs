@@ -24,11 +24,11 @@ namespace AlmeZa.Classes
             {
                 using (var ctx = new COMESEntities())
                 {
-                    var lst = ctx.spdcOffences.Where(c => c.ID == ID).FirstOrDefault();
+                    var offence = ctx.spdcOffences.Where(c => c.ID == ID).FirstOrDefault();
 
-                    if (lst != null)
+                    if (offence != null)
                     {
-                        ctx.spdcOffences.Remove(lst);
+                        ctx.spdcOffences.Remove(offence);
                         ctx.SaveChanges();
                     }
                     return true;
@@ -45,11 +45,11 @@ namespace AlmeZa.Classes
             {
                 using (var ctx = new COMESEntities())
                 {
-                    var lst = ctx.spdcOffenceSettings.Where(c => c.ID == ID).FirstOrDefault();
+                    var setting = ctx.spdcOffenceSettings.Where(c => c.ID == ID).FirstOrDefault();
 
-                    if (lst != null)
+                    if (setting != null)
                     {
-                        ctx.spdcOffenceSettings.Remove(lst);
+                        ctx.spdcOffenceSettings.Remove(setting);
                         ctx.SaveChanges();
                     }
                     return true;

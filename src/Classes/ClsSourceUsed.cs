@@ -69,15 +69,15 @@ namespace AlmeZa.Classes
             // with their full details.
             using (var ncts = new COMESEntities())
             {
-                var malpSource = ncts.Setups.Where(t => t.MvCode == ContextDataProvider.MVCODE).FirstOrDefault();
+                var setup = ncts.Setups.Where(t => t.MvCode == ContextDataProvider.MVCODE).FirstOrDefault();
                 // If no setup row exists for the venue nothing is saved and false is returned.
-                if (malpSource != null)
+                if (setup != null)
                 {
-                    malpSource.MalpSourceId = _obj.SourceId;
-                    ContextDataProvider.MALPSOURCEID=malpSource.MalpSourceId;
+                    setup.MalpSourceId = _obj.SourceId;
+                    ContextDataProvider.MALPSOURCEID=setup.MalpSourceId;
                 }
                 ncts.SaveChanges();
-                return malpSource != null;
+                return setup != null;
             }
         }
     }

@@ -446,7 +446,7 @@ namespace AlmeZa.Classes
                 string strSqlfields = string.Empty;
                 string strSQLValues = string.Empty;
 
-                BiometricExaminerData objTempTeamFinal = new BiometricExaminerData();
+                BiometricExaminerData biometricData = new BiometricExaminerData();
                 SQLiteParameter[] sqlParams = new SQLiteParameter[] {
                     new SQLiteParameter("@FingerTemplate", Template)
                     };
@@ -459,62 +459,62 @@ namespace AlmeZa.Classes
                 {
                     while (rdr.Read())
                     {
-                        objTempTeamFinal.ID = Convert.ToInt64(rdr["ID"]);
-                        objTempTeamFinal.ExaminerID = Convert.ToInt32(rdr["ExaminerID"]);
+                        biometricData.ID = Convert.ToInt64(rdr["ID"]);
+                        biometricData.ExaminerID = Convert.ToInt32(rdr["ExaminerID"]);
                         // A NULL FingerUniqueKey fails this cast. Image-only rows inserted by
                         // SaveImage never set that column.
-                        objTempTeamFinal.FingerUniqueKey = (byte[])rdr["FingerUniqueKey"];
+                        biometricData.FingerUniqueKey = (byte[])rdr["FingerUniqueKey"];
                         if (rdr["LeftThumbFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.LeftThumbFinger = (byte[])rdr["LeftThumbFinger"];
+							biometricData.LeftThumbFinger = (byte[])rdr["LeftThumbFinger"];
 						}
 						if (rdr["LeftIndexFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.LeftIndexFinger = (byte[])rdr["LeftIndexFinger"];
+							biometricData.LeftIndexFinger = (byte[])rdr["LeftIndexFinger"];
 						}
 						if (rdr["LeftMiddleFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.LeftMiddleFinger = (byte[])rdr["LeftMiddleFinger"];
+							biometricData.LeftMiddleFinger = (byte[])rdr["LeftMiddleFinger"];
 						}
 						if (rdr["LeftRingFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.LeftRingFinger = (byte[])rdr["LeftRingFinger"];
+							biometricData.LeftRingFinger = (byte[])rdr["LeftRingFinger"];
 						}
 						if (rdr["LeftSmallFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.LeftSmallFinger = (byte[])rdr["LeftSmallFinger"];
+							biometricData.LeftSmallFinger = (byte[])rdr["LeftSmallFinger"];
 						}
 						if (rdr["RightThumbFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.RightThumbFinger = (byte[])rdr["RightThumbFinger"];
+							biometricData.RightThumbFinger = (byte[])rdr["RightThumbFinger"];
 						}
 						if (rdr["RightIndexFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.RightIndexFinger = (byte[])rdr["RightIndexFinger"];
+							biometricData.RightIndexFinger = (byte[])rdr["RightIndexFinger"];
 						}
 						if (rdr["RightMiddleFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.RightMiddleFinger = (byte[])rdr["RightMiddleFinger"];
+							biometricData.RightMiddleFinger = (byte[])rdr["RightMiddleFinger"];
 						}
 						if (rdr["RightRingFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.RightRingFinger = (byte[])rdr["RightRingFinger"];
+							biometricData.RightRingFinger = (byte[])rdr["RightRingFinger"];
 						}
 						if (rdr["RightSmallFinger"] != DBNull.Value)
 						{
-							objTempTeamFinal.RightSmallFinger = (byte[])rdr["RightSmallFinger"];
+							biometricData.RightSmallFinger = (byte[])rdr["RightSmallFinger"];
 						}
 						// A NULL DateCaptured throws InvalidCastException here. The catch rethrows
 						// it.
-						objTempTeamFinal.DateCaptured = (DateTime)rdr["DateCaptured"];
-                        objTempTeamFinal.UniqueCode = rdr["UniqueCode"].ToString();
+						biometricData.DateCaptured = (DateTime)rdr["DateCaptured"];
+                        biometricData.UniqueCode = rdr["UniqueCode"].ToString();
                         _isExist = true;
                         break;
                     }
                 }
                 // When nothing matches, this returns a new, empty BiometricExaminerData rather
                 // than null. Callers must check a field such as ID to tell a miss from a hit.
-                return objTempTeamFinal;
+                return biometricData;
             }
             catch (Exception ex)
             {

@@ -23,9 +23,9 @@ namespace AlmeZa.Classes
             
             try
             {
-                using (COMESEntities ex = new COMESEntities())
+                using (COMESEntities db = new COMESEntities())
                 {
-                    return ex.vwBroadSheets.Where(b => b.CentreNumber == centreNo).OrderBy(b => b.PaperCode).ThenBy( b=>b.MalpracticeCode).ThenBy(b=>b.RuleCode).ToList();
+                    return db.vwBroadSheets.Where(b => b.CentreNumber == centreNo).OrderBy(b => b.PaperCode).ThenBy( b=>b.MalpracticeCode).ThenBy(b=>b.RuleCode).ToList();
                 }
             }
             catch (Exception e)
@@ -40,11 +40,11 @@ namespace AlmeZa.Classes
         {
             try
             {
-                using (COMESEntities ex = new COMESEntities())
+                using (COMESEntities db = new COMESEntities())
                 {
                     // A row is returned when the search text appears in its paper code or in its
                     // malpractice code.
-                    return ex.vwBroadSheets.Where(b => b.CentreNumber == centreNo && (b.PaperCode.Contains(search) || b.MalpracticeCode.Contains(search)))
+                    return db.vwBroadSheets.Where(b => b.CentreNumber == centreNo && (b.PaperCode.Contains(search) || b.MalpracticeCode.Contains(search)))
                        .OrderBy(b => b.PaperCode).ThenBy(b => b.MalpracticeCode).ThenBy(b => b.RuleCode).ToList();
                 }
             }
@@ -58,7 +58,7 @@ namespace AlmeZa.Classes
         {
             try
             {
-                using (COMESEntities dr = new COMESEntities())
+                using (COMESEntities db = new COMESEntities())
                 {
                     // A blank malpractice code with a paper code filters by paper alone; a blank
                     // paper code falls to the next branch and ignores the malpractice code
@@ -67,20 +67,20 @@ namespace AlmeZa.Classes
                     {
                         // The second OrderBy replaces the RuleCode ordering, so results come out
                         // by centre, paper and malpractice code only.
-                        return dr.vwBroadSheets.Where(b => b.CentreNumber == centreNo && b.PaperCode == paperCode)
+                        return db.vwBroadSheets.Where(b => b.CentreNumber == centreNo && b.PaperCode == paperCode)
                             .OrderBy(b => b.RuleCode).Distinct().OrderBy(c=>c.CentreNumber)
                             .ThenBy(c => c.PaperCode).ThenBy(c=>c.MalpracticeCode).ToList();
                     }
                     else if(string.IsNullOrEmpty(paperCode))
                     {
-                        return dr.vwBroadSheets.Where(b => b.CentreNumber == centreNo )
+                        return db.vwBroadSheets.Where(b => b.CentreNumber == centreNo )
                            .OrderBy(b => b.RuleCode).Distinct().OrderBy(c => c.CentreNumber)
                            .ThenBy(c => c.PaperCode).ThenBy(c => c.MalpracticeCode).ToList();
                     }
                     
                         // Reached only when both codes are non-empty; all three must then match
                         // exactly.
-                        return dr.vwBroadSheets.Where(b => b.CentreNumber == centreNo && b.PaperCode == paperCode && b.MalpracticeCode == malpCode)
+                        return db.vwBroadSheets.Where(b => b.CentreNumber == centreNo && b.PaperCode == paperCode && b.MalpracticeCode == malpCode)
                             .OrderBy(b => b.RuleCode).Distinct().OrderBy(c => c.CentreNumber)
                             .ThenBy(c => c.PaperCode).ThenBy(c => c.MalpracticeCode).ToList();
                    
@@ -102,11 +102,11 @@ namespace AlmeZa.Classes
             List<vwCentre> centreList = new List<vwCentre>();
             try
             {
-                using (COMESEntities ex = new COMESEntities())
+                using (COMESEntities db = new COMESEntities())
                 {
 
-                    var allocCentres = from c in ex.vwCentres
-                                       join b in ex.BroadSheets
+                    var allocCentres = from c in db.vwCentres
+                                       join b in db.BroadSheets
                                        on c.CentreNo equals b.CentreNumber
                                        where (b.MVCode == ContextDataProvider.MVCODE && b.IsConfirmed == false)
                                        orderby c.CentreNo
