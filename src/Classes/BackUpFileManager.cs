@@ -623,11 +623,11 @@ namespace AlmeZa.Classes
                     Directory.CreateDirectory(appPath);
                 }
                 //Initialize File Names
-                Setup staffDetails = Classes.Data.GetSetuplist();
+                Setup setup = Classes.Data.GetSetuplist();
                 // The file name comes from the Setup row, for example source 12 and venue 305
                 // gives 12_305_COMESMalpData. GetSetuplist must return a row, or this line throws
                 // into the catch below.
-                fileNameWithoutExt = string.Format("{0}_{1}_COMESMalpData", staffDetails.MalpSourceId, staffDetails.MvCode);
+                fileNameWithoutExt = string.Format("{0}_{1}_COMESMalpData", setup.MalpSourceId, setup.MvCode);
                 string backupfile = Path.Combine(appPath, fileNameWithoutExt + ".ped");
                 string xmlfile = Path.Combine(appPath, fileNameWithoutExt + ".xml");
 
@@ -666,7 +666,7 @@ namespace AlmeZa.Classes
                     System.Diagnostics.Process.Start(appPath, "explorer.exe");
                 }
                 ContextDataProvider.fileToUpload = backupfile;
-                UploadMalpDataToOnlineServer(ContextDataProvider.fileToUpload, staffDetails);
+                UploadMalpDataToOnlineServer(ContextDataProvider.fileToUpload, setup);
             }
             catch (Exception ex)
             {

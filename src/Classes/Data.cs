@@ -622,22 +622,22 @@ namespace AlmeZa.Classes
         /// </summary>
         public static Setup GetSetuplist()
         {
-            Setup dt;
+            Setup setup;
             try
             {
                 using (var entities = new COMESEntities())
                 {
                     // The entity is read inside the using block and returned after the context is
                     // disposed. Only its already loaded scalar values should be relied on.
-                    dt = (from f in entities.Setups select f).FirstOrDefault();
+                    setup = (from f in entities.Setups select f).FirstOrDefault();
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                dt = null;
+                setup = null;
             }
-            return dt;
+            return setup;
         }
         /// <summary>
         /// Exports every current-exam row as is.
