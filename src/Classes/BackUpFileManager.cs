@@ -38,7 +38,6 @@ namespace AlmeZa.Classes
             try
             {
                 SQLiteAccessor da = new SQLiteAccessor();
-                Classes.Data da1 = new Classes.Data();
                 //Retrieve Data from Database
                 DataSet ds = da.ReadTablesToDataset();
                 ds.DataSetName = "MarkingVenueDatabase";
@@ -147,7 +146,6 @@ namespace AlmeZa.Classes
                 //Initialize Service Connection ===============================================================================================>>
                 PEDServiceClient client = new PEDServiceClient();
                 DownloadRequest downloadReq = new DownloadRequest();
-                RemoteFileInfo asr = new RemoteFileInfo();
                 downloadReq.FileName = fileNameWithoutExt;
                 long reqsize = 0;
                 Stream dstream = null;
@@ -213,8 +211,8 @@ namespace AlmeZa.Classes
                     frm.ShowDialog();
                 }
                 Classes.Data da = new Classes.Data();
-                long count = 0;
-                long count2 = 0;
+                long examinerCount = 0;
+                long teamCount = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportData();
                 ds.DataSetName = "COMES";
@@ -222,7 +220,7 @@ namespace AlmeZa.Classes
                 // match this list, and ImportFinalListData checks Tables[0]'s name to recognise
                 // the file.
                 ds.Tables[0].TableName = "vwFinalListForExport";
-                count = ds.Tables[0].Rows.Count;
+                examinerCount = ds.Tables[0].Rows.Count;
                 ds.Tables[1].TableName = "vwFinalListTeamForExport";
                 ds.Tables[2].TableName = "UploadedImages";
                 ds.Tables[3].TableName = "TempExaminerQualificationListing";
@@ -239,10 +237,10 @@ namespace AlmeZa.Classes
                 ds.Tables[14].TableName = "BroadSheet";
                 ds.Tables[15].TableName = "QualityControlSample";
                 ds.Tables[16].TableName = "TempExaminerChanges";
-                count2 = ds.Tables[1].Rows.Count;
+                teamCount = ds.Tables[1].Rows.Count;
                 // An export needs at least one examiner row and one team row. Either being empty
                 // stops it before any file is touched.
-                if (count < 1 || count2 < 1)
+                if (examinerCount < 1 || teamCount < 1)
                 {
                     MessageBox.Show("The Examiner Master for the Marking venue and Team repository must have data for the backup to continue", "Data Export...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -326,7 +324,6 @@ namespace AlmeZa.Classes
             {
                 Classes.Data da = new Classes.Data();
                 long count = 0;
-                long count2 = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportBiometricData();
                 ds.DataSetName = "COMESBiometric";
@@ -412,7 +409,6 @@ namespace AlmeZa.Classes
             {
                 Classes.Data da = new Classes.Data();
                 long count = 0;
-                long count2 = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportExaminerMergerData();
                 ds.DataSetName = "COMESExaminerMergeData";
@@ -491,7 +487,6 @@ namespace AlmeZa.Classes
             {
                 Classes.Data da = new Classes.Data();
                 long count = 0;
-                long count2 = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportFinanceData();
                 ds.DataSetName = "COMESFinance";
@@ -687,7 +682,6 @@ namespace AlmeZa.Classes
             {
                 Classes.Data da = new Classes.Data();
                 long count = 0;
-                long count2 = 0;
                 //Retrieve Data from Database
                 DataSet ds = da.ExportQualityControlData();
                 ds.DataSetName = "COMESQC";
