@@ -59,10 +59,10 @@ namespace AlmeZa.Classes
 
             cboPenalty.BeginUpdate();
             cboPenalty.Items.Add(new spdcPenaltySetting { Description = "(select)", ID = 0 });
-            foreach (spdcPenaltySetting category in ClsSEAPDCOffences.getOffencePenalty())
+            foreach (spdcPenaltySetting penalty in ClsSEAPDCOffences.getOffencePenalty())
             {
-                cboPenalty.Items.Add(category);
-                lstPenaltyIds.Add(category.ID.ToString());
+                cboPenalty.Items.Add(penalty);
+                lstPenaltyIds.Add(penalty.ID.ToString());
             }
 
             cboPenalty.DisplayMember = "Description";
@@ -109,9 +109,9 @@ namespace AlmeZa.Classes
         public static void loadFromQualification(ComboBox comboBox) {
             comboBox.BeginUpdate();
             comboBox.Items.Add(new Qualification { QualName = "(select)", QualCode = 0 });
-            foreach (var type in ClsDocTypes.getQualification())
+            foreach (var qualification in ClsDocTypes.getQualification())
             {
-                comboBox.Items.Add(type);
+                comboBox.Items.Add(qualification);
             }
 
             comboBox.DisplayMember = "QualName";
@@ -124,9 +124,9 @@ namespace AlmeZa.Classes
         {
             comboBox.BeginUpdate();
             comboBox.Items.Add(new finMarkingStatu { Description = "(select)", ID = 0 });
-            foreach (finMarkingStatu type in ClsMarkingStatus.get())
+            foreach (finMarkingStatu status in ClsMarkingStatus.get())
             {
-                comboBox.Items.Add(type);
+                comboBox.Items.Add(status);
             }
 
             comboBox.DisplayMember = "Description";

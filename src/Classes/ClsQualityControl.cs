@@ -67,17 +67,17 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                 {
                     var result = db.QualityControlSamples.Where(f => f.PaperCode == paperCode).OrderBy(f => f.CandNo).ToList();
-                    foreach (var i in result)
+                    foreach (var sample in result)
                     {
                         // Copies are built so the table holds detached objects with only these
                         // five fields.
                         records.Add(new QualityControlSample()
                         {
-                            ID = i.ID,
-                            CandNo = i.CandNo,
-                            PaperCode = i.PaperCode,
-                            MVCode = i.MVCode,
-                            Score = i.Score,
+                            ID = sample.ID,
+                            CandNo = sample.CandNo,
+                            PaperCode = sample.PaperCode,
+                            MVCode = sample.MVCode,
+                            Score = sample.Score,
                         });
                     }
                     SQLiteAccessor accessor = new SQLiteAccessor();
@@ -107,15 +107,15 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                 {
                     var result = db.QualityControlSamples.Where(f => f.PaperCode == paperCode && f.CandNo == candNo).OrderBy(f => f.CandNo).ToList();
-                    foreach (var i in result)
+                    foreach (var sample in result)
                     {
                         records.Add(new QualityControlSample()
                         {
-                            ID = i.ID,
-                            CandNo = i.CandNo,
-                            PaperCode = i.PaperCode,
-                            MVCode = i.MVCode,
-                            Score = i.Score,
+                            ID = sample.ID,
+                            CandNo = sample.CandNo,
+                            PaperCode = sample.PaperCode,
+                            MVCode = sample.MVCode,
+                            Score = sample.Score,
                         });
                     }
                     SQLiteAccessor accessor = new SQLiteAccessor();
