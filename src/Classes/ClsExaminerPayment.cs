@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Expressions;
 
 namespace AlmeZa.Classes
 {
@@ -22,26 +21,26 @@ namespace AlmeZa.Classes
         public static bool AddPayHistory(finPaymentTemplate paytemp, finPaymentTemplateHistory history, out string resultMsg)
         {
             resultMsg = "No operation carried out at the moment. Please try again later";
-            // flag is never set to false, so failures show up only as exceptions.
-            bool flag = true;
+            // success is never set to false, so failures show up only as exceptions.
+            bool success = true;
             List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
-            long? num;
+            long? totalScripts;
             try
             {
                 using (COMESEntities db = new COMESEntities())
                 {
                     finPaymentTemplateHistory paymentTemplateHistory = (from c in db.finPaymentTemplateHistories
                                                                         where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
-                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
+                                                                        select c).FirstOrDefault();
 
-                    num = (from c in db.finPaymentTemplateHistories
+                    totalScripts = (from c in db.finPaymentTemplateHistories
                            where c.ExaminerCode == history.ExaminerCode && c.ExaminerID == history.ExaminerID && c.MVCode == ContextDataProvider.MVCODE
                            select c.NoOfScripts).Sum();
-                    if (!num.HasValue) num = 0;
+                    if (!totalScripts.HasValue) totalScripts = 0;
 
-                    long? nullable1 = (  from c in db.Teams
+                    long? teamScripts = (  from c in db.Teams
                                          where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                         select (long?)c.NoOfScripts).FirstOrDefault<long?>();
+                                         select c.NoOfScripts).FirstOrDefault();
                     if (paymentTemplateHistory != null)
                     {
                         resultMsg = string.Format("Records successfully updated with number of scripts from {0} to {1} for the Examiner Code: {2}", paymentTemplateHistory.NoOfScripts, history.NoOfScripts, history.ExaminerCode);
@@ -51,22 +50,22 @@ namespace AlmeZa.Classes
                     }
                     else {
                         db.finPaymentTemplateHistories.Add(history);
-                        resultMsg = string.Format("Records successfully submitted for the Examiner Code: {0}", (object)history.ExaminerCode);
+                        resultMsg = string.Format("Records successfully submitted for the Examiner Code: {0}", history.ExaminerCode);
                     }
                     // The history has to be saved before the total below is summed. Otherwise a
                     // new or changed count would be left out of the template's NoOfScripts.
                     db.SaveChanges();
                     finPaymentTemplate obj = (from c in db.finPaymentTemplates
                                               where c.ExaminerID == paytemp.ExaminerID
-                                              select c).FirstOrDefault<finPaymentTemplate>();
+                                              select c).FirstOrDefault();
                      // This total covers every history row for the ExaminerID, whatever its
                      // MVCode. The earlier sum was limited to MVCODE.
-                     num = (from r in db.finPaymentTemplateHistories
+                     totalScripts = (from r in db.finPaymentTemplateHistories
                               where r.ExaminerID == paytemp.ExaminerID
                               select r.NoOfScripts).Sum();
                     if (obj == null)
                     {
-                        paytemp.NoOfScripts = num;
+                        paytemp.NoOfScripts = totalScripts;
                         paytemp.Remarks = paytemp.Remarks;
                         db.finPaymentTemplates.Add(paytemp);
                     }
@@ -81,12 +80,12 @@ namespace AlmeZa.Classes
                         obj.Reported = paytemp.Reported;
                         obj.MVCode = paytemp.MVCode;
                         obj.MarkingStatusID = paytemp.MarkingStatusID;
-                        obj.NoOfScripts = num;
+                        obj.NoOfScripts = totalScripts;
                         obj.MarkingStatusID = paytemp.MarkingStatusID;
                         // New remarks are added after the existing ones as "old, new". When there
                         // are no existing remarks, the result starts with ", ". Empty incoming
                         // remarks keep the stored text.
-                        obj.Remarks = string.IsNullOrEmpty(paytemp.Remarks) ? (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks) : string.Format("{0}, {1}", (object)(string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks), (object)paytemp.Remarks);
+                        obj.Remarks = string.IsNullOrEmpty(paytemp.Remarks) ? (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks) : string.Format("{0}, {1}", (string.IsNullOrEmpty(obj.Remarks) ? "" : obj.Remarks), paytemp.Remarks);
                     }
                     db.SaveChanges();
                     // isReallocated.Value throws if the caller passes a history with no
@@ -97,15 +96,15 @@ namespace AlmeZa.Classes
                         // reallocated, including rows for other ExaminerIDs.
                         foreach (finPaymentTemplateHistory item in (from c in db.finPaymentTemplateHistories
                                                                     where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                    select c).ToList<finPaymentTemplateHistory>())
+                                                                    select c).ToList())
                         {
                             item.isReallocated = true;
                             db.SaveChanges();
                         }
                     }
-                    // num here is the all-MVCode total from the template step, not the per-MVCODE
-                    // sum taken at the start.
-                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", (object)history.ExaminerCode, num, (object)paytemp.AccountNo, (object)paytemp.AccountName);
+                    // totalScripts here is the all-MVCode total from the template step, not the
+                    // per-MVCODE sum taken at the start.
+                    string comments = string.Format("Total Scripts updated for {0} is {1} - Account Info: {2} - {3}", history.ExaminerCode, totalScripts, paytemp.AccountNo, paytemp.AccountName);
                     ContextDataProvider.AddAuditTrail("Finance", "Update", comments);
                 }
             }
@@ -115,7 +114,7 @@ namespace AlmeZa.Classes
                 // lost to callers.
                 throw new Exception(ex.Message);
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -129,7 +128,7 @@ namespace AlmeZa.Classes
             {
                 // Scans the whole cache for every item, so the cost grows with the square of the
                 // list size.
-                if (!(examinerPaymentTemplate.Count<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c => c.ExaminerCode == item.ExaminerCode)) > 0))
+                if (!(examinerPaymentTemplate.Count(c => c.ExaminerCode == item.ExaminerCode) > 0))
                     examinerPaymentTemplate.Add(item);
             }
         }
@@ -141,48 +140,48 @@ namespace AlmeZa.Classes
         public static bool DeletePayHistory(string examinerCode, out string resultMsg)
         {
             resultMsg = "No operation carried out at the moment. Please try again later";
-            bool flag = true;
+            bool success = true;
             long examinerId = 0;
             List<tempFinPaymentTemplateHistory> list = new List<tempFinPaymentTemplateHistory>();
             try
             {
                 using (COMESEntities db = new COMESEntities())
                 {
-                    finPaymentTemplateHistory paymentTemplateHistory1 = (from c in db.finPaymentTemplateHistories
+                    finPaymentTemplateHistory paymentTemplateHistory = (from c in db.finPaymentTemplateHistories
                                                                          where c.ExaminerCode == examinerCode
-                                                                        select c).FirstOrDefault<finPaymentTemplateHistory>();
-                    if (paymentTemplateHistory1 != null)
+                                                                        select c).FirstOrDefault();
+                    if (paymentTemplateHistory != null)
                     {
                         resultMsg = "Records successfully deleted";
                         // ExaminerID.Value throws when the history row has no examiner ID.
-                        examinerId = paymentTemplateHistory1.ExaminerID.Value;
-                        db.finPaymentTemplateHistories.Remove(paymentTemplateHistory1);
+                        examinerId = paymentTemplateHistory.ExaminerID.Value;
+                        db.finPaymentTemplateHistories.Remove(paymentTemplateHistory);
                     }
                     else
-                        resultMsg = string.Format("No History exists for Examiners Code: {0}", (object)examinerCode);
+                        resultMsg = string.Format("No History exists for Examiners Code: {0}", examinerCode);
                     // When no history row was found, examinerId stays 0 and this lookup only
                     // matters for the guard below.
                     finPaymentTemplate paymentTemplate = (from c in db.finPaymentTemplates
                                                           where c.ExaminerID == examinerId
-                                                              select c).FirstOrDefault<finPaymentTemplate>();
+                                                              select c).FirstOrDefault();
                     // The template is reset only when a history row was actually deleted. An
                     // examiner's template is left as it is when nothing was removed.
-                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    if (paymentTemplateHistory != null && paymentTemplate != null)
                     {
                         paymentTemplate.AccountNo = "";
                         paymentTemplate.AccountName = "";
-                        paymentTemplate.BankBranchID = new long?(0L);
-                        paymentTemplate.Vetted = new bool?(false);
-                        paymentTemplate.Reported = new bool?(false);
-                        paymentTemplate.MarkingStatusID = new long?(0L);
-                        paymentTemplate.NoOfScripts = new long?(0L);
+                        paymentTemplate.BankBranchID = 0;
+                        paymentTemplate.Vetted = false;
+                        paymentTemplate.Reported = false;
+                        paymentTemplate.MarkingStatusID = 0;
+                        paymentTemplate.NoOfScripts = 0;
                     }
                     db.SaveChanges();
-                    if (paymentTemplateHistory1 != null && paymentTemplate != null)
+                    if (paymentTemplateHistory != null && paymentTemplate != null)
                     {
                         // AccountNo and AccountName were cleared above, so they appear empty in
                         // this audit entry.
-                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", (object)paymentTemplateHistory1.ExaminerCode, (object)paymentTemplate.AccountNo, (object)paymentTemplate.AccountName);
+                        string comments = string.Format("Delete Examiner Finance Info for {0} - Account Info: {1} - {2}", paymentTemplateHistory.ExaminerCode, paymentTemplate.AccountNo, paymentTemplate.AccountName);
                         ContextDataProvider.AddAuditTrail("Finance", "Deleted", comments);
                     }
                 }
@@ -191,7 +190,7 @@ namespace AlmeZa.Classes
             {
                 throw new Exception(ex.Message);
             }
-            return flag;
+            return success;
         }
 
         /// <summary>
@@ -206,25 +205,11 @@ namespace AlmeZa.Classes
             {
                 // Only a cached row with a non-null ExaminerId equal to examinerId matches. A null
                 // ExaminerId never matches, even when examinerId is 0.
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
                 // When the examiner is not in the cache, examiner is null and this throws. The
                 // catch only writes to the console, so the caller gets null and payHistory keeps
                 // its empty default.
-                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
-                {
-                    bool? isReallocated = c.isReallocated;
-                    bool flag = true;
-                    if (isReallocated.GetValueOrDefault() == flag)
-                        return isReallocated.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where(c => c.isReallocated == true).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -243,17 +228,10 @@ namespace AlmeZa.Classes
             tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
             try
             {
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
                 // If the ID does not match, payHistory becomes null rather than staying an empty
                 // object.
-                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId, id).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                payHistory = getPaymentTemplateHistory(examiner.PaperCode, examinerId, id).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -272,22 +250,8 @@ namespace AlmeZa.Classes
             tempFinPaymentTemplate examiner = new tempFinPaymentTemplate();
             try
             {
-                examiner = examinerPaymentTemplate.Where<tempFinPaymentTemplate>((Func<tempFinPaymentTemplate, bool>)(c =>
-                {
-                    long? examinerId1 = c.ExaminerId;
-                    long num = examinerId;
-                    if (examinerId1.GetValueOrDefault() == num)
-                        return examinerId1.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplate>();
-                payHistory =  getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where<tempFinPaymentTemplateHistory>((Func<tempFinPaymentTemplateHistory, bool>)(c =>
-                {
-                    bool? isReallocated = c.isReallocated;
-                    bool flag = true;
-                    if (isReallocated.GetValueOrDefault() == flag)
-                        return isReallocated.HasValue;
-                    return false;
-                })).FirstOrDefault<tempFinPaymentTemplateHistory>();
+                examiner = examinerPaymentTemplate.Where(c => c.ExaminerId == examinerId).FirstOrDefault();
+                payHistory =  getPaymentTemplateHistory(examiner.PaperCode, examinerId).Where(c => c.isReallocated == true).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -304,8 +268,8 @@ namespace AlmeZa.Classes
         {
             var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
             {
-        new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-        new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+        new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+        new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE)
             };
 
             try
@@ -367,18 +331,18 @@ namespace AlmeZa.Classes
                 {
                     // The team list is in memory, so the joins against db run per team row rather
                     // than as a single SQL query.
-                    foreach (var anon in from team in teamsViewFinal
+                    foreach (var row in from team in teamsViewFinal
                                          from paytemp in db.finPaymentTemplates
-                                             .Where<finPaymentTemplate>((Expression<Func<finPaymentTemplate, bool>>)(pt => team.ExaminerId == pt.ExaminerID))
-                                             .DefaultIfEmpty<finPaymentTemplate>()
+                                             .Where(pt => team.ExaminerId == pt.ExaminerID)
+                                             .DefaultIfEmpty()
                                          // A missing template row reads as one with no status or bank.
                                          let paytempKeys = paytemp ?? new finPaymentTemplate()
                                          from mstatus in db.finMarkingStatus
-                                             .Where<finMarkingStatu>((Expression<Func<finMarkingStatu, bool>>)(ms => paytempKeys.MarkingStatusID == ms.ID))
-                                             .DefaultIfEmpty<finMarkingStatu>()
+                                             .Where(ms => paytempKeys.MarkingStatusID == ms.ID)
+                                             .DefaultIfEmpty()
                                          from bank in db.finBanks
-                                             .Where<finBank>((Expression<Func<finBank, bool>>)(b => paytempKeys.BankID == b.ID))
-                                             .DefaultIfEmpty<finBank>()
+                                             .Where(b => paytempKeys.BankID == b.ID)
+                                             .DefaultIfEmpty()
                                          where team.PaperCode == papercode && team.acMvCode == mvcode
                                          orderby team.Group, team.Team, team.ExaminerCode, team.NoOfMarking descending
                                          select new
@@ -389,118 +353,51 @@ namespace AlmeZa.Classes
                                              bank = bank
                                          })
                     {
-                        List<tempFinPaymentTemplate> paymentTemplateList1 = paymentTemplateList;
                         tempFinPaymentTemplate paymentTemplate = new tempFinPaymentTemplate();
-                        paymentTemplate.TeamId = anon.team.TeamId;
-                        paymentTemplate.acMvCode = anon.team.acMvCode;
-                        string str1 = (string.IsNullOrEmpty(anon.team.PaperCode) ? "" : anon.team.PaperCode);
-                        paymentTemplate.PaperCode = str1;
-                        paymentTemplate.ExaminerId = anon.team.ExaminerId;
-                        paymentTemplate.Uniquecode = anon.team.Uniquecode;
-                        string str2 = anon.team.ExaminerCode;
-                        paymentTemplate.ExaminerCode = str2;
-                        string str3 = COMESClasses.ToTitleCase(anon.team.Surname);
-                        paymentTemplate.Surname = str3;
-                        string str4 = COMESClasses.ToTitleCase(anon.team.FirstName);
-                        paymentTemplate.FirstName = str4;
-                        string str5 = COMESClasses.ToTitleCase(anon.team.OtherName);
-                        paymentTemplate.OtherName = str5;
-                        string str6 = anon.team.Team;
-                        paymentTemplate.Team = str6;
-                        long? str7 = anon.team.ActingRankcode;
-                        paymentTemplate.ActingRankcode = str7;
-                        string str8 = anon.team.ActingRankName;
-                        paymentTemplate.ActingRankName = str8;
-                        long? group = anon.team.Group;
-                        paymentTemplate.Group = group;
-                        long? rankCode = anon.team.RankCode;
-                        paymentTemplate.RankCode = rankCode;
-                        string str9 = anon.team.RankName;
-                        paymentTemplate.RankName = str9;
-                        string str10 = anon.team.ACMVName;
-                        paymentTemplate.ACMVName = str10;
-                        var mvCode = anon.team.MVCode;
-                        paymentTemplate.MVCode = mvCode;
-                        string str11 = anon.team.MVName;
-                        paymentTemplate.MVName = str11;
-                        long? noOfMarking = anon.team.NoOfMarking;
-                        paymentTemplate.NoOfMarking = noOfMarking;
-                        string str12 = anon.team.PaperName;
-                        paymentTemplate.PaperName = str12;
-                        string str13 = anon.team.Telephone;
-                        paymentTemplate.Telephone = str13;
-                        string str14 = anon.team.ContactAddress;
-                        paymentTemplate.ContactAddress = str14;
-                        string str15 = anon.team.StatusName;
-                        paymentTemplate.StatusName = str15;
-                        // group is reused here to hold the script count. Examiners with no
-                        // template row (paytemp null) get 0.
-                        group = anon.paytemp?.NoOfScripts;
-                        long? nullable1 = !group.HasValue ? new long?(0L) : anon.paytemp.NoOfScripts;
-                        paymentTemplate.NoOfScripts = nullable1;
-                        long? numOfScripts = anon.team.NoOfScripts;
-                        paymentTemplate.AllocatedNoOfScripts = numOfScripts;
-                        decimal? markingAmount = anon.paytemp?.MarkingAmount;
-                        tempFinPaymentTemplate paymentTemplate2 = paymentTemplate;
-                        decimal? nullable2;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable2 = new decimal?(num);
-                        }
-                        else
-                            nullable2 = anon.paytemp.MarkingAmount;
-                        paymentTemplate2.MarkingAmount = nullable2;
-                        markingAmount = anon.paytemp?.CalculatedTax;
-                        tempFinPaymentTemplate paymentTemplate3 = paymentTemplate;
-                        decimal? nullable3;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable3 = new decimal?(num);
-                        }
-                        else
-                            nullable3 = anon.paytemp.CalculatedTax;
-                        paymentTemplate3.CalculatedTax = nullable3;
-                        markingAmount = anon.paytemp?.LumpSum;
-                        tempFinPaymentTemplate paymentTemplate4 = paymentTemplate;
-                        decimal? nullable4;
-                        if (!markingAmount.HasValue)
-                        {
-                            decimal num = 0M;
-                            nullable4 = new decimal?(num);
-                        }
-                        else
-                            nullable4 = anon.paytemp.LumpSum;
-                        paymentTemplate4.LumpSum = nullable4;
-                        bool? vetted = anon.paytemp?.Vetted;
-                        paymentTemplate.Vetted = !vetted.HasValue ? new bool?(false) : anon.paytemp.Vetted;
-                        vetted = anon.paytemp?.Reported;
-                        paymentTemplate.Reported = !vetted.HasValue ? new bool?(false) : anon.paytemp.Reported;
-                        string str16 = anon.paytemp?.AccountNo == null ? "" : anon.paytemp.AccountNo;
-                        paymentTemplate.AccountNo = str16;
-                        string str17 = anon.paytemp?.AccountName == null ? "" : anon.paytemp.AccountName;
-                        paymentTemplate.AccountName = str17;
-                        group = anon.paytemp?.MarkingStatusID;
-                        long? nullable5 = !group.HasValue ? new long?(0L) : anon.paytemp.MarkingStatusID;
-                        paymentTemplate.MarkingStatusID = nullable5;
+                        paymentTemplate.TeamId = row.team.TeamId;
+                        paymentTemplate.acMvCode = row.team.acMvCode;
+                        paymentTemplate.PaperCode = (string.IsNullOrEmpty(row.team.PaperCode) ? "" : row.team.PaperCode);
+                        paymentTemplate.ExaminerId = row.team.ExaminerId;
+                        paymentTemplate.Uniquecode = row.team.Uniquecode;
+                        paymentTemplate.ExaminerCode = row.team.ExaminerCode;
+                        paymentTemplate.Surname = COMESClasses.ToTitleCase(row.team.Surname);
+                        paymentTemplate.FirstName = COMESClasses.ToTitleCase(row.team.FirstName);
+                        paymentTemplate.OtherName = COMESClasses.ToTitleCase(row.team.OtherName);
+                        paymentTemplate.Team = row.team.Team;
+                        paymentTemplate.ActingRankcode = row.team.ActingRankcode;
+                        paymentTemplate.ActingRankName = row.team.ActingRankName;
+                        paymentTemplate.Group = row.team.Group;
+                        paymentTemplate.RankCode = row.team.RankCode;
+                        paymentTemplate.RankName = row.team.RankName;
+                        paymentTemplate.ACMVName = row.team.ACMVName;
+                        paymentTemplate.MVCode = row.team.MVCode;
+                        paymentTemplate.MVName = row.team.MVName;
+                        paymentTemplate.NoOfMarking = row.team.NoOfMarking;
+                        paymentTemplate.PaperName = row.team.PaperName;
+                        paymentTemplate.Telephone = row.team.Telephone;
+                        paymentTemplate.ContactAddress = row.team.ContactAddress;
+                        paymentTemplate.StatusName = row.team.StatusName;
+                        // Examiners with no template row (paytemp null) get 0.
+                        paymentTemplate.NoOfScripts = row.paytemp?.NoOfScripts == null ? 0 : row.paytemp.NoOfScripts;
+                        paymentTemplate.AllocatedNoOfScripts = row.team.NoOfScripts;
+                        paymentTemplate.MarkingAmount = row.paytemp?.MarkingAmount == null ? 0M : row.paytemp.MarkingAmount;
+                        paymentTemplate.CalculatedTax = row.paytemp?.CalculatedTax == null ? 0M : row.paytemp.CalculatedTax;
+                        paymentTemplate.LumpSum = row.paytemp?.LumpSum == null ? 0M : row.paytemp.LumpSum;
+                        paymentTemplate.Vetted = row.paytemp?.Vetted == null ? false : row.paytemp.Vetted;
+                        paymentTemplate.Reported = row.paytemp?.Reported == null ? false : row.paytemp.Reported;
+                        paymentTemplate.AccountNo = row.paytemp?.AccountNo == null ? "" : row.paytemp.AccountNo;
+                        paymentTemplate.AccountName = row.paytemp?.AccountName == null ? "" : row.paytemp.AccountName;
+                        paymentTemplate.MarkingStatusID = row.paytemp?.MarkingStatusID == null ? 0 : row.paytemp.MarkingStatusID;
                         // A row without a bank or marking status shows "" for their fields.
-                        string str18 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.BankCode = str18;
-                        string str19 = anon.bank?.BankName == null ? "" : anon.bank.BankName;
-                        paymentTemplate.BankName = str19;
-                        string str20 = anon.bank?.ShortName == null ? "" : anon.bank.ShortName;
-                        paymentTemplate.ShortName = str20;
-                        string str21 = anon.bank?.HeadBranchOffice == null ? "" : anon.bank.HeadBranchOffice;
-                        paymentTemplate.HeadBranchOffice = str21;
-                        string str22 = anon.bank?.HeadBranchAddress == null ? "" : anon.bank.HeadBranchAddress;
-                        paymentTemplate.HeadBranchAddress = str22;
+                        paymentTemplate.BankCode = row.bank?.BankCode == null ? "" : row.bank.BankCode;
+                        paymentTemplate.BankName = row.bank?.BankName == null ? "" : row.bank.BankName;
+                        paymentTemplate.ShortName = row.bank?.ShortName == null ? "" : row.bank.ShortName;
+                        paymentTemplate.HeadBranchOffice = row.bank?.HeadBranchOffice == null ? "" : row.bank.HeadBranchOffice;
+                        paymentTemplate.HeadBranchAddress = row.bank?.HeadBranchAddress == null ? "" : row.bank.HeadBranchAddress;
                         // SortCode is filled from BankCode, the same way as in the SQL version.
-                        string str23 = anon.bank?.BankCode == null ? "" : anon.bank.BankCode;
-                        paymentTemplate.SortCode = str23;
-                        string str24 = anon.mstatus?.Description == null ? "" : anon.mstatus.Description;
-                        paymentTemplate.MarkingStatus = str24;
-                        paymentTemplateList1.Add(paymentTemplate);
+                        paymentTemplate.SortCode = row.bank?.BankCode == null ? "" : row.bank.BankCode;
+                        paymentTemplate.MarkingStatus = row.mstatus?.Description == null ? "" : row.mstatus.Description;
+                        paymentTemplateList.Add(paymentTemplate);
                     }
                 }
                 return paymentTemplateList;
@@ -521,7 +418,7 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                     return (from p in db.finPaymentTemplateHistories
                             where p.ExaminerCode == examinerCode && p.ExaminerID == examinerID
-                            select p).FirstOrDefault<finPaymentTemplateHistory>();
+                            select p).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -536,7 +433,7 @@ namespace AlmeZa.Classes
                 using (COMESEntities db = new COMESEntities())
                     return (from p in db.finPaymentTemplates
                             where p.ExaminerID == examinerID
-                            select p).FirstOrDefault<finPaymentTemplate>();
+                            select p).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -554,8 +451,8 @@ namespace AlmeZa.Classes
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[2]
                 {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE)
                 };
                 string sql = @"select a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -579,10 +476,10 @@ namespace AlmeZa.Classes
             try
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
-                    new System.Data.SQLite.SQLiteParameter("@ID", (object) id),
-                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ID", id),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", examinerID)
                 };
                 string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -606,9 +503,9 @@ namespace AlmeZa.Classes
             try
             {
                 var sQLiteParameterArray = new System.Data.SQLite.SQLiteParameter[] {
-                    new System.Data.SQLite.SQLiteParameter("@PaperCode", (object) paperCode),
-                    new System.Data.SQLite.SQLiteParameter("@MvCode", (object) ContextDataProvider.MVCODE),
-                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", (object) examinerID)
+                    new System.Data.SQLite.SQLiteParameter("@PaperCode", paperCode),
+                    new System.Data.SQLite.SQLiteParameter("@MvCode", ContextDataProvider.MVCODE),
+                    new System.Data.SQLite.SQLiteParameter("@ExaminerID", examinerID)
                 };
                 string sql = @"select b.ID, a.TeamId, a.acMvCode,a.PaperCode,a.ExaminerId,a.Uniquecode, 
                                     IFNULL(b.ExaminerCode, a.ExaminerCode) as ExaminerCode, a.Surname,a.FirstName,a.OtherName, 
@@ -646,12 +543,12 @@ namespace AlmeZa.Classes
                     {
                         List<vwTeamFinal> paperExaminers = (from c in db.vwTeamFinals
                                                             where c.PaperCode == paper.PaperCode
-                                                            select c).ToList<vwTeamFinal>();
+                                                            select c).ToList();
                         List<finPaymentTemplate> list = (from c in db.finPaymentTemplates
                                                          where c.PaperCode == paper.PaperCode
-                                                         select c).ToList<finPaymentTemplate>();
+                                                         select c).ToList();
                         List<Rank> ranks = (from r in db.Ranks
-                                            select r).ToList<Rank>();
+                                            select r).ToList();
                         // MarkFee.Value throws for a paper with no fee set. This happens before
                         // any of the paper's payments are touched.
                         paperFee = paper.MarkFee.Value;
@@ -659,13 +556,13 @@ namespace AlmeZa.Classes
                         {
                             // Pairs each payment row with its examiner in this paper's team view.
                             // A row whose examiner is no longer in the team is left as it is.
-                            vwTeamFinal curExaminer = paperExaminers.Where<vwTeamFinal>(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault<vwTeamFinal>();
+                            vwTeamFinal curExaminer = paperExaminers.Where(c => c.ExaminerId == payment.ExaminerID).FirstOrDefault();
                             if (curExaminer == null)
                                 return;
                             // Takes the LumpSum of the first rank whose RankCode matches this
                             // examiner. If no rank matches, or its LumpSum is null, .Value throws.
                             // That exception is rethrown and ends the run for every later paper.
-                            decimal markFromRank = ranks.Where<Rank>((Func<Rank, bool>)(c => c.RankCode == curExaminer.RankCode)).Select<Rank, decimal?>((Func<Rank, decimal?>)(c => c.LumpSum)).FirstOrDefault<decimal?>().Value;
+                            decimal markFromRank = ranks.Where(c => c.RankCode == curExaminer.RankCode).Select(c => c.LumpSum).FirstOrDefault().Value;
                             // The marking amount is scripts times the paper fee. For example, 120
                             // scripts at 2.50 give 300.00. NoOfScripts.Value throws if a template
                             // row has no script count.
@@ -702,7 +599,7 @@ namespace AlmeZa.Classes
             {
                 foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
                                                                               where c.ExaminerCode == history.ExaminerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                              select c).ToList<finPaymentTemplateHistory>())
+                                                                              select c).ToList())
                 {
                     paymentTemplateHistory.isReallocated = true;
                     db.SaveChanges();
@@ -720,7 +617,7 @@ namespace AlmeZa.Classes
             {
                 foreach (finPaymentTemplateHistory paymentTemplateHistory in (from c in db.finPaymentTemplateHistories
                                                                               where c.ExaminerCode == examinerCode && c.MVCode == ContextDataProvider.MVCODE
-                                                                              select c).ToList<finPaymentTemplateHistory>())
+                                                                              select c).ToList())
                 {
                     paymentTemplateHistory.isReallocated = true;
                     db.SaveChanges();
