@@ -134,14 +134,14 @@ namespace AlmeZa.Forms
             // The placeholder sits at index 0, which is why the handlers ignore SelectedIndex 0.
             cboCandMalp.Items.Add(new vwMalpracticeCode { MalpracticeCode = "", MalpracticeDescription = "(select malpractice description)", PluralCode = "", SingularCode = "", SourceCode = "", RuleCode = "" });
             var data = ContextDataProvider.GetMalpracticeCodeListing(centreNo, paperCode);
-            foreach (var malpraticeCode in data)
+            foreach (var malpracticeCode in data)
             {
             // A malpractice code is listed only once, the first time it appears. The list is
             // rebuilt on every call, so codes from the previous paper do not hide new ones.
-            if (!MalpCodeList.Contains(malpraticeCode.MalpracticeCode))
+            if (!MalpCodeList.Contains(malpracticeCode.MalpracticeCode))
             {
-                cboCandMalp.Items.Add(malpraticeCode);
-                MalpCodeList.Add(malpraticeCode.MalpracticeCode);
+                cboCandMalp.Items.Add(malpracticeCode);
+                MalpCodeList.Add(malpracticeCode.MalpracticeCode);
                     
                 }
                 
@@ -243,13 +243,13 @@ namespace AlmeZa.Forms
             var arrCandidates = data.Candidates.Split(',');
             // Split leaves a leading space on every entry after the first, so the candidates are
             // sorted by their trimmed value. For example, "010, 002" sorts as "002", "010".
-            var arrCandidates2 = arrCandidates.OrderBy(s => s.Trim()).ToArray();
+            var arrSortedCandidates = arrCandidates.OrderBy(s => s.Trim()).ToArray();
             // Enumerable.Reverse twice gives the characters back in their original order, and
             // string.Join then puts a space between each one, so the voice reads the number digit
             // by digit. For example, " 002" becomes "002" and then "0 0 2".
-            var arrCandidates3 = arrCandidates2.Select(s => string.Join(" ", s.Trim().Reverse().Reverse())).ToArray();
+            var arrSpokenCandidates = arrSortedCandidates.Select(s => string.Join(" ", s.Trim().Reverse().Reverse())).ToArray();
             
-            var retStr = string.Join(", ",arrCandidates3);
+            var strCandidates = string.Join(", ",arrSpokenCandidates);
             
             // The centre, paper and malpractice codes are spaced out digit by digit in the same
             // way, so "203" is spoken as "2 0 3". The paper name is left as it is so it is read as
@@ -259,7 +259,7 @@ namespace AlmeZa.Forms
                 string.Join(" ", data.PaperCode.Reverse().Reverse()),
                 data.PaperName,
                 string.Join(" ", data.MalpracticeCode.Reverse().Reverse()),
-                retStr);
+                strCandidates);
 
 
             // Read speaks whatever text is in this box, so any edits the user makes to it are also
@@ -298,14 +298,14 @@ namespace AlmeZa.Forms
         private void getDefaultVoice()
         {
 
-            var iv = objSpeechSynthesizer.GetInstalledVoices();
+            var installedVoices = objSpeechSynthesizer.GetInstalledVoices();
 
 
-            foreach (var ivs in iv)
+            foreach (var installedVoice in installedVoices)
             {
-                if (ivs.VoiceInfo.Culture.Name == en)
+                if (installedVoice.VoiceInfo.Culture.Name == en)
                 {
-                    defaultVoice = ivs.VoiceInfo;
+                    defaultVoice = installedVoice.VoiceInfo;
                     break;
                 }
             }
@@ -482,13 +482,13 @@ namespace AlmeZa.Forms
                 {
                 var centreData = (vwCentre)cboCentres.SelectedItem;
 
-                var PapersData = (SubjectListing)(cboPapers.SelectedItem);
+                var paperData = (SubjectListing)(cboPapers.SelectedItem);
                  
                 var malCodeData = (vwMalpracticeCode)cboCandMalp.SelectedItem;
                     
                 try
                     {
-                    getBroadsheetData(centreData.CentreNo, PapersData.SubjectCode, malCodeData.MalpracticeCode);
+                    getBroadsheetData(centreData.CentreNo, paperData.SubjectCode, malCodeData.MalpracticeCode);
                 }
                 catch (Exception ex)
                 {
@@ -503,12 +503,12 @@ namespace AlmeZa.Forms
             if (cboPapers.SelectedIndex > 0)
             {
                 var centreData = (vwCentre)cboCentres.SelectedItem;
-                var PapersData = (SubjectListing)(cboPapers.SelectedItem);
+                var paperData = (SubjectListing)(cboPapers.SelectedItem);
                 // The malpractice list for this centre and paper is loaded before the records for
                 // the paper.
-                loadMalpCode(centreData.CentreNo, PapersData.SubjectCode);
+                loadMalpCode(centreData.CentreNo, paperData.SubjectCode);
                 try {
-                    getBroadsheetData(centreData.CentreNo, PapersData.SubjectCode);
+                    getBroadsheetData(centreData.CentreNo, paperData.SubjectCode);
                 }
                 catch(Exception ex)
                 {
