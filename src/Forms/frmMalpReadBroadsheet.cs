@@ -343,9 +343,9 @@ namespace AlmeZa.Forms
 
         private void TestMessage()
         {
-            _messagesByCulture["en-US"] =
+            _messagesByCulture[en] =
                 "For Test Purpose only \nCenter Number 4250101 \nPaper Code 2 0 3 0 0 2   \nMalpractice Code 1 0 3 \nList of Candidates  001, 002, 003, 004, 005, 010";
-            rtbBroadsheetContent.AppendText(_messagesByCulture["en-US"]);
+            rtbBroadsheetContent.AppendText(_messagesByCulture[en]);
         }
         #region Events
 
