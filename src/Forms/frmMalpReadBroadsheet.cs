@@ -322,7 +322,6 @@ namespace AlmeZa.Forms
 
         private void Search(string strSearch)
         {
-            var dataContext = new COMESDataContext();
             var centreData = (vwCentre) cboCentres.SelectedItem;
             if (!String.IsNullOrEmpty(strSearch))
             {
