@@ -38,7 +38,7 @@ namespace AlmeZa.Forms
         private vwBroadSheet currentData;
 
         private IContainer components = null;
-        private GroupBox groupBox3;
+        private GroupBox grpBroadsheetDetails;
         private ComboBox cboCentres;
         private ComboBox cboPapers;
         private Label label8;
@@ -280,8 +280,8 @@ namespace AlmeZa.Forms
             // Sizes follow the outer form size. For example, with a height of 700 and the top and
             // bottom groups at 147 and 62, this holder gets 700 - 259 = 441 and the record holder
             // gets 700 - 229 = 471.
-            grpExistingItemHolder.Height = (this.Height - (groupBox3.Height + grpConfirmAndSave.Height + 50));
-            grpRecordHolder.Height = (this.Height - (groupBox3.Height + grpConfirmAndSave.Height + 20));
+            grpExistingItemHolder.Height = (this.Height - (grpBroadsheetDetails.Height + grpConfirmAndSave.Height + 50));
+            grpRecordHolder.Height = (this.Height - (grpBroadsheetDetails.Height + grpConfirmAndSave.Height + 20));
             // With integer division, a width of 1400 gives 1400 - 700 + 150 = 850. The grid holder
             // then starts at 860 and is 1400 - 880 = 520 wide.
             grpRecordHolder.Width = (this.Width - (this.Width / 2) + 150);
@@ -292,7 +292,7 @@ namespace AlmeZa.Forms
             // The buttons are placed after the text box width is set, because their position
             // depends on it.
             grpButtonHolder.Left = rtbBroadsheetContent.Width + 10;
-            lblMalpDescription.Width = (groupBox3.Width - 100);
+            lblMalpDescription.Width = (grpBroadsheetDetails.Width - 100);
         }
 
         private void getDefaultVoice()
@@ -646,7 +646,7 @@ namespace AlmeZa.Forms
 
         private void InitializeComponent()
         {
-            this.groupBox3 = new GroupBox();
+            this.grpBroadsheetDetails = new GroupBox();
             this.lblMalpDescription = new Label();
             this.label1 = new Label();
             this.cboRules = new ComboBox();
@@ -680,7 +680,7 @@ namespace AlmeZa.Forms
             this.btnSearch = new Button();
             this.Label18 = new Label();
             this.txtSearch = new TextBox();
-            this.groupBox3.SuspendLayout();
+            this.grpBroadsheetDetails.SuspendLayout();
             this.grpRecordHolder.SuspendLayout();
             this.grpSpeedControl.SuspendLayout();
             ((ISupportInitialize)(this.trbBarRate)).BeginInit();
@@ -692,27 +692,27 @@ namespace AlmeZa.Forms
             this.GroupBox7.SuspendLayout();
             this.SuspendLayout();
             // 
-            // groupBox3
+            // grpBroadsheetDetails
             // 
-            this.groupBox3.Controls.Add(this.lblMalpDescription);
-            this.groupBox3.Controls.Add(this.label1);
-            this.groupBox3.Controls.Add(this.cboRules);
-            this.groupBox3.Controls.Add(this.label10);
-            this.groupBox3.Controls.Add(this.cboCandMalp);
-            this.groupBox3.Controls.Add(this.cboCentres);
-            this.groupBox3.Controls.Add(this.cboPapers);
-            this.groupBox3.Controls.Add(this.label8);
-            this.groupBox3.Controls.Add(this.label7);
-            this.groupBox3.Dock = DockStyle.Top;
-            this.groupBox3.Font = new Font("Trebuchet MS", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox3.Location = new Point(0, 0);
-            this.groupBox3.Margin = new Padding(2, 3, 2, 3);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Padding = new Padding(2, 3, 2, 3);
-            this.groupBox3.Size = new Size(1420, 147);
-            this.groupBox3.TabIndex = 41;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "Select Broadsheet details";
+            this.grpBroadsheetDetails.Controls.Add(this.lblMalpDescription);
+            this.grpBroadsheetDetails.Controls.Add(this.label1);
+            this.grpBroadsheetDetails.Controls.Add(this.cboRules);
+            this.grpBroadsheetDetails.Controls.Add(this.label10);
+            this.grpBroadsheetDetails.Controls.Add(this.cboCandMalp);
+            this.grpBroadsheetDetails.Controls.Add(this.cboCentres);
+            this.grpBroadsheetDetails.Controls.Add(this.cboPapers);
+            this.grpBroadsheetDetails.Controls.Add(this.label8);
+            this.grpBroadsheetDetails.Controls.Add(this.label7);
+            this.grpBroadsheetDetails.Dock = DockStyle.Top;
+            this.grpBroadsheetDetails.Font = new Font("Trebuchet MS", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.grpBroadsheetDetails.Location = new Point(0, 0);
+            this.grpBroadsheetDetails.Margin = new Padding(2, 3, 2, 3);
+            this.grpBroadsheetDetails.Name = "grpBroadsheetDetails";
+            this.grpBroadsheetDetails.Padding = new Padding(2, 3, 2, 3);
+            this.grpBroadsheetDetails.Size = new Size(1420, 147);
+            this.grpBroadsheetDetails.TabIndex = 41;
+            this.grpBroadsheetDetails.TabStop = false;
+            this.grpBroadsheetDetails.Text = "Select Broadsheet details";
             // 
             // lblMalpDescription
             // 
@@ -1164,7 +1164,7 @@ namespace AlmeZa.Forms
             this.Controls.Add(this.grpExistingItemHolder);
             this.Controls.Add(this.grpConfirmAndSave);
             this.Controls.Add(this.grpRecordHolder);
-            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.grpBroadsheetDetails);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MinimizeBox = false;
             this.Name = "frmMalpReadBroadsheet";
@@ -1173,8 +1173,8 @@ namespace AlmeZa.Forms
             this.FormClosing += new FormClosingEventHandler(this.frmMalpReadBroadsheet_FormClosing);
             this.Load += new EventHandler(this.frmMalpReadBroadsheet_Load);
             this.Resize += new EventHandler(this.frmMalpReadBroadsheet_Resize);
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
+            this.grpBroadsheetDetails.ResumeLayout(false);
+            this.grpBroadsheetDetails.PerformLayout();
             this.grpRecordHolder.ResumeLayout(false);
             this.grpSpeedControl.ResumeLayout(false);
             this.grpSpeedControl.PerformLayout();
