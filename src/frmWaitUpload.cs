@@ -242,7 +242,7 @@ namespace AlmeZa
                     frmExaminerSearch frm = new frmExaminerSearch();
                     frm.label1.Text = string.Format("{0} \nClick OK to proceed.\nConfirm the MVCode (optional)", strmsg);
                     frm.Text = "Confirm Marking Venue Code";
-                    frm.tbUserName.Text = ContextDataProvider.userToUpload[0].MvCode.ToString();
+                    frm.tbValue.Text = ContextDataProvider.userToUpload[0].MvCode.ToString();
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // A blank entry, or one that is no Int32, keeps the MvCode read from the

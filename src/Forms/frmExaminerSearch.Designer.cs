@@ -29,7 +29,7 @@ namespace AlmeZa
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.tbUserName = new System.Windows.Forms.TextBox();
+            this.tbValue = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -42,12 +42,12 @@ namespace AlmeZa
             this.label1.TabIndex = 0;
             this.label1.Text = "Enter the value";
             // 
-            // tbUserName
+            // tbValue
             // 
-            this.tbUserName.Location = new System.Drawing.Point(12, 64);
-            this.tbUserName.Name = "tbUserName";
-            this.tbUserName.Size = new System.Drawing.Size(360, 20);
-            this.tbUserName.TabIndex = 1;
+            this.tbValue.Location = new System.Drawing.Point(12, 64);
+            this.tbValue.Name = "tbValue";
+            this.tbValue.Size = new System.Drawing.Size(360, 20);
+            this.tbValue.TabIndex = 1;
             // 
             // btnOK
             // 
@@ -78,7 +78,7 @@ namespace AlmeZa
             this.ClientSize = new System.Drawing.Size(384, 131);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.tbUserName);
+            this.Controls.Add(this.tbValue);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -95,7 +95,7 @@ namespace AlmeZa
         #endregion
 
         public System.Windows.Forms.Label label1;
-        public System.Windows.Forms.TextBox tbUserName;
+        public System.Windows.Forms.TextBox tbValue;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

@@ -20,7 +20,7 @@ namespace AlmeZa
         private void frmExaminerSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
-                ResultValue = tbUserName.Text.Trim();
+                ResultValue = tbValue.Text.Trim();
             else
                 isCancelled = true;
         }

@@ -134,7 +134,7 @@ namespace AlmeZa.Tests
                 List<string> texts = Dialogs.Answer(() => form.ShowDialog(), DialogResult.OK, f =>
                 {
                     if (f is frmExaminerSearch)
-                        ((frmExaminerSearch)f).tbUserName.Text = phone;
+                        ((frmExaminerSearch)f).tbValue.Text = phone;
                 });
                 Assert.Equal(message != null, texts.Contains(message));
                 Assert.Equal(surname, Dialogs.Find<TextBox>(form, "txtSurname").Text);
@@ -203,7 +203,7 @@ namespace AlmeZa.Tests
             {
                 Dialogs.Find<TextBox>(form, "txtExaminerCodePrefix").Text = "07";
                 List<string> texts = Dialogs.Answer(() => { Dialogs.Find<Button>(form, button).PerformClick(); change(form); }, DialogResult.OK,
-                    f => ((frmExaminerSearch)f).tbUserName.Text = "0809999", t => t.StartsWith("Are you sure") ? DialogResult.Yes : DialogResult.OK);
+                    f => ((frmExaminerSearch)f).tbValue.Text = "0809999", t => t.StartsWith("Are you sure") ? DialogResult.Yes : DialogResult.OK);
                 Dialogs.Find<CheckBox>(form, "chkAgree").Checked = true;
                 texts.AddRange(Dialogs.Answer(() => Dialogs.Find<Button>(form, "btnSubmit").PerformClick()));
                 return texts;

@@ -144,7 +144,7 @@ namespace AlmeZa.Tests
                     form.Show();
                     Dialogs.Find<CheckBox>(form, "chkVerify").Checked = true;
                     form.btnUpload.PerformClick();
-                }, fill: f => ((frmExaminerSearch)f).tbUserName.Text = mvCode, answerTo: t => t == "Confirm Marking Venue Code" ? DialogResult.OK : DialogResult.Yes);
+                }, fill: f => ((frmExaminerSearch)f).tbValue.Text = mvCode, answerTo: t => t == "Confirm Marking Venue Code" ? DialogResult.OK : DialogResult.Yes);
             }
             finally
             {
