@@ -467,9 +467,9 @@ namespace AlmeZa
 
                 frmFinPaymentSettings defaultSetting = new frmFinPaymentSettings();
                 defaultSetting.Text = "Update Malpractice Source...";
-                // groupBox2 is the part of the settings form that shows the malpractice-source
+                // grpMalpracticeSource is the part of the settings form that shows the malpractice-source
                 // choice.
-                defaultSetting.groupBox2.Visible = true;
+                defaultSetting.grpMalpracticeSource.Visible = true;
                 defaultSetting.StartPosition = FormStartPosition.CenterScreen;
                 defaultSetting.ShowDialog();
             }

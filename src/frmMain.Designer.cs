@@ -23,7 +23,7 @@ namespace AlmeZa {
             CloseActiveForms();
             AlmeZa.Forms.frmFinPaymentSettings frm = new AlmeZa.Forms.frmFinPaymentSettings();
             frm.Text = "Update Malpractice Source...";
-            frm.groupBox2.Visible = true;
+            frm.grpMalpracticeSource.Visible = true;
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }
@@ -54,7 +54,7 @@ namespace AlmeZa {
             CloseActiveForms();
             AlmeZa.Forms.frmExaminerRecoverSubjectPaper frm = new AlmeZa.Forms.frmExaminerRecoverSubjectPaper();
             frm.Text = "Recover Examiners in Paper";
-            frm.groupBox2.Visible = true;
+            frm.grpTeam.Visible = true;
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
             RestartMyApp();

@@ -30,12 +30,12 @@ namespace AlmeZa.Forms
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.cboPaper = new System.Windows.Forms.ComboBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.grpTeam = new System.Windows.Forms.GroupBox();
             this.cboTeam = new System.Windows.Forms.ComboBox();
             this.btnRecover = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.grpTeam.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBox1
@@ -57,16 +57,16 @@ namespace AlmeZa.Forms
             this.cboPaper.TabIndex = 0;
             this.cboPaper.SelectedIndexChanged += new System.EventHandler(this.cboPaper_SelectedIndexChanged);
             // 
-            // groupBox2
+            // grpTeam
             // 
-            this.groupBox2.Controls.Add(this.cboTeam);
-            this.groupBox2.Location = new System.Drawing.Point(12, 73);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(376, 55);
-            this.groupBox2.TabIndex = 1;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Team";
-            this.groupBox2.Visible = false;
+            this.grpTeam.Controls.Add(this.cboTeam);
+            this.grpTeam.Location = new System.Drawing.Point(12, 73);
+            this.grpTeam.Name = "grpTeam";
+            this.grpTeam.Size = new System.Drawing.Size(376, 55);
+            this.grpTeam.TabIndex = 1;
+            this.grpTeam.TabStop = false;
+            this.grpTeam.Text = "Team";
+            this.grpTeam.Visible = false;
             // 
             // cboTeam
             // 
@@ -104,7 +104,7 @@ namespace AlmeZa.Forms
             this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(400, 175);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.grpTeam);
             this.Controls.Add(this.btnRecover);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -114,7 +114,7 @@ namespace AlmeZa.Forms
             this.Text = "Examiner Recover Subject Paper";
             this.Load += new System.EventHandler(this.frmExaminerRecoverSubjectPaper_Load);
             this.groupBox1.ResumeLayout(false);
-            this.groupBox2.ResumeLayout(false);
+            this.grpTeam.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -123,7 +123,7 @@ namespace AlmeZa.Forms
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox cboPaper;
-        public System.Windows.Forms.GroupBox groupBox2;
+        public System.Windows.Forms.GroupBox grpTeam;
         private System.Windows.Forms.ComboBox cboTeam;
         private System.Windows.Forms.Button btnRecover;
         private System.Windows.Forms.Button btnClose;

@@ -6,7 +6,7 @@ using AlmeZa.Models;
 namespace AlmeZa.Forms
 {
     /// <summary>
-    /// Rebuilds a paper's examiners (or one team's, when groupBox2 is shown) from the master list.
+    /// Rebuilds a paper's examiners (or one team's, when grpTeam is shown) from the master list.
     /// </summary>
     public partial class frmExaminerRecoverSubjectPaper : Form
     {

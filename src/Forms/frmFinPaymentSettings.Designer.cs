@@ -35,13 +35,13 @@ namespace AlmeZa.Forms
             this.txtDevelopmentLevy = new System.Windows.Forms.TextBox();
             this.lblPaymentDate = new System.Windows.Forms.Label();
             this.dtpServerDate = new System.Windows.Forms.DateTimePicker();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.grpMalpracticeSource = new System.Windows.Forms.GroupBox();
             this.lblSource = new System.Windows.Forms.Label();
             this.cboSource = new System.Windows.Forms.ComboBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.grpMalpracticeSource.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBox1
@@ -107,17 +107,17 @@ namespace AlmeZa.Forms
             this.dtpServerDate.Size = new System.Drawing.Size(220, 20);
             this.dtpServerDate.TabIndex = 5;
             // 
-            // groupBox2
+            // grpMalpracticeSource
             // 
-            this.groupBox2.Controls.Add(this.lblSource);
-            this.groupBox2.Controls.Add(this.cboSource);
-            this.groupBox2.Location = new System.Drawing.Point(12, 12);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(376, 115);
-            this.groupBox2.TabIndex = 1;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Malpractice Source";
-            this.groupBox2.Visible = false;
+            this.grpMalpracticeSource.Controls.Add(this.lblSource);
+            this.grpMalpracticeSource.Controls.Add(this.cboSource);
+            this.grpMalpracticeSource.Location = new System.Drawing.Point(12, 12);
+            this.grpMalpracticeSource.Name = "grpMalpracticeSource";
+            this.grpMalpracticeSource.Size = new System.Drawing.Size(376, 115);
+            this.grpMalpracticeSource.TabIndex = 1;
+            this.grpMalpracticeSource.TabStop = false;
+            this.grpMalpracticeSource.Text = "Malpractice Source";
+            this.grpMalpracticeSource.Visible = false;
             // 
             // lblSource
             // 
@@ -164,7 +164,7 @@ namespace AlmeZa.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(400, 177);
-            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.grpMalpracticeSource);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
@@ -177,8 +177,8 @@ namespace AlmeZa.Forms
             this.Load += new System.EventHandler(this.frmFinPaymentSettings_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
+            this.grpMalpracticeSource.ResumeLayout(false);
+            this.grpMalpracticeSource.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -192,7 +192,7 @@ namespace AlmeZa.Forms
         public System.Windows.Forms.TextBox txtDevelopmentLevy;
         private System.Windows.Forms.Label lblPaymentDate;
         public System.Windows.Forms.DateTimePicker dtpServerDate;
-        public System.Windows.Forms.GroupBox groupBox2;
+        public System.Windows.Forms.GroupBox grpMalpracticeSource;
         private System.Windows.Forms.Label lblSource;
         private System.Windows.Forms.ComboBox cboSource;
         private System.Windows.Forms.Button btnOK;

@@ -7,7 +7,7 @@ namespace AlmeZa.Forms
 {
     /// <summary>
     /// VAT rate, development levy and payment date, read back by ClsPaymentSettings after OK.
-    /// With groupBox2 shown (over the payment settings) it confirms the malpractice source instead.
+    /// With grpMalpracticeSource shown (over the payment settings) it confirms the malpractice source instead.
     /// </summary>
     public partial class frmFinPaymentSettings : Form
     {
@@ -30,7 +30,7 @@ namespace AlmeZa.Forms
         private void btnOK_Click(object sender, EventArgs e)
         {
             decimal value;
-            if (groupBox2.Visible)
+            if (grpMalpracticeSource.Visible)
             {
                 SourceUsed source = cboSource.SelectedItem as SourceUsed;
                 if (source == null)

@@ -165,7 +165,7 @@ namespace AlmeZa.Tests
             SQLiteAccessor.ExecuteNonQuery("INSERT INTO Setup(MvCode, ImportedVenueData, BackupCreated, SubjectOfficerId) VALUES (12, 1, 1, 0);");
             using (frmFinPaymentSettings form = new frmFinPaymentSettings())
             {
-                form.groupBox2.Visible = true;
+                form.grpMalpracticeSource.Visible = true;
                 form.Show();
                 Assert.Contains("Please select the source of malpractice", Click(form, "btnOK"));
                 Dialogs.Find<ComboBox>(form, "cboSource").SelectedIndex = 0;

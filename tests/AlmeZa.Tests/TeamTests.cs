@@ -169,7 +169,7 @@ namespace AlmeZa.Tests
 
             using (frmExaminerRecoverSubjectPaper form = new frmExaminerRecoverSubjectPaper())
             {
-                form.groupBox2.Visible = true;
+                form.grpTeam.Visible = true;
                 form.Show();
                 Application.DoEvents();
                 if (team != null)
