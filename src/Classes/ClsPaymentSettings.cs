@@ -67,7 +67,7 @@ namespace AlmeZa.Classes
                         finPaymentSetting _newSetting = new finPaymentSetting()
                         {
                             VATRate = VATRate,
-                            PaymentDate = frmSettings.dtpServerDate.Value,
+                            PaymentDate = frmSettings.dtpPaymentDate.Value,
                             DevelopmentLevy = DevLevy
                         };
                         db.finPaymentSettings.Add(_newSetting);
@@ -97,7 +97,7 @@ namespace AlmeZa.Classes
                                 {
                                     //update record
                                     record.VATRate = VATRate;
-                                    record.PaymentDate = frmSettings.dtpServerDate.Value;
+                                    record.PaymentDate = frmSettings.dtpPaymentDate.Value;
                                     record.DevelopmentLevy = DevLevy;
                                 
                                 }

@@ -34,7 +34,7 @@ namespace AlmeZa.Forms
             this.lblDevelopmentLevy = new System.Windows.Forms.Label();
             this.txtDevelopmentLevy = new System.Windows.Forms.TextBox();
             this.lblPaymentDate = new System.Windows.Forms.Label();
-            this.dtpServerDate = new System.Windows.Forms.DateTimePicker();
+            this.dtpPaymentDate = new System.Windows.Forms.DateTimePicker();
             this.grpMalpracticeSource = new System.Windows.Forms.GroupBox();
             this.lblSource = new System.Windows.Forms.Label();
             this.cboSource = new System.Windows.Forms.ComboBox();
@@ -51,7 +51,7 @@ namespace AlmeZa.Forms
             this.groupBox1.Controls.Add(this.lblDevelopmentLevy);
             this.groupBox1.Controls.Add(this.txtDevelopmentLevy);
             this.groupBox1.Controls.Add(this.lblPaymentDate);
-            this.groupBox1.Controls.Add(this.dtpServerDate);
+            this.groupBox1.Controls.Add(this.dtpPaymentDate);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(376, 115);
@@ -100,12 +100,12 @@ namespace AlmeZa.Forms
             this.lblPaymentDate.TabIndex = 4;
             this.lblPaymentDate.Text = "Payment Date";
             // 
-            // dtpServerDate
+            // dtpPaymentDate
             // 
-            this.dtpServerDate.Location = new System.Drawing.Point(140, 76);
-            this.dtpServerDate.Name = "dtpServerDate";
-            this.dtpServerDate.Size = new System.Drawing.Size(220, 20);
-            this.dtpServerDate.TabIndex = 5;
+            this.dtpPaymentDate.Location = new System.Drawing.Point(140, 76);
+            this.dtpPaymentDate.Name = "dtpPaymentDate";
+            this.dtpPaymentDate.Size = new System.Drawing.Size(220, 20);
+            this.dtpPaymentDate.TabIndex = 5;
             // 
             // grpMalpracticeSource
             // 
@@ -191,7 +191,7 @@ namespace AlmeZa.Forms
         private System.Windows.Forms.Label lblDevelopmentLevy;
         public System.Windows.Forms.TextBox txtDevelopmentLevy;
         private System.Windows.Forms.Label lblPaymentDate;
-        public System.Windows.Forms.DateTimePicker dtpServerDate;
+        public System.Windows.Forms.DateTimePicker dtpPaymentDate;
         public System.Windows.Forms.GroupBox grpMalpracticeSource;
         private System.Windows.Forms.Label lblSource;
         private System.Windows.Forms.ComboBox cboSource;

@@ -20,7 +20,7 @@ namespace AlmeZa.Forms
         {
             finPaymentSetting setting = ClsPaymentSettings.get();
             if (setting != null && setting.PaymentDate.HasValue)
-                dtpServerDate.Value = setting.PaymentDate.Value;
+                dtpPaymentDate.Value = setting.PaymentDate.Value;
             cboSource.DisplayMember = "SourceName";
             cboSource.ValueMember = "SourceId";
             cboSource.DataSource = ClsSourceUsed.get();
