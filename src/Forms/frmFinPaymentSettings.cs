@@ -7,7 +7,7 @@ namespace AlmeZa.Forms
 {
     /// <summary>
     /// VAT rate, development levy and payment date, read back by ClsPaymentSettings after OK.
-    /// With groupBox2 shown (over the payment settings) it confirms the malpractice source instead.
+    /// With grpMalpracticeSource shown (over the payment settings) it confirms the malpractice source instead.
     /// </summary>
     public partial class frmFinPaymentSettings : Form
     {
@@ -20,7 +20,7 @@ namespace AlmeZa.Forms
         {
             finPaymentSetting setting = ClsPaymentSettings.get();
             if (setting != null && setting.PaymentDate.HasValue)
-                dtpServerDate.Value = setting.PaymentDate.Value;
+                dtpPaymentDate.Value = setting.PaymentDate.Value;
             cboSource.DisplayMember = "SourceName";
             cboSource.ValueMember = "SourceId";
             cboSource.DataSource = ClsSourceUsed.get();
@@ -30,7 +30,7 @@ namespace AlmeZa.Forms
         private void btnOK_Click(object sender, EventArgs e)
         {
             decimal value;
-            if (groupBox2.Visible)
+            if (grpMalpracticeSource.Visible)
             {
                 SourceUsed source = cboSource.SelectedItem as SourceUsed;
                 if (source == null)

@@ -38,7 +38,7 @@ namespace AlmeZa.Forms
         private vwBroadSheet currentData;
 
         private IContainer components = null;
-        private GroupBox groupBox3;
+        private GroupBox grpBroadsheetDetails;
         private ComboBox cboCentres;
         private ComboBox cboPapers;
         private Label label8;
@@ -134,14 +134,14 @@ namespace AlmeZa.Forms
             // The placeholder sits at index 0, which is why the handlers ignore SelectedIndex 0.
             cboCandMalp.Items.Add(new vwMalpracticeCode { MalpracticeCode = "", MalpracticeDescription = "(select malpractice description)", PluralCode = "", SingularCode = "", SourceCode = "", RuleCode = "" });
             var data = ContextDataProvider.GetMalpracticeCodeListing(centreNo, paperCode);
-            foreach (var malpraticeCode in data)
+            foreach (var malpracticeCode in data)
             {
             // A malpractice code is listed only once, the first time it appears. The list is
             // rebuilt on every call, so codes from the previous paper do not hide new ones.
-            if (!MalpCodeList.Contains(malpraticeCode.MalpracticeCode))
+            if (!MalpCodeList.Contains(malpracticeCode.MalpracticeCode))
             {
-                cboCandMalp.Items.Add(malpraticeCode);
-                MalpCodeList.Add(malpraticeCode.MalpracticeCode);
+                cboCandMalp.Items.Add(malpracticeCode);
+                MalpCodeList.Add(malpracticeCode.MalpracticeCode);
                     
                 }
                 
@@ -243,13 +243,13 @@ namespace AlmeZa.Forms
             var arrCandidates = data.Candidates.Split(',');
             // Split leaves a leading space on every entry after the first, so the candidates are
             // sorted by their trimmed value. For example, "010, 002" sorts as "002", "010".
-            var arrCandidates2 = arrCandidates.OrderBy(s => s.Trim()).ToArray();
+            var arrSortedCandidates = arrCandidates.OrderBy(s => s.Trim()).ToArray();
             // Enumerable.Reverse twice gives the characters back in their original order, and
             // string.Join then puts a space between each one, so the voice reads the number digit
             // by digit. For example, " 002" becomes "002" and then "0 0 2".
-            var arrCandidates3 = arrCandidates2.Select(s => string.Join(" ", s.Trim().Reverse().Reverse())).ToArray();
+            var arrSpokenCandidates = arrSortedCandidates.Select(s => string.Join(" ", s.Trim().Reverse().Reverse())).ToArray();
             
-            var retStr = string.Join(", ",arrCandidates3);
+            var strCandidates = string.Join(", ",arrSpokenCandidates);
             
             // The centre, paper and malpractice codes are spaced out digit by digit in the same
             // way, so "203" is spoken as "2 0 3". The paper name is left as it is so it is read as
@@ -259,7 +259,7 @@ namespace AlmeZa.Forms
                 string.Join(" ", data.PaperCode.Reverse().Reverse()),
                 data.PaperName,
                 string.Join(" ", data.MalpracticeCode.Reverse().Reverse()),
-                retStr);
+                strCandidates);
 
 
             // Read speaks whatever text is in this box, so any edits the user makes to it are also
@@ -280,8 +280,8 @@ namespace AlmeZa.Forms
             // Sizes follow the outer form size. For example, with a height of 700 and the top and
             // bottom groups at 147 and 62, this holder gets 700 - 259 = 441 and the record holder
             // gets 700 - 229 = 471.
-            grpExistingItemHolder.Height = (this.Height - (groupBox3.Height + grpConfirmAndSave.Height + 50));
-            grpRecordHolder.Height = (this.Height - (groupBox3.Height + grpConfirmAndSave.Height + 20));
+            grpExistingItemHolder.Height = (this.Height - (grpBroadsheetDetails.Height + grpConfirmAndSave.Height + 50));
+            grpRecordHolder.Height = (this.Height - (grpBroadsheetDetails.Height + grpConfirmAndSave.Height + 20));
             // With integer division, a width of 1400 gives 1400 - 700 + 150 = 850. The grid holder
             // then starts at 860 and is 1400 - 880 = 520 wide.
             grpRecordHolder.Width = (this.Width - (this.Width / 2) + 150);
@@ -292,20 +292,20 @@ namespace AlmeZa.Forms
             // The buttons are placed after the text box width is set, because their position
             // depends on it.
             grpButtonHolder.Left = rtbBroadsheetContent.Width + 10;
-            lblMalpDescription.Width = (groupBox3.Width - 100);
+            lblMalpDescription.Width = (grpBroadsheetDetails.Width - 100);
         }
 
         private void getDefaultVoice()
         {
 
-            var iv = objSpeechSynthesizer.GetInstalledVoices();
+            var installedVoices = objSpeechSynthesizer.GetInstalledVoices();
 
 
-            foreach (var ivs in iv)
+            foreach (var installedVoice in installedVoices)
             {
-                if (ivs.VoiceInfo.Culture.Name == en)
+                if (installedVoice.VoiceInfo.Culture.Name == en)
                 {
-                    defaultVoice = ivs.VoiceInfo;
+                    defaultVoice = installedVoice.VoiceInfo;
                     break;
                 }
             }
@@ -322,7 +322,6 @@ namespace AlmeZa.Forms
 
         private void Search(string strSearch)
         {
-            var dataContext = new COMESDataContext();
             var centreData = (vwCentre) cboCentres.SelectedItem;
             if (!String.IsNullOrEmpty(strSearch))
             {
@@ -343,9 +342,9 @@ namespace AlmeZa.Forms
 
         private void TestMessage()
         {
-            _messagesByCulture["en-US"] =
+            _messagesByCulture[en] =
                 "For Test Purpose only \nCenter Number 4250101 \nPaper Code 2 0 3 0 0 2   \nMalpractice Code 1 0 3 \nList of Candidates  001, 002, 003, 004, 005, 010";
-            rtbBroadsheetContent.AppendText(_messagesByCulture["en-US"]);
+            rtbBroadsheetContent.AppendText(_messagesByCulture[en]);
         }
         #region Events
 
@@ -482,13 +481,13 @@ namespace AlmeZa.Forms
                 {
                 var centreData = (vwCentre)cboCentres.SelectedItem;
 
-                var PapersData = (SubjectListing)(cboPapers.SelectedItem);
+                var paperData = (SubjectListing)(cboPapers.SelectedItem);
                  
                 var malCodeData = (vwMalpracticeCode)cboCandMalp.SelectedItem;
                     
                 try
                     {
-                    getBroadsheetData(centreData.CentreNo, PapersData.SubjectCode, malCodeData.MalpracticeCode);
+                    getBroadsheetData(centreData.CentreNo, paperData.SubjectCode, malCodeData.MalpracticeCode);
                 }
                 catch (Exception ex)
                 {
@@ -503,12 +502,12 @@ namespace AlmeZa.Forms
             if (cboPapers.SelectedIndex > 0)
             {
                 var centreData = (vwCentre)cboCentres.SelectedItem;
-                var PapersData = (SubjectListing)(cboPapers.SelectedItem);
+                var paperData = (SubjectListing)(cboPapers.SelectedItem);
                 // The malpractice list for this centre and paper is loaded before the records for
                 // the paper.
-                loadMalpCode(centreData.CentreNo, PapersData.SubjectCode);
+                loadMalpCode(centreData.CentreNo, paperData.SubjectCode);
                 try {
-                    getBroadsheetData(centreData.CentreNo, PapersData.SubjectCode);
+                    getBroadsheetData(centreData.CentreNo, paperData.SubjectCode);
                 }
                 catch(Exception ex)
                 {
@@ -647,7 +646,7 @@ namespace AlmeZa.Forms
 
         private void InitializeComponent()
         {
-            this.groupBox3 = new GroupBox();
+            this.grpBroadsheetDetails = new GroupBox();
             this.lblMalpDescription = new Label();
             this.label1 = new Label();
             this.cboRules = new ComboBox();
@@ -681,7 +680,7 @@ namespace AlmeZa.Forms
             this.btnSearch = new Button();
             this.Label18 = new Label();
             this.txtSearch = new TextBox();
-            this.groupBox3.SuspendLayout();
+            this.grpBroadsheetDetails.SuspendLayout();
             this.grpRecordHolder.SuspendLayout();
             this.grpSpeedControl.SuspendLayout();
             ((ISupportInitialize)(this.trbBarRate)).BeginInit();
@@ -693,27 +692,27 @@ namespace AlmeZa.Forms
             this.GroupBox7.SuspendLayout();
             this.SuspendLayout();
             // 
-            // groupBox3
+            // grpBroadsheetDetails
             // 
-            this.groupBox3.Controls.Add(this.lblMalpDescription);
-            this.groupBox3.Controls.Add(this.label1);
-            this.groupBox3.Controls.Add(this.cboRules);
-            this.groupBox3.Controls.Add(this.label10);
-            this.groupBox3.Controls.Add(this.cboCandMalp);
-            this.groupBox3.Controls.Add(this.cboCentres);
-            this.groupBox3.Controls.Add(this.cboPapers);
-            this.groupBox3.Controls.Add(this.label8);
-            this.groupBox3.Controls.Add(this.label7);
-            this.groupBox3.Dock = DockStyle.Top;
-            this.groupBox3.Font = new Font("Trebuchet MS", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.groupBox3.Location = new Point(0, 0);
-            this.groupBox3.Margin = new Padding(2, 3, 2, 3);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Padding = new Padding(2, 3, 2, 3);
-            this.groupBox3.Size = new Size(1420, 147);
-            this.groupBox3.TabIndex = 41;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "Select Broadsheet details";
+            this.grpBroadsheetDetails.Controls.Add(this.lblMalpDescription);
+            this.grpBroadsheetDetails.Controls.Add(this.label1);
+            this.grpBroadsheetDetails.Controls.Add(this.cboRules);
+            this.grpBroadsheetDetails.Controls.Add(this.label10);
+            this.grpBroadsheetDetails.Controls.Add(this.cboCandMalp);
+            this.grpBroadsheetDetails.Controls.Add(this.cboCentres);
+            this.grpBroadsheetDetails.Controls.Add(this.cboPapers);
+            this.grpBroadsheetDetails.Controls.Add(this.label8);
+            this.grpBroadsheetDetails.Controls.Add(this.label7);
+            this.grpBroadsheetDetails.Dock = DockStyle.Top;
+            this.grpBroadsheetDetails.Font = new Font("Trebuchet MS", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.grpBroadsheetDetails.Location = new Point(0, 0);
+            this.grpBroadsheetDetails.Margin = new Padding(2, 3, 2, 3);
+            this.grpBroadsheetDetails.Name = "grpBroadsheetDetails";
+            this.grpBroadsheetDetails.Padding = new Padding(2, 3, 2, 3);
+            this.grpBroadsheetDetails.Size = new Size(1420, 147);
+            this.grpBroadsheetDetails.TabIndex = 41;
+            this.grpBroadsheetDetails.TabStop = false;
+            this.grpBroadsheetDetails.Text = "Select Broadsheet details";
             // 
             // lblMalpDescription
             // 
@@ -1165,7 +1164,7 @@ namespace AlmeZa.Forms
             this.Controls.Add(this.grpExistingItemHolder);
             this.Controls.Add(this.grpConfirmAndSave);
             this.Controls.Add(this.grpRecordHolder);
-            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.grpBroadsheetDetails);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MinimizeBox = false;
             this.Name = "frmMalpReadBroadsheet";
@@ -1174,8 +1173,8 @@ namespace AlmeZa.Forms
             this.FormClosing += new FormClosingEventHandler(this.frmMalpReadBroadsheet_FormClosing);
             this.Load += new EventHandler(this.frmMalpReadBroadsheet_Load);
             this.Resize += new EventHandler(this.frmMalpReadBroadsheet_Resize);
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
+            this.grpBroadsheetDetails.ResumeLayout(false);
+            this.grpBroadsheetDetails.PerformLayout();
             this.grpRecordHolder.ResumeLayout(false);
             this.grpSpeedControl.ResumeLayout(false);
             this.grpSpeedControl.PerformLayout();
