@@ -618,8 +618,8 @@ namespace AlmeZa
 
                 // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
                 // gets it again.
-                string s1 = "(Show All)";
-                provisionalContext.MenuItems.Add(s1, new System.EventHandler(reportChildClick));
+                string s = "(Show All)";
+                provisionalContext.MenuItems.Add(s, new System.EventHandler(reportChildClick));
 
                 foreach (SubjectListing subject in subjectPapers)
                 {
@@ -635,8 +635,8 @@ namespace AlmeZa
 
                 // The drop-down keeps the "(Show All)" entry SubMenu added; the new context menu
                 // gets it again.
-                string s1 = "(Show All)";
-                finalContext.MenuItems.Add(s1, new System.EventHandler(finalListChildClick));
+                string s = "(Show All)";
+                finalContext.MenuItems.Add(s, new System.EventHandler(finalListChildClick));
 
                 foreach (SubjectListing subject in subjectPapers)
                 {
